@@ -1,0 +1,64 @@
+using System;
+using System.Configuration;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Mimeza.OrgCertificate.BLL;
+using Mimeza.OrgCertificate.Model;
+using Mimeza.OrgCertificate.Tools;
+
+namespace OrgCertificate
+{
+    /// <summary>
+    /// 登录
+    /// </summary>
+    public partial class frmLogin : XtraForm
+    {
+        public frmLogin()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// 填入记住的用户名（导入初始化数据包后也由其调用）
+        /// </summary>
+        public void frmLogin_Load(object sender, EventArgs e)
+        {
+            ConfigurationManager.RefreshSection("appSettings");
+            chkRemember.Checked = ConfigurationManager.AppSettings[Constant.IS_REMEMBER_USER_NAME] == Constant.TRUE;
+            txtUserName.Text = chkRemember.Checked ? ConfigurationManager.AppSettings[Constant.REMEMBERED_USER_NAME] : "";
+            txtPassword.Text = "";
+        }
+
+        private void btnLogin_Click(object sender, EventArgs e)
+        {
+            string userName = txtUserName.Text.Trim();
+            if (userName == "")
+            {
+                MessageBoxShow.Warning("请输入用户名！");
+                return;
+            }
+            if (txtPassword.Text == "")
+            {
+                MessageBoxShow.Warning("请输入密码！");
+                return;
+            }
+            JG_SYDW_USER user = new JG_SYDW_USERService().Login(userName, txtPassword.Text);
+            if (user == null)
+            {
+                MessageBoxShow.Warning("用户名或密码错误！");
+                txtPassword.Text = "";
+                return;
+            }
+            AppConfig.SetValue(Constant.IS_REMEMBER_USER_NAME, chkRemember.Checked ? Constant.TRUE : Constant.FALSE);
+            AppConfig.SetValue(Constant.REMEMBERED_USER_NAME, chkRemember.Checked ? user.JS_USER_NAME : "");
+            Global.User = user;
+            LogAccess.Log("用户登录:" + user.JS_USER_NAME);
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.Cancel;
+        }
+    }
+}

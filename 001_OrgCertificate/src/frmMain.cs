@@ -1,0 +1,66 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Mimeza.OrgCertificate.BLL;
+
+namespace OrgCertificate
+{
+    /// <summary>
+    /// 主窗口：左侧功能导航，右侧显示所选模块
+    /// </summary>
+    public partial class frmMain : XtraForm
+    {
+        public frmMain()
+        {
+            InitializeComponent();
+            if (Global.JgsyTree != null)
+            {
+                Text = "电子编制证 - " + Global.JgsyTree.JGSY_NAME;
+            }
+            InitNavigation();
+            treeNavigation.ExpandAll();
+        }
+
+        /// <summary>
+        /// 功能导航
+        /// </summary>
+        private void InitNavigation()
+        {
+        }
+
+        /// <summary>
+        /// 导航项：在内容区显示模块，parameter 不为 null 时以其初始化
+        /// </summary>
+        private void AddModule(string group, string text, Func<ModuleControlBase> create, object parameter)
+        {
+            AddEntry(group, text, () => Manager.ShowModule(panelContent, create(), parameter));
+        }
+
+        /// <summary>
+        /// 导航项：选中时执行 open
+        /// </summary>
+        private void AddEntry(string group, string text, Action open)
+        {
+            TreeNode groupNode = treeNavigation.Nodes[group] ?? treeNavigation.Nodes.Add(group, group);
+            groupNode.Nodes.Add(text, text).Tag = open;
+        }
+
+        private void treeNavigation_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            Action open = e.Node.Tag as Action;
+            if (open == null)
+            {
+                return;
+            }
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                open();
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
+        }
+    }
+}
