@@ -7,7 +7,7 @@ using Mimeza.OrgCertificate.Tools;
 namespace OrgCertificate
 {
     /// <summary>
-    /// 登录后加载数据：用户的机构、当前机构
+    /// 登录后加载数据：用户的机构、当前机构、字典
     /// </summary>
     public partial class frmInitLoading : XtraForm
     {
@@ -22,6 +22,7 @@ namespace OrgCertificate
             try
             {
                 Global.InitJgsyTree();
+                Global.InitDict();
                 DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
