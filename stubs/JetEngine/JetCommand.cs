@@ -3,6 +3,7 @@
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Globalization;
 using Mono.Data.Sqlite;
 
 namespace JetEngine
@@ -49,14 +50,41 @@ namespace JetEngine
         /// </summary>
         private SqliteCommand Build()
         {
-            var cmd = new SqliteCommand(JetSql.Translate(CommandText), connection.Inner);
+            string sql = JetSql.Translate(CommandText);
+            var cmd = new SqliteCommand(sql, connection.Inner);
             if (transaction != null) cmd.Transaction = transaction.Inner;
+            int index = 0;
             foreach (DbParameter p in parameterHolder.Parameters)
             {
                 object value = p.Value ?? DBNull.Value;
-                cmd.Parameters.Add(new SqliteParameter { Value = value });
+                cmd.Parameters.Add(new SqliteParameter { Value = DateColumnValue(sql, index++, value) });
             }
             return cmd;
+        }
+
+        /// <summary>
+        /// 日期文本写入（或比较）DATETIME 列时转为日期，如 Jet 按列类型转换；SQLite 只认 ISO 格式的日期文本
+        /// </summary>
+        private object DateColumnValue(string sql, int index, object value)
+        {
+            string text = value as string;
+            DateTime date;
+            if (text == null || !DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out date)) return value;
+            string table, column;
+            if (!JetSql.ParameterColumn(sql, index, out table, out column)) return value;
+            using (var pragma = new SqliteCommand("PRAGMA table_info([" + table + "])", connection.Inner))
+            {
+                if (transaction != null) pragma.Transaction = transaction.Inner;
+                using (var reader = pragma.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        if (string.Equals(reader["name"].ToString(), column, StringComparison.OrdinalIgnoreCase))
+                            return reader["type"].ToString().StartsWith("DATE", StringComparison.OrdinalIgnoreCase) ? (object)date : value;
+                    }
+                }
+            }
+            return value;
         }
 
     }

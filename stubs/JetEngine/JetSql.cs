@@ -2,6 +2,7 @@
 using System;
 using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace JetEngine
 {
@@ -48,6 +49,48 @@ namespace JetEngine
                 }
             }
             return UnionMembers(sb.ToString());
+        }
+
+        private static readonly Regex TableName = new Regex(@"\b(?:into|update|from)\s+\[?(\w+)", RegexOptions.IgnoreCase);
+        private static readonly Regex InsertColumns = new Regex(@"^\s*insert\s+into\s+\[?\w+\]?\s*\(([^)]*)\)\s*values\s*\(", RegexOptions.IgnoreCase);
+        private static readonly Regex ComparedColumn = new Regex(@"(\w+)\]?\s*(?:=|<>|<=|>=|<|>)\s*$");
+
+        /// <summary>
+        /// 已转换 SQL 中第 index 个 ? 对应的表和列：insert into T(列…) values (…) 按位置，
+        /// 其余取 ? 前的 "列 =" （set 与 where 中）
+        /// </summary>
+        public static bool ParameterColumn(string sql, int index, out string table, out string column)
+        {
+            table = column = null;
+            int pos = -1;
+            bool quoted = false;
+            for (int i = 0, n = -1; i < sql.Length && pos < 0; i++)
+            {
+                if (sql[i] == '\'') quoted = !quoted;
+                else if (!quoted && sql[i] == '?' && ++n == index) pos = i;
+            }
+            Match name = TableName.Match(sql);
+            if (pos < 0 || !name.Success) return false;
+            table = name.Groups[1].Value;
+            Match insert = InsertColumns.Match(sql);
+            if (insert.Success && pos >= insert.Length)
+            {
+                int item = 0, depth = 0;
+                for (int i = insert.Length; i < pos; i++)
+                {
+                    if (sql[i] == '(') depth++;
+                    else if (sql[i] == ')') depth--;
+                    else if (sql[i] == ',' && depth == 0) item++;
+                }
+                string[] columns = insert.Groups[1].Value.Split(',');
+                if (item < columns.Length) column = columns[item].Trim().Trim('[', ']');
+            }
+            else
+            {
+                Match compared = ComparedColumn.Match(sql.Substring(0, pos));
+                if (compared.Success) column = compared.Groups[1].Value;
+            }
+            return column != null;
         }
 
         /// <summary>

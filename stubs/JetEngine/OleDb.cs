@@ -32,6 +32,12 @@ namespace System.Data.OleDb
             Size = size;
         }
 
+        public OleDbParameter(string name, object value)
+        {
+            ParameterName = name;
+            Value = value;
+        }
+
         public OleDbType OleDbType { get; set; }
         public override DbType DbType { get; set; }
         public override ParameterDirection Direction { get; set; } = ParameterDirection.Input;
