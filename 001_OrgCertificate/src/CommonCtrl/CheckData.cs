@@ -132,7 +132,7 @@ namespace OrgCertificate.CommonCtrl
                 // Only the first matching caption in this chain counts for a row, and a later row
                 // with a matching caption overwrites an earlier value, so the last match wins.
                 // Each matched value cell must hold an integer text, or int.Parse throws.
-                if (ss.Contains("领导职位划分小计") || ss.Contains("领导职数总计"))
+                if (ss.Contains("领导职位划分小计") || (ss.Contains("领导职数总计") && !ss.Contains("非领导职数总计")))
                     lingdao = int.Parse(tLZSQK.FindNodeByID(i).GetDisplayText(treeListColumn2));
                 else if (ss.Contains("领导职务层次划分小计"))
                     FenleiXJ2 = int.Parse(tLZSQK.FindNodeByID(i).GetDisplayText(treeListColumn2));

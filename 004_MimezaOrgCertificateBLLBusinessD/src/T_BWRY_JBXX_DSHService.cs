@@ -1,0 +1,29 @@
+using Mimeza.OrgCertificate.DAL;
+using Mimeza.OrgCertificate.Model;
+
+namespace Mimeza.OrgCertificate.BLL
+{
+    /// <summary>
+    /// 编外人员（待审核）
+    /// </summary>
+    public class T_BWRY_JBXX_DSHService
+    {
+        private readonly T_BWRY_JBXX_DSHDAO dal = new T_BWRY_JBXX_DSHDAO();
+
+        /// <summary>
+        /// 得到一个对象实体，无此人员时为 null
+        /// </summary>
+        public T_BWRY_JBXX_DSH GetModel(string id)
+        {
+            return dal.GetModel(id);
+        }
+
+        /// <summary>
+        /// 是否已有人员使用该身份证号
+        /// </summary>
+        public bool ExistsBysfzh(string sfzh)
+        {
+            return dal.ExistsBySFZH(sfzh);
+        }
+    }
+}
