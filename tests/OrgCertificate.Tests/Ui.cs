@@ -19,12 +19,15 @@ namespace OrgCertificate.Tests
         public static DialogResult Answer = DialogResult.OK;
 
         private static Timer timer;
+        private static System.Threading.Thread timerThread;
 
         public static void Reset(DialogResult answer = DialogResult.OK)
         {
             Messages.Clear();
             Answer = answer;
-            if (timer != null) return;
+            // A WinForms timer ticks in the message loop of the thread that made it, so each test thread gets its own.
+            if (timer != null && timerThread == System.Threading.Thread.CurrentThread) return;
+            timerThread = System.Threading.Thread.CurrentThread;
             timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
