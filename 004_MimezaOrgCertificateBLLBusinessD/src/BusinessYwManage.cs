@@ -161,7 +161,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
                 {
                     strParams.Append("(select '' as DSH_ID,'' as BNS_ID,'' as BD_ID, '' as MC,'' as PZWH,'当前总数' as L_TOPICWORDS,null as SHIJIAN,sum(L_A_OG2) as L_A_OG2,sum(QTGZJGS) as QTGZJGS,sum(XZ_BZ) as XZ_BZ,sum(ZG_BZ) as ZG_BZ,sum(RD_BZ) as RD_BZ,sum(ZF_BZ) as ZF_BZ,sum(ZX_BZ) as ZX_BZ,sum(RT_BZ) as RT_BZ,sum(DP_BZ) as DP_BZ,sum(GQ_BZ) as GQ_BZ,sum(ZD_BZ) as ZD_BZ,sum(JD_A_L1_NU) as JD_A_L1_NU,'' as 变更类型,'' as 变更内容 FROM jdxz_bd_dsh ");
                     strParams.Append(" where jgsy_code='" + jgsy_code + "' and BNS_ID in (select bns_id from business where bns_type='-1' and jgsy_code='" + jgsy_code + "')");
-                    strParams.Append(") union all ");
+                    strParams.Append(") union all (");
                     strParams.Append("select * from (select DSH_ID,BNS_ID,BD_ID, MC,PZWH,(select D.CODE_CHIN_NAME  from DICT_CODE_LIB  D where D.CODE_VALUE =jdxz_bd_dsh.L_TOPICWORDS and D.CODE_TYPE_NO='60' and CODE_VALUE<>'') as L_TOPICWORDS,SHIJIAN,L_A_OG2,QTGZJGS,XZ_BZ,ZG_BZ,RD_BZ,ZF_BZ,ZX_BZ,RT_BZ,DP_BZ,GQ_BZ,ZD_BZ,JD_A_L1_NU,(select CODE_CHIN_NAME  from DICT_CODE_LIB  where  CODE_VALUE= CHANGE_TYPE and CODE_TYPE_NO='70' and CODE_VALUE<>'')as 变更类型,CHANGE_CONTENT as 变更内容 FROM jdxz_bd_dsh ");
                 }
                 BNS_TYPE_Comar = "-1";
