@@ -334,7 +334,7 @@ namespace OrgCertificate
                             if (wtlx == "1")
                             {
 
-                                if (!new BUSINESSService().ExistsBNSId(applyID)) return;
+                                if (!new BUSINESSService().ExistsBNSId(applyID)) continue;
                                 IList<SqlParamPair> listPair = new List<SqlParamPair>();
                                 new UpdateBusiness().UpdateDHYW(applyID, ref listPair, zipFile.Substring(0, zipFile.LastIndexOf(".")));
                                 bool isSuccess1 = DBHelperOleDb.ExecuteSqlTran(listPair);

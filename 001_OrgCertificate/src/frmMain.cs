@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Mimeza.OrgCertificate.BLL;
@@ -26,6 +27,8 @@ namespace OrgCertificate
         /// </summary>
         private void InitNavigation()
         {
+            AddModule("业务办理", "业务更新", () => new ctrlBusinessUpdate(), null);
+            AddEntry("系统管理", "数据更新", () => new SystemManage.DataUpdate(true, false, double.Parse(CheckVersionInfo.GetCurrentVersion()), ConfigurationManager.AppSettings["UpdateServiceUrl"]).ShowDialog(this));
         }
 
         /// <summary>

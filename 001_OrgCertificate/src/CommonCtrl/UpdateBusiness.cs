@@ -64,7 +64,7 @@ namespace OrgCertificate.CommonCtrl
                     //xsjg文件为 lo_next表名
                     if (!System.IO.File.Exists(filePath))
                         continue;
-                    string fileName = filePath.Substring(filePath.LastIndexOf('\\') + 1, filePath.LastIndexOf('.') - filePath.LastIndexOf('\\') - 1);
+                    string fileName = Path.GetFileNameWithoutExtension(filePath);
                     string currentFileName = fileName;
                     if (fileName.Contains("xsjg"))
                         fileName = fileName.Replace("xsjg", "lo_next");
@@ -285,6 +285,7 @@ namespace OrgCertificate.CommonCtrl
                             string WTBINDsql = string.Format("insert into {0}({1}) values({2})", realfileName, sbFieldStrListBIND_ID.ToString(), sbFieldValueListBIND_ID.ToString());
                             listUpdateSql.Add(new SqlParamPair(WTBINDsql, null));
                         }
+                        fileName = fileName.Trim('[', ']');
       
                     }
 
@@ -329,7 +330,7 @@ namespace OrgCertificate.CommonCtrl
                     //xsjg文件为 lo_next表名
                     if (!System.IO.File.Exists(filePath))
                         continue;
-                    string fileName = filePath.Substring(filePath.LastIndexOf('\\') + 1, filePath.LastIndexOf('.') - filePath.LastIndexOf('\\') - 1);
+                    string fileName = Path.GetFileNameWithoutExtension(filePath);
 
                     xmldoc.Load(filePath);
 
@@ -451,7 +452,7 @@ namespace OrgCertificate.CommonCtrl
             foreach (string fpath in filePaths)
             {
                 //xsjg文件为 lo_next表名
-                string fileName = fpath.Substring(fpath.LastIndexOf('\\') + 1, fpath.LastIndexOf('.') - fpath.LastIndexOf('\\') - 1);
+                string fileName = Path.GetFileNameWithoutExtension(fpath);
                 //本包的表 business
                     if (fileName == "business" || fileName == "business_track")
                 {
@@ -546,7 +547,7 @@ namespace OrgCertificate.CommonCtrl
             foreach (string fpath in filePaths)
             {
                 //xsjg文件为 lo_next表名
-                string fileName = fpath.Substring(fpath.LastIndexOf('\\') + 1, fpath.LastIndexOf('.') - fpath.LastIndexOf('\\') - 1);
+                string fileName = Path.GetFileNameWithoutExtension(fpath);
                 if (fileName == "business" || fileName == "business_track")
                 {
                     string delSql = string.Empty;
@@ -859,7 +860,7 @@ namespace OrgCertificate.CommonCtrl
                 foreach (string fpath in filePaths)
                 {
                     //xsjg文件为 lo_next表名
-                    string fileName = fpath.Substring(fpath.LastIndexOf('\\') + 1, fpath.LastIndexOf('.') - fpath.LastIndexOf('\\') - 1);
+                    string fileName = Path.GetFileNameWithoutExtension(fpath);
 
                     XmlDocument xmldoc = new XmlDocument();
                     xmldoc.XmlResolver = null;
@@ -887,7 +888,7 @@ namespace OrgCertificate.CommonCtrl
                                         break;
                                     }
                                 }
-                                string delSql = string.Format("delete from t_ry_jbxx_dsh where BNS_ID='{0}' and ID='{1}'", jysywid, realFieldValue);
+                                string delSql = string.Format("delete from {2} where BNS_ID='{0}' and ID='{1}'", jysywid, realFieldValue, fileName);
                                 listUpdateSql.Add(new SqlParamPair(delSql, null));
                             }
                         }

@@ -161,6 +161,7 @@ namespace OrgCertificate.SystemManage
 							InvokeUpdateOperateLog("测试WebService连接失败,请检查系统配置!");
 							return;
 						}
+						applyState = 1;
 						listJgsyCommon = new Mimeza.OrgCertificate.BLL.JGSYTreeService().GetExportJgsyTree(Mimeza.OrgCertificate.BLL.Global.User.JS_USER_NAME);
                         UpdateHBDBusinessData();
                         UpdateBusinessData();
@@ -447,7 +448,7 @@ namespace OrgCertificate.SystemManage
 							    {
 								    if (!new Mimeza.OrgCertificate.BLL.BUSINESSService().ExistsBNSId(BNSid))
 									    //系统上没有该办理单时，不解析data.xml，传递的sql对象不用更新
-									    return;
+									    continue;
 							    }
 
 							    try

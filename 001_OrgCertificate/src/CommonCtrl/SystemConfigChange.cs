@@ -1,0 +1,9 @@
+namespace OrgCertificate.CommonCtrl
+{
+    /// <summary>
+    /// 系统配置转换
+    /// </summary>
+    public class SystemConfigChange
+    {
+    }
+}

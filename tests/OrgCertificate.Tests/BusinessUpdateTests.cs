@@ -1,0 +1,194 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Mimeza.OrgCertificate.BLL;
+using Mimeza.OrgCertificate.Tools;
+using Xunit;
+
+namespace OrgCertificate.Tests
+{
+    /// <summary>
+    /// 业务更新 (ctrlBusinessUpdate) and 数据更新 (DataUpdate) against the FTP server and stubs/DataServer.
+    /// </summary>
+    public class BusinessUpdateTests
+    {
+        private const string A = "130100000001", B = "130100000002";
+        private string drive;
+
+        /// <summary>Two units of user admin, the apply configuration, local business of both units.</summary>
+        private void Database()
+        {
+            string folder = TestDatabase.Create();
+            Global.Ukeypf = folder + "/X";
+            drive = Path.Combine(folder, "X:");
+            Directory.CreateDirectory(Path.Combine(drive, "OPDATA", "PIC"));
+            Directory.CreateDirectory(Path.Combine(drive, "OPDATA", "FUJIAN"));
+            TestDatabase.Exec("insert into jgsy_common (JGSY_CODE,JGSY_PARENT_CODE,JGSY_NAME,JGSY_TYPE,DEP_CODE) values ('" + A + "','','石家庄市卫生局','04','130100')");
+            TestDatabase.Exec("insert into jgsy_common (JGSY_CODE,JGSY_PARENT_CODE,JGSY_NAME,JGSY_TYPE,DEP_CODE) values ('" + B + "','" + A + "','石家庄市疾控中心','12','130100')");
+            TestDatabase.Exec("insert into JG_SYDW_USER (JS_USER_ID,JS_USER_NAME,JS_USER_PASSWORD,JGSY_CODE) values ('1','admin','123','" + A + "')");
+            TestDatabase.Exec("insert into sys_configure (SCONF_TYPE,SCONF_VALUE,SCONF_FLAG) values ('t_ry_jbxx_dsh','select * from t_ry_jbxx_dsh where jgsy_code=''{0}''','2')");
+            TestDatabase.Exec("insert into sys_configure (SCONF_TYPE,SCONF_VALUE,SCONF_FLAG) values ('ExeVersion','1.0','1')");
+            TestDatabase.Exec("insert into business (BNS_ID,JGSY_CODE,BNS_STATE,BNS_TYPE) values ('P1','" + A + "','2','1')");
+            TestDatabase.Exec("insert into business (BNS_ID,JGSY_CODE,BNS_STATE,BNS_TYPE) values ('L2','" + B + "','2','1')");
+            TestDatabase.Exec("insert into t_ry_jbxx_dsh (ID,BNS_ID,JGSY_CODE) values ('R6','P6','" + A + "')");
+            TestDatabase.Exec("insert into t_ry_jbxx_dsh (ID,BNS_ID,JGSY_CODE) values ('R1','L2','" + B + "')");
+            TestDatabase.Exec("insert into t_bwry_jbxx_dsh (ID,BNS_ID,JGSY_CODE) values ('W1','L2','" + B + "')");
+            Global.User = new JG_SYDW_USERService().Login("admin", "123");
+        }
+
+        private static string[] Business(string id, string code, string state)
+        {
+            return new[] { "business", "BNS_ID=" + id + ";JGSY_CODE=" + code + ";BNS_STATE=" + state + ";BNS_TYPE=1" };
+        }
+
+        private static string[] Track(string id)
+        {
+            return new[] { "business_track", "bnst_id=T" + id + ";BUSINESSID=" + id + ";BNS_STATE=2" };
+        }
+
+        /// <summary>核编单 H1 for A; 业务单 P0 (type 1, not local), P1 (type 1), P6 (type 6) for A and P2 (type 2) for B.</summary>
+        private static void Packages(Servers servers)
+        {
+            servers.Package("bzhz", A, "H1", "tybh=T1", new[] { new[] { "business_bzhz", "BNS_ID=H1;JGSY_CODE=" + A + ";BNS_STATE=2" }, Track("H1") });
+            servers.Package("smz", A, "P0", "blr=0;type=1", new[] { Business("P0", A, "3"), Track("P0") });
+            servers.Package("smz", A, "P1", "blr=0;type=1", new[] { Business("P1", A, "3"), Track("P1") });
+            servers.Package("smz", A, "P6", "blr=0;type=6", new[] { Business("P6", A, "6"), Track("P6") });
+            servers.Package("smz", B, "P2", "blr=0;type=2", new[]
+            {
+                Business("P2", B, "3"), Track("P2"),
+                new[] { "t_ry_jbxx_dsh", "ID=R1;bns_id=P2;JGSY_CODE=" + B + ";SFZH=130100199001010011" },
+                new[] { "t_bwry_jbxx_dsh", "ID=W1;bns_id=P2;JGSY_CODE=" + B + ";SFZH=130100199001010022" },
+                new[] { "local_bd_dsh", "BD_ID=D1;dsh_id=S1;bns_id=P2;JGSY_CODE=" + B + ";MC=甲", "BD_ID=D2;dsh_id=S2;bns_id=P2;JGSY_CODE=" + B + ";MC=乙" },
+                new[] { "zj_wjys", "YSBH_PK=Z1;WJMC=a.jpg;CCLJ=photo", "YSBH_PK=Z2;WJMC=b.doc;CCLJ=fj" },
+            }, src =>
+            {
+                Directory.CreateDirectory(Path.Combine(src, "file"));
+                File.WriteAllText(Path.Combine(src, "file", "a.jpg"), "a");
+                File.WriteAllText(Path.Combine(src, "file", "b.doc"), "b");
+            });
+        }
+
+        private static string Rows(string sql)
+        {
+            DataTable dt = DBHelperOleDb.Query(sql).Tables[0];
+            var rows = new System.Collections.Generic.List<string>();
+            foreach (DataRow row in dt.Rows) rows.Add(string.Join(",", row.ItemArray));
+            return string.Join(";", rows);
+        }
+
+        /// <summary>Clicks 更新业务数据 and waits for the completion message; returns the log.</summary>
+        private static string Update(ctrlBusinessUpdate control)
+        {
+            Ui.Messages.Clear();
+            Ui.Find<SimpleButton>(control, "btnUpdateBusinessData").PerformClick();
+            Assert.True(Ui.WaitFor(() => Ui.Messages.Count > 0, 60));
+            Ui.WaitFor(() => Ui.Find<SimpleButton>(control, "btnUpdateBusinessData").Enabled, 5);
+            return Ui.Find<MemoEdit>(control, "txtUpdateLog").Text;
+        }
+
+        private static void WithControl(Action<ctrlBusinessUpdate> test)
+        {
+            var form = new Form();
+            var control = new ctrlBusinessUpdate();
+            form.Controls.Add(control);
+            Ui.Reset();
+            Ui.ShowDialog(form, () => { try { test(control); } finally { form.Close(); } });
+        }
+
+        [Fact]
+        public void BusinessUpdate_applies_the_packages_confirms_receipt_and_then_finds_nothing()
+        {
+            Database();
+            using (var servers = new Servers())
+            {
+                Packages(servers);
+                string log = null, again = null;
+                string[] first = null;
+                WithControl(control =>
+                {
+                    log = Update(control);
+                    first = Ui.Messages.ToArray();
+                    again = Update(control);
+                });
+
+                Assert.Equal(new[] { "2个单位全部业务更新成功!", "没有检测到要更新的数据！" }, new[] { first[0], Ui.Messages[0] });
+                foreach (string step in new[] { "测试FTP连接成功...", "测试WebService连接成功...", "正在更新核编单数据...", "正在下载业务数据包...",
+                    "正在解压业务数据包...", "更新办理数据包成功!", "正在更新业务单数据...", "所有机构业务数据更新结束!" })
+                    Assert.Contains(step, log);
+                Assert.Contains("无 [石家庄市疾控中心] 更新业务数据!", again);
+
+                Assert.Equal("H1,2,TH1,H1", Rows("select b.BNS_ID,b.BNS_STATE,t.bnst_id,t.BUSINESSID from business_bzhz b, business_track t where t.BUSINESSID=b.BNS_ID"));
+                Assert.Equal("L2,2;P1,3;P2,3;P6,6", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
+                Assert.Equal("TH1;TP1;TP2;TP6", Rows("select bnst_id from business_track order by bnst_id"));
+                Assert.Equal("R1,P2", Rows("select ID,BNS_ID from t_ry_jbxx_dsh order by ID"));
+                Assert.Equal("W1,P2", Rows("select ID,BNS_ID from t_bwry_jbxx_dsh order by ID"));
+                Assert.Equal("R1,130100199001010011", Rows("select ID,SFZH from t_ry_jbxx"));
+                Assert.Equal("W1,130100199001010022", Rows("select ID,SFZH from t_bwry_jbxx"));
+                Assert.Equal("D1,P2;D2,P2", Rows("select BD_ID,BNS_ID from local_bd_dsh order by BD_ID"));
+                Assert.Equal("D1,甲;D2,乙", Rows("select BD_ID,MC from local_bd order by BD_ID"));
+                Assert.Equal("Z1," + Global.Ukeypf + ":\\OPDATA\\PIC;Z2," + Global.Ukeypf + ":\\OPDATA\\FUJIAN", Rows("select YSBH_PK,CCLJ from zj_wjys order by YSBH_PK"));
+                Assert.True(File.Exists(Path.Combine(drive, "OPDATA", "PIC", "a.jpg")) && File.Exists(Path.Combine(drive, "OPDATA", "FUJIAN", "b.doc")));
+                Assert.Equal(5, Directory.GetFiles(servers.Folder, "received", SearchOption.AllDirectories).Length);
+            }
+        }
+
+        [Fact]
+        public void BusinessUpdate_reports_a_stopped_ftp_or_web_service_and_skips_a_package_that_climbs_out_of_dump()
+        {
+            Database();
+            using (var servers = new Servers())
+            {
+                servers.Rename(servers.Package("smz", B, "P9", "blr=0;type=2", new[] { Business("P9", B, "3") }), "..\\P9");
+                string log = null;
+                var messages = new System.Collections.Generic.List<string>();
+                WithControl(control =>
+                {
+                    servers.StopFtp();
+                    Update(control);
+                    messages.AddRange(Ui.Messages);
+                    servers.StartFtp();
+                    servers.StopData();
+                    Update(control);
+                    messages.AddRange(Ui.Messages);
+                    servers.StartData();
+                    log = Update(control);
+                });
+
+                Assert.Equal(new[] { "FTP连接失败,请检查FTP连接参数或网络配置!", "WebService连接失败,请检查WebService设置!" }, messages);
+                Assert.Contains("测试FTP连接失败,请检查系统配置!", log);
+                Assert.Contains("测试WebService连接失败,请检查系统配置!", log);
+                Assert.Contains("数据包编号 [..\\P9] 无效,已跳过!", log);
+                Assert.Equal("1个单位业务更新成功!\r\n1个单位业务更新失败!", Ui.Messages[0]);
+                Assert.False(File.Exists(Path.Combine(Global.AppPath, "P9.zip")));
+                Assert.Equal("L2", Rows("select BNS_ID from business where JGSY_CODE='" + B + "'"));
+            }
+        }
+
+        [Fact]
+        public void DataUpdate_runs_both_passes_and_shows_its_summary()
+        {
+            Database();
+            using (var servers = new Servers())
+            {
+                Packages(servers);
+                var form = new SystemManage.DataUpdate(true, false, 1.0, ConfigurationUrl());
+                Ui.Reset();
+                Assert.Equal(DialogResult.OK, form.ShowDialog());
+                string log = Ui.Field<MemoEdit>(form, "txtUpdateLog").Text;
+
+                Assert.Contains("正在更新核编单数据...", log);
+                Assert.Contains("更新办理数据包成功!", log);
+                Assert.Contains("2个单位全部业务更新成功!", log);
+                Assert.Equal("L2,2;P1,3;P2,3;P6,6", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
+                Assert.Equal("D1,甲;D2,乙", Rows("select BD_ID,MC from local_bd order by BD_ID"));
+            }
+        }
+
+        private static string ConfigurationUrl()
+        {
+            return System.Configuration.ConfigurationManager.AppSettings["UpdateServiceUrl"];
+        }
+    }
+}
