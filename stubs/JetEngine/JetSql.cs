@@ -13,7 +13,7 @@ namespace JetEngine
     {
         /// <summary>
         /// 转换：参数标记（? @name :name）统一为 ?，#日期# 转为文本日期，
-        /// 加括号的 UNION 成员改为子查询
+        /// 建表的 MEMO 列为 TEXT，加括号的 UNION 成员改为子查询
         /// </summary>
         public static string Translate(string sql)
         {
@@ -48,7 +48,19 @@ namespace JetEngine
                     i++;
                 }
             }
-            return UnionMembers(sb.ToString());
+            return UnionMembers(MemoColumns(sb.ToString()));
+        }
+
+        private static readonly Regex MemoType = new Regex(@"(?<=(?:[(,]|\bcolumn)\s*\[?\w+\]?\s+)memo\b", RegexOptions.IgnoreCase);
+
+        /// <summary>
+        /// 建表、改表中的列类型 MEMO → TEXT：SQLite 按类型名给 MEMO 数值亲和性，"00123" 之类的文本会存成数 123
+        /// </summary>
+        private static string MemoColumns(string sql)
+        {
+            string head = sql.TrimStart();
+            if (!head.StartsWith("create", StringComparison.OrdinalIgnoreCase) && !head.StartsWith("alter", StringComparison.OrdinalIgnoreCase)) return sql;
+            return MemoType.Replace(sql, "TEXT");
         }
 
         private static readonly Regex TableName = new Regex(@"\b(?:into|update|from)\s+\[?(\w+)", RegexOptions.IgnoreCase);

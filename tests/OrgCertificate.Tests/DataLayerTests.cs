@@ -121,7 +121,7 @@ namespace OrgCertificate.Tests
         {
             Db.Create();
             var dao = new LO_NEXT_DSHDAO();
-            Assert.True(dao.Add(new LO_NEXT_DSH { DSH_ID = "d1", BNS_ID = "B", JGSY_CODE = "C-10001", N_NAME = "办公室", N_A_OG2 = 3 }));
+            Assert.True(dao.Add(new LO_NEXT_DSH { DSH_ID = "d1", BNS_ID = "B", JGSY_CODE = "C-10001", N_NAME = "办公室", N_NAME2 = "0012", N_A_OG2 = 3 }));
             Assert.True(dao.Add(new LO_NEXT_DSH { DSH_ID = "d2", BNS_ID = "B", JGSY_CODE = "C-10002" }));
             Db.Exec("insert into business (BNS_ID,JGSY_CODE,BNS_STATE) values ('B','C','1')");
             Assert.True(dao.Exists("C-10001", "C"));
@@ -129,6 +129,7 @@ namespace OrgCertificate.Tests
 
             LO_NEXT_DSH model = dao.GetModel("C-10001", "B");
             Assert.Equal("办公室", model.N_NAME);
+            Assert.Equal("0012", model.N_NAME2);                  // MEMO 列的数字样文本原样读回
             Assert.Equal(3, model.N_A_OG2);
             Assert.Null(model.N_R_OG2);
             model.N_NAME = "综合科";
@@ -137,7 +138,10 @@ namespace OrgCertificate.Tests
             model = dao.GetModelbyDSHID("C-10001", "B");
             Assert.Equal("综合科", model.N_NAME);
             Assert.Equal(1, model.N_R_OG2);
-            Assert.Equal(2, dao.GetList("BNS_ID='B'").Tables[0].Rows.Count);
+            DataTable list = dao.GetList("BNS_ID='B'").Tables[0];
+            Assert.Equal(2, list.Rows.Count);
+            Assert.Equal(typeof(long), list.Columns["N_A_OG2"].DataType);  // LONG 列读回为数
+            Assert.Equal(typeof(string), list.Columns["N_NAME2"].DataType);
 
             Db.Exec("insert into jgsy_common_dsh (JGSY_CODE,BNS_ID) values ('C-10001','B')");
             Db.Exec("insert into LXFS_DSH (JGSY_CODE,BNS_ID) values ('C-10001','B')");
