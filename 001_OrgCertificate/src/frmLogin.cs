@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Mimeza.OrgCertificate.BLL;
@@ -23,9 +22,8 @@ namespace OrgCertificate
         /// </summary>
         public void frmLogin_Load(object sender, EventArgs e)
         {
-            ConfigurationManager.RefreshSection("appSettings");
-            chkRemember.Checked = ConfigurationManager.AppSettings[Constant.IS_REMEMBER_USER_NAME] == Constant.TRUE;
-            txtUserName.Text = chkRemember.Checked ? ConfigurationManager.AppSettings[Constant.REMEMBERED_USER_NAME] : "";
+            chkRemember.Checked = AppConfig.GetValue(Constant.IS_REMEMBER_USER_NAME) == Constant.TRUE;
+            txtUserName.Text = chkRemember.Checked ? AppConfig.GetValue(Constant.REMEMBERED_USER_NAME) : "";
             txtPassword.Text = "";
         }
 

@@ -13,8 +13,7 @@ namespace Mimeza.OrgCertificate.Tools
         /// </summary>
         public static void SetValue(string key, string value)
         {
-            var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
-            Configuration config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+            Configuration config = Open();
             if (config.AppSettings.Settings[key] == null)
             {
                 config.AppSettings.Settings.Add(key, value);
@@ -25,6 +24,21 @@ namespace Mimeza.OrgCertificate.Tools
             }
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
+        }
+
+        /// <summary>
+        /// 读取 appSettings 的键值（读配置文件，含本次运行中写入的值）；无此键时为 null
+        /// </summary>
+        public static string GetValue(string key)
+        {
+            KeyValueConfigurationElement element = Open().AppSettings.Settings[key];
+            return element == null ? null : element.Value;
+        }
+
+        private static Configuration Open()
+        {
+            var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            return ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
         }
     }
 }
