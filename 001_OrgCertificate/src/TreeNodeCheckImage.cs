@@ -18,5 +18,8 @@ namespace OrgCertificate
         DisCheckedLeaf = 7,
         Loading = 8,
         CheckedDisEnable = 9,
+        QuestionMark = 10,
+        NotInformationButton = 11,
+        DisChecked = 12,
     }
 }

@@ -1,4 +1,3 @@
-using System.Data;
 using Mimeza.OrgCertificate.DAL;
 
 namespace Mimeza.OrgCertificate.BLL
@@ -16,14 +15,6 @@ namespace Mimeza.OrgCertificate.BLL
         public bool Exists(string bnsId)
         {
             return dal.Exists(bnsId);
-        }
-
-        /// <summary>
-        /// 该业务的记录（业务单）
-        /// </summary>
-        public DataTable GetList(string bnsId)
-        {
-            return dal.GetList(bnsId);
         }
 
         /// <summary>

@@ -43,5 +43,13 @@ namespace Mimeza.OrgCertificate.BLL
         {
             return dal.GetModel(jgsyCode);
         }
+
+        /// <summary>
+        /// 机构能否申报：有待申报（BNS_STATE 为 '1'）的业务
+        /// </summary>
+        public bool GetApplyState(string jgsyCode)
+        {
+            return new BUSINESSDAO().ExistsByState(jgsyCode, "1");
+        }
     }
 }
