@@ -8,6 +8,11 @@ namespace OrgCertificate
     public static class Manager
     {
         /// <summary>
+        /// 业务数据页签的模块管理
+        /// </summary>
+        public static TabPageManager TabPageYWManager { get; } = new TabPageManager();
+
+        /// <summary>
         /// 在容器中显示模块（替换原有模块），parameter 不为 null 时以其初始化
         /// </summary>
         public static void ShowModule(Control host, ModuleControlBase module, object parameter)

@@ -20,6 +20,16 @@ namespace Mimeza.OrgCertificate.DAL
         }
 
         /// <summary>
+        /// 该业务的记录
+        /// </summary>
+        public DataTable GetList(string bnsId)
+        {
+            OleDbParameter[] parameters = { new OleDbParameter("@BNS_ID", OleDbType.VarChar, 36) };
+            parameters[0].Value = bnsId;
+            return DBHelperOleDb.Query("select * from business where BNS_ID=@BNS_ID", parameters).Tables[0];
+        }
+
+        /// <summary>
         /// 机构是否有该状态的业务
         /// </summary>
         public bool ExistsByState(string jgsyCode, string bnsState)

@@ -1,3 +1,4 @@
+using System.Data;
 using Mimeza.OrgCertificate.DAL;
 
 namespace Mimeza.OrgCertificate.BLL
@@ -15,6 +16,14 @@ namespace Mimeza.OrgCertificate.BLL
         public bool Exists(string bnsId)
         {
             return dal.Exists(bnsId);
+        }
+
+        /// <summary>
+        /// 该业务的记录（业务单）
+        /// </summary>
+        public DataTable GetList(string bnsId)
+        {
+            return dal.GetList(bnsId);
         }
 
         /// <summary>

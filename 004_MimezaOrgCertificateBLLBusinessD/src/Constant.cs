@@ -50,5 +50,20 @@ namespace Mimeza.OrgCertificate.BLL
         /// </summary>
         public const string JGLX_SYDWNSJG = "13";
         #endregion
+
+        #region 操作日志、人员导出
+        /// <summary>
+        /// 操作类型
+        /// </summary>
+        public enum HandleType { EXPORTBUTTON }
+        /// <summary>
+        /// 操作模块
+        /// </summary>
+        public enum Sender { SYRYMK }
+        /// <summary>
+        /// 人员导出类型
+        /// </summary>
+        public enum ExportRyType { PATENRYEXCEL }
+        #endregion
     }
 }
