@@ -27,6 +27,10 @@ namespace OrgCertificate
         /// </summary>
         private void InitNavigation()
         {
+            AddModule("实有人员", "在编人员", () => new DataManage.ctrlSYRY(), "在编人员");
+            AddModule("实有人员", "其他人员", () => new DataManage.ctrlSYRY(), "其他人员");
+            AddModule("实有人员", "减少人员", () => new DataManage.ctrlSYRY(), "减少人员");
+            AddModule("实有人员", "全部人员", () => new DataManage.ctrlSYRY(), "全部人员");
             AddModule("业务办理", "业务申报", () => new ctrlBusinessApply(), null);
             AddModule("业务办理", "业务更新", () => new ctrlBusinessUpdate(), null);
             AddModule("业务办理", "机构变更", () => new BusinessDataMange.ctrBusinessDataManageMain(), new ModuleArgs("机构变更"));
