@@ -41,7 +41,7 @@ namespace OrgCertificate
         public static string JoinQueryCmdStr(DevExpress.XtraEditors.DateEdit dateEditFrom, DevExpress.XtraEditors.DateEdit dateEditTo, string fieldName)
         {
             DateTime dateTimeFrom = new DateTime();
-            DateTime dateTimeTo = new DateTime();
+            DateTime dateTimeTo = DateTime.MaxValue;
 
             if (dateEditFrom.EditValue != null && dateEditFrom.EditValue.ToString() != "")
             {
@@ -56,8 +56,8 @@ namespace OrgCertificate
                 dateTimeTo = dateTimeTo.AddSeconds(-1);
             }
 
-            // An empty picker leaves its side at DateTime.MinValue. With only the end date set,
-            // the start is MinValue and never triggers the warning.
+            // An empty start picker leaves the start at DateTime.MinValue and an empty end picker
+            // the end at DateTime.MaxValue, so a single date never triggers the warning.
             if (dateTimeFrom > dateTimeTo)
             {
 

@@ -51,6 +51,15 @@ namespace OrgCertificate
             AppConfig.SetValue(Constant.REMEMBERED_USER_NAME, chkRemember.Checked ? user.JS_USER_NAME : "");
             Global.User = user;
             LogAccess.Log("用户登录:" + user.JS_USER_NAME);
+            //检查软件更新：有新版本且用户同意升级时返回 No（由 Program 运行在线升级）
+            int upgrade = CheckVersionInfo.CheckIsEnableUpgrade();
+            if (upgrade < 0)
+                LogAccess.Log("检查软件更新失败:" + upgrade);
+            else if (upgrade == 1 && MessageBoxShow.Confirm("检测到新版本的电子编制证，是否现在升级？") == DialogResult.OK)
+            {
+                DialogResult = DialogResult.No;
+                return;
+            }
             DialogResult = DialogResult.OK;
         }
 

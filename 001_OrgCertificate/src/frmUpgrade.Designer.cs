@@ -26,6 +26,7 @@ namespace OrgCertificate
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "在线升级";
+            this.Shown += new System.EventHandler(this.frmUpgrade_Shown);
             this.ResumeLayout(false);
         }
     }

@@ -1,3 +1,5 @@
+using System;
+using System.Configuration;
 using DevExpress.XtraEditors;
 
 namespace OrgCertificate
@@ -10,6 +12,15 @@ namespace OrgCertificate
         public frmUpgrade()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// 下载并安装升级包（DataUpdate），其关闭后本窗口也关闭
+        /// </summary>
+        private void frmUpgrade_Shown(object sender, EventArgs e)
+        {
+            new SystemManage.DataUpdate(false, true, double.Parse(CheckVersionInfo.GetCurrentVersion()), ConfigurationManager.AppSettings["UpdateServiceUrl"]).ShowDialog(this);
+            Close();
         }
     }
 }
