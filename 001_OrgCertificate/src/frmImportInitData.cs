@@ -369,8 +369,7 @@ namespace OrgCertificate
 					for (int i = 0; i < array.Length; i++)
 					{
 						string text5 = array[i];
-						// Takes the file name after the last backslash, as Path.GetFileName would.
-						text4 = text5.Substring(text5.LastIndexOf("\\") + 1, text5.Length - text5.LastIndexOf("\\") - 1);
+						text4 = Path.GetFileName(text5);
 						File.Copy(text5, text3 + "\\" + text4, true);
 					}
 				}

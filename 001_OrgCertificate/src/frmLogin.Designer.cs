@@ -22,6 +22,7 @@ namespace OrgCertificate
             this.chkRemember = new System.Windows.Forms.CheckBox();
             this.btnLogin = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
+            this.btnImportInitData = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // lblUserName
@@ -77,6 +78,15 @@ namespace OrgCertificate
             this.btnCancel.Text = "取消";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
+            // btnImportInitData
+            // 
+            this.btnImportInitData.Location = new System.Drawing.Point(215, 89);
+            this.btnImportInitData.Name = "btnImportInitData";
+            this.btnImportInitData.Size = new System.Drawing.Size(80, 26);
+            this.btnImportInitData.TabIndex = 5;
+            this.btnImportInitData.Text = "导入数据包";
+            this.btnImportInitData.Click += new System.EventHandler(this.btnImportInitData_Click);
+            // 
             // frmLogin
             // 
             this.AcceptButton = this.btnLogin;
@@ -90,6 +100,7 @@ namespace OrgCertificate
             this.Controls.Add(this.chkRemember);
             this.Controls.Add(this.btnLogin);
             this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnImportInitData);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -108,5 +119,6 @@ namespace OrgCertificate
         private System.Windows.Forms.CheckBox chkRemember;
         private System.Windows.Forms.Button btnLogin;
         private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnImportInitData;
     }
 }

@@ -67,5 +67,13 @@ namespace OrgCertificate
         {
             DialogResult = DialogResult.Cancel;
         }
+
+        /// <summary>
+        /// 导入初始化数据包（关闭时由其重新填入记住的用户名）
+        /// </summary>
+        private void btnImportInitData_Click(object sender, EventArgs e)
+        {
+            new frmImportInitData(this).ShowDialog(this);
+        }
     }
 }

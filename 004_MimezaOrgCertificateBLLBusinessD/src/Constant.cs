@@ -16,6 +16,32 @@ namespace Mimeza.OrgCertificate.BLL
         public const string TRUE = "true";
         public const string FALSE = "false";
 
+        #region 导入初始化数据包
+        /// <summary>
+        /// appSettings 键：当前数据库文件名
+        /// </summary>
+        public const string CURRENT_DB_NAME = "CurrentDBName";
+        /// <summary>
+        /// appSettings 键：备份数据库文件名
+        /// </summary>
+        public const string BACKUP_DB_NAME = "BackupDBName";
+        public const string DATA_INIT_SUCCESS_MSG = "数据初始化成功!";
+        public const string DATA_INIT_FAILED_MSG = "数据初始化失败!";
+        public const string DATA_INIT_FAIL_MSG = "数据初始化失败:";
+        public const string CURRENT_OLD_DATA_BACKUP_MSG = "正在备份原有数据...";
+        public const string CURRENT_READ_IMPORT_DATA_MSG = "正在读取导入数据...";
+        public const string INIT_DATA_AND_CANOT_CLOSE_FRM_MSG = "正在初始化数据,不能关闭窗口!";
+        /// <summary>
+        /// 系统配置类型：系统类型（SCONF_FLAG 为 "0" 时隐藏导航项）
+        /// </summary>
+        public const string SYSTYPE = "SysType";
+        /// <summary>
+        /// Navigation.xml 中导航项是否显示的属性名
+        /// </summary>
+        public const string VISIBLE = "visible";
+        public const string ZERO_STRING = "0";
+        #endregion
+
         #region 机构类型
         /// <summary>
         /// 主管部门
