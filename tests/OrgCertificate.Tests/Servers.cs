@@ -55,6 +55,7 @@ namespace OrgCertificate.Tests
         {
             StopFtp();
             StopData();
+            Process.Start("rm", "-rf \"" + Folder + "\"").WaitForExit();
         }
 
         /// <summary>
