@@ -7,4 +7,6 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! /usr/bi
   DEBIAN_FRONTEND=noninteractive apt-get install -y mono-devel xvfb xauth python3-pyftpdlib
 fi
 export MONO_IOMAP=all
+# Mono's file dialog reopens the folder it last showed; a test's temp folder is gone by the next run.
+rm -f "$HOME/.mono/mwf_config"
 xvfb-run -a dotnet test OrgCertificate.sln
