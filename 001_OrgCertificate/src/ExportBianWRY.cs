@@ -50,6 +50,7 @@ namespace OrgCertificate
                 for (int i = 0; i < len; ++i)
                 {
                     Model.ExcelGongwy excelGongwy = new Model.ExcelGongwy();
+                    szjgJGSYTYPE = string.Empty;
                     // The result ID is the source record's own ID, so each row can be traced back
                     // to its record.
                     excelGongwy.GONGWY_ID = listBianWRY[i].bianwry_id;
@@ -428,6 +429,7 @@ namespace OrgCertificate
                 for (int i = 0; i < len; ++i)
                 {
                     Model.ExcelGongwy excelGongwy = new Model.ExcelGongwy();
+                    szjgJGSYTYPE = string.Empty;
                     excelGongwy.GONGWY_ID = listBianWRY[i].bianwry_id;
                     if (listBianWRY[i].jgsy_code != null && listBianWRY[i].jgsy_code != string.Empty)
                     {
@@ -798,6 +800,7 @@ namespace OrgCertificate
                 for (int i = 0; i < len; ++i)
                 {
                     Model.ExcelGongwy excelGongwy = new Model.ExcelGongwy();
+                    szjgJGSYTYPE = string.Empty;
                     // This takes the ID of the BIANWAIUSE record, and the appraisal lookup below
                     // uses the same ID.
                     excelGongwy.GONGWY_ID = listBianWRY[i].bianwaiuse_id;
@@ -1154,6 +1157,7 @@ namespace OrgCertificate
                 for (int i = 0; i < len; ++i)
                 {
                     Model.ExcelGongwy excelGongwy = new Model.ExcelGongwy();
+                    szjgJGSYTYPE = string.Empty;
                     excelGongwy.GONGWY_ID = listBianWRY[i].bianwaiuse_id;
                     if (listBianWRY[i].jgsy_code != null && listBianWRY[i].jgsy_code != string.Empty)
                     {

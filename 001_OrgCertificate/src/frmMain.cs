@@ -35,6 +35,8 @@ namespace OrgCertificate
             AddModule("业务办理", "业务更新", () => new ctrlBusinessUpdate(), null);
             AddModule("业务办理", "机构变更", () => new BusinessDataMange.ctrBusinessDataManageMain(), new ModuleArgs("机构变更"));
             AddModule("业务办理", "人员变更", () => new BusinessDataMange.ctrBusinessDataManageMain(), new ModuleArgs("人员变更"));
+            AddModule("实有人员", "编外人员", () => new DataManage.ctrlBIANWAIRY(), null);
+            AddModule("实有人员", "编外使用", () => new DataManage.ctrlBIANWAIUSE(), null);
             AddEntry("系统管理", "数据更新", () => new SystemManage.DataUpdate(true, false, double.Parse(CheckVersionInfo.GetCurrentVersion()), ConfigurationManager.AppSettings["UpdateServiceUrl"]).ShowDialog(this));
         }
 

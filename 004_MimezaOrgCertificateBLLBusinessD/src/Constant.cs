@@ -75,6 +75,10 @@ namespace Mimeza.OrgCertificate.BLL
         /// 事业单位内设机构
         /// </summary>
         public const string JGLX_SYDWNSJG = "13";
+        /// <summary>
+        /// 事业单位内设机构（按编制职数字典对照类型 06 取名称的机构类型）
+        /// </summary>
+        public const string DBZ_JGTYPE_SYDWNSJG = "13";
         #endregion
 
         #region 操作日志、人员导出
