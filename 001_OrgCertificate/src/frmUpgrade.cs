@@ -19,7 +19,14 @@ namespace OrgCertificate
         /// </summary>
         private void frmUpgrade_Shown(object sender, EventArgs e)
         {
-            new SystemManage.DataUpdate(false, true, double.Parse(CheckVersionInfo.GetCurrentVersion()), ConfigurationManager.AppSettings["UpdateServiceUrl"]).ShowDialog(this);
+            try
+            {
+                new SystemManage.DataUpdate(false, true, double.Parse(CheckVersionInfo.GetCurrentVersion()), ConfigurationManager.AppSettings["UpdateServiceUrl"]).ShowDialog(this);
+            }
+            catch (ObjectDisposedException)
+            {
+                //升级窗口在显示完成前已结束并关闭（Mono）
+            }
             Close();
         }
     }

@@ -174,9 +174,10 @@ namespace OrgCertificate.Tests
             {
                 Packages(servers);
                 var form = new SystemManage.DataUpdate(true, false, 1.0, ConfigurationUrl());
+                var memo = Ui.Field<MemoEdit>(form, "txtUpdateLog");
                 Ui.Reset();
-                Assert.Equal(DialogResult.OK, form.ShowDialog());
-                string log = Ui.Field<MemoEdit>(form, "txtUpdateLog").Text;
+                Assert.Equal(DialogResult.OK, Servers.ShowDialog(form));
+                string log = memo.Text;
 
                 Assert.Contains("正在更新核编单数据...", log);
                 Assert.Contains("更新办理数据包成功!", log);

@@ -96,6 +96,22 @@ namespace OrgCertificate.Tests
             Process.Start("sh", string.Format("-c \"cd '{0}' && mv '{1}.zip' '{2}.zip' && mv '{0}' '../{2}'\"", dir, id, name)).WaitForExit();
         }
 
+        /// <summary>
+        /// Shows a DataUpdate modally. Under Mono a job that ends at once closes (and disposes) the form before its
+        /// modal loop starts, and ShowDialog then throws; the form's DialogResult is set all the same.
+        /// </summary>
+        public static System.Windows.Forms.DialogResult ShowDialog(System.Windows.Forms.Form form)
+        {
+            try
+            {
+                return form.ShowDialog();
+            }
+            catch (ObjectDisposedException)
+            {
+                return form.IsDisposed ? form.DialogResult : System.Windows.Forms.DialogResult.None;
+            }
+        }
+
         private static Process Start(string file, string arguments, int port)
         {
             var info = new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };

@@ -78,8 +78,9 @@ namespace OrgCertificate.Tests
                 Assert.True(exit);
                 Assert.True(Ui.WaitFor(() => File.Exists(marker), 20));
                 Assert.True(Ui.WaitFor(() => File.ReadAllText(marker) == "3", 5));
-                ConfigurationManager.RefreshSection("appSettings");
-                Assert.Equal("1.2", ConfigurationManager.AppSettings["softVision"]);
+                var config = new System.Xml.XmlDocument();
+                config.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+                Assert.Equal("1.2", config.SelectSingleNode("/configuration/appSettings/add[@key='softVision']/@value").Value);
                 Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DzbzzUpgrade", "upgrade_1.2.zip")));
             }
         }
@@ -113,8 +114,9 @@ namespace OrgCertificate.Tests
             {
                 servers.StopData();
                 var form = new SystemManage.DataUpdate(false, true, 1.1, ConfigurationManager.AppSettings["UpdateServiceUrl"]);
-                Assert.Equal(DialogResult.OK, form.ShowDialog());
-                Assert.Contains("测试WebService连接失败,请检查网络连接!", Ui.Field<MemoEdit>(form, "txtUpdateLog").Text);
+                var memo = Ui.Field<MemoEdit>(form, "txtUpdateLog");
+                Assert.Equal(DialogResult.OK, Servers.ShowDialog(form));
+                Assert.Contains("测试WebService连接失败,请检查网络连接!", memo.Text);
             }
         }
 
