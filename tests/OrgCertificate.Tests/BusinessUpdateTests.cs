@@ -176,7 +176,7 @@ namespace OrgCertificate.Tests
                 var form = new SystemManage.DataUpdate(true, false, 1.0, ConfigurationUrl());
                 var memo = Ui.Field<MemoEdit>(form, "txtUpdateLog");
                 Ui.Reset();
-                Assert.Equal(DialogResult.OK, Servers.ShowDialog(form));
+                Assert.Equal(DialogResult.OK, Servers.Run(form));
                 string log = memo.Text;
 
                 Assert.Contains("正在更新核编单数据...", log);

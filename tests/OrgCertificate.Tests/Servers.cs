@@ -97,19 +97,14 @@ namespace OrgCertificate.Tests
         }
 
         /// <summary>
-        /// Shows a DataUpdate modally. Under Mono a job that ends at once closes (and disposes) the form before its
-        /// modal loop starts, and ShowDialog then throws; the form's DialogResult is set all the same.
+        /// Shows a DataUpdate and lets it work until it closes itself; returns its DialogResult. (Shown modally, Mono may
+        /// close a form whose job ends at once before its modal loop starts.)
         /// </summary>
-        public static System.Windows.Forms.DialogResult ShowDialog(System.Windows.Forms.Form form)
+        public static System.Windows.Forms.DialogResult Run(System.Windows.Forms.Form form)
         {
-            try
-            {
-                return form.ShowDialog();
-            }
-            catch (ObjectDisposedException)
-            {
-                return form.IsDisposed ? form.DialogResult : System.Windows.Forms.DialogResult.None;
-            }
+            form.Show();
+            Xunit.Assert.True(Ui.WaitFor(() => form.IsDisposed || !form.Visible, 120));
+            return form.DialogResult;
         }
 
         private static Process Start(string file, string arguments, int port)

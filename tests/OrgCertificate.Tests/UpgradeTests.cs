@@ -70,12 +70,16 @@ namespace OrgCertificate.Tests
                 Assert.Equal(DialogResult.No, Login());
                 Assert.Equal(new[] { "检测到新版本的电子编制证，是否现在升级？" }, Ui.Messages);
 
-                // DataUpdate ends the program (Application.Exit) once DzbzzUpgrade.exe is started: the test host stays.
+                // DataUpdate ends the program (Application.Exit) once DzbzzUpgrade.exe is started: the test host stays, and so
+                // do the forms other tests left open (Exit closes forms in order until one cancels).
                 var upgrade = new frmUpgrade();
                 bool exit = false;
-                upgrade.FormClosing += (s, e) => { if (e.CloseReason == CloseReason.ApplicationExitCall) e.Cancel = exit = true; };
+                FormClosingEventHandler stay = (s, e) => { if (e.CloseReason == CloseReason.ApplicationExitCall) e.Cancel = exit = true; };
+                foreach (Form open in Application.OpenForms) open.FormClosing += stay;
+                upgrade.FormClosing += stay;
                 upgrade.ShowDialog();
                 Assert.True(exit);
+                foreach (Form open in Application.OpenForms) open.FormClosing -= stay;
                 Assert.True(Ui.WaitFor(() => File.Exists(marker), 20));
                 Assert.True(Ui.WaitFor(() => File.ReadAllText(marker) == "3", 5));
                 var config = new System.Xml.XmlDocument();
@@ -115,7 +119,7 @@ namespace OrgCertificate.Tests
                 servers.StopData();
                 var form = new SystemManage.DataUpdate(false, true, 1.1, ConfigurationManager.AppSettings["UpdateServiceUrl"]);
                 var memo = Ui.Field<MemoEdit>(form, "txtUpdateLog");
-                Assert.Equal(DialogResult.OK, Servers.ShowDialog(form));
+                Assert.Equal(DialogResult.OK, Servers.Run(form));
                 Assert.Contains("测试WebService连接失败,请检查网络连接!", memo.Text);
             }
         }
