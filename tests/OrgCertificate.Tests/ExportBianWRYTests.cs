@@ -103,7 +103,7 @@ namespace OrgCertificate.Tests
             Database();
             Session("admin");
             var control = Open<ctrlBIANWAIRY>("编外人员", out frmMain main);
-            Assert.Equal(2, Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "gridView_BWRY").RowCount);
+            Assert.Equal(2, Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "gridView_BW").RowCount);
 
             string path = Path.Combine(Global.Ukeypf + ":", "编外人员.xls");
             ISheet sheet = Export(control, path);
@@ -137,7 +137,7 @@ namespace OrgCertificate.Tests
 
             Session("jkzx");
             control = Open<ctrlBIANWAIUSE>("编外使用", out main);
-            Assert.Equal(1, Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "gridView_BWSY").RowCount);
+            Assert.Equal(1, Ui.Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "gridView_BW").RowCount);
             ISheet sheet = Export(control, Path.Combine(Global.Ukeypf + ":", "编外使用.xls"));
 
             Assert.Equal("编制经费形式", Cell(sheet, 2, 18));

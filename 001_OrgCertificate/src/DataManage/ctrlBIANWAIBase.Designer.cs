@@ -1,6 +1,6 @@
 namespace OrgCertificate.DataManage
 {
-    partial class ctrlBIANWAIUSE
+    partial class ctrlBIANWAIBase
     {
         /// <summary>
         /// 必需的设计器变量。
@@ -30,8 +30,8 @@ namespace OrgCertificate.DataManage
             this.txtInfo = new DevExpress.XtraEditors.MemoEdit();
             this.proBarExport = new DevExpress.XtraEditors.ProgressBarControl();
             this.groupRYinfo = new DevExpress.XtraEditors.GroupControl();
-            this.gridControl_BWSY = new DevExpress.XtraGrid.GridControl();
-            this.gridView_BWSY = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridControl_BW = new DevExpress.XtraGrid.GridControl();
+            this.gridView_BW = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colSfzh = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colCsny = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -43,8 +43,8 @@ namespace OrgCertificate.DataManage
             ((System.ComponentModel.ISupportInitialize)(this.proBarExport.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupRYinfo)).BeginInit();
             this.groupRYinfo.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.gridControl_BWSY)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView_BWSY)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl_BW)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView_BW)).BeginInit();
             this.SuspendLayout();
             // 
             // panelControl1
@@ -95,39 +95,37 @@ namespace OrgCertificate.DataManage
             // 
             // groupRYinfo
             // 
-            this.groupRYinfo.Controls.Add(this.gridControl_BWSY);
+            this.groupRYinfo.Controls.Add(this.gridControl_BW);
             this.groupRYinfo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupRYinfo.Location = new System.Drawing.Point(0, 30);
             this.groupRYinfo.Name = "groupRYinfo";
             this.groupRYinfo.Size = new System.Drawing.Size(879, 533);
             this.groupRYinfo.TabIndex = 1;
-            this.groupRYinfo.Text = "编外使用人员";
             // 
-            // gridControl_BWSY
+            // gridControl_BW
             // 
-            this.gridControl_BWSY.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridControl_BWSY.EmbeddedNavigator.TextStringFormat = "第 {0} 条  共 {1}条";
-            this.gridControl_BWSY.Location = new System.Drawing.Point(2, 22);
-            this.gridControl_BWSY.MainView = this.gridView_BWSY;
-            this.gridControl_BWSY.Name = "gridControl_BWSY";
-            this.gridControl_BWSY.Size = new System.Drawing.Size(875, 509);
-            this.gridControl_BWSY.TabIndex = 0;
-            this.gridControl_BWSY.UseEmbeddedNavigator = true;
-            this.gridControl_BWSY.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.gridView_BWSY});
+            this.gridControl_BW.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl_BW.EmbeddedNavigator.TextStringFormat = "第 {0} 条  共 {1}条";
+            this.gridControl_BW.Location = new System.Drawing.Point(2, 22);
+            this.gridControl_BW.MainView = this.gridView_BW;
+            this.gridControl_BW.Name = "gridControl_BW";
+            this.gridControl_BW.Size = new System.Drawing.Size(875, 509);
+            this.gridControl_BW.TabIndex = 0;
+            this.gridControl_BW.UseEmbeddedNavigator = true;
+            this.gridControl_BW.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridView_BW});
             // 
-            // gridView_BWSY
+            // gridView_BW
             // 
-            this.gridView_BWSY.Columns.Add(this.colName);
-            this.gridView_BWSY.Columns.Add(this.colSfzh);
-            this.gridView_BWSY.Columns.Add(this.colCsny);
-            this.gridView_BWSY.GridControl = this.gridControl_BWSY;
-            this.gridView_BWSY.Name = "gridView_BWSY";
+            this.gridView_BW.Columns.Add(this.colName);
+            this.gridView_BW.Columns.Add(this.colSfzh);
+            this.gridView_BW.Columns.Add(this.colCsny);
+            this.gridView_BW.GridControl = this.gridControl_BW;
+            this.gridView_BW.Name = "gridView_BW";
             // 
             // colName
             // 
             this.colName.Caption = "姓名";
-            this.colName.FieldName = "bianwaiuse_name";
             this.colName.Name = "colName";
             this.colName.OptionsColumn.AllowEdit = false;
             this.colName.Width = 120;
@@ -136,7 +134,6 @@ namespace OrgCertificate.DataManage
             // colSfzh
             // 
             this.colSfzh.Caption = "身份证号";
-            this.colSfzh.FieldName = "bianwaiuse_sfzh";
             this.colSfzh.Name = "colSfzh";
             this.colSfzh.OptionsColumn.AllowEdit = false;
             this.colSfzh.Width = 160;
@@ -145,20 +142,19 @@ namespace OrgCertificate.DataManage
             // colCsny
             // 
             this.colCsny.Caption = "出生年月";
-            this.colCsny.FieldName = "bianwaiuse_csny";
             this.colCsny.Name = "colCsny";
             this.colCsny.OptionsColumn.AllowEdit = false;
             this.colCsny.Width = 100;
             this.colCsny.Visible = true;
             // 
-            // ctrlBIANWAIUSE
+            // ctrlBIANWAIBase
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.groupRYinfo);
             this.Controls.Add(this.panelProgress);
             this.Controls.Add(this.panelControl1);
-            this.Name = "ctrlBIANWAIUSE";
+            this.Name = "ctrlBIANWAIBase";
             this.Size = new System.Drawing.Size(879, 616);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
@@ -168,8 +164,8 @@ namespace OrgCertificate.DataManage
             ((System.ComponentModel.ISupportInitialize)(this.proBarExport.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupRYinfo)).EndInit();
             this.groupRYinfo.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.gridControl_BWSY)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView_BWSY)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl_BW)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView_BW)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -182,8 +178,8 @@ namespace OrgCertificate.DataManage
         private DevExpress.XtraEditors.MemoEdit txtInfo;
         private DevExpress.XtraEditors.ProgressBarControl proBarExport;
         private DevExpress.XtraEditors.GroupControl groupRYinfo;
-        private DevExpress.XtraGrid.GridControl gridControl_BWSY;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView_BWSY;
+        private DevExpress.XtraGrid.GridControl gridControl_BW;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView_BW;
         private DevExpress.XtraGrid.Columns.GridColumn colName;
         private DevExpress.XtraGrid.Columns.GridColumn colSfzh;
         private DevExpress.XtraGrid.Columns.GridColumn colCsny;
