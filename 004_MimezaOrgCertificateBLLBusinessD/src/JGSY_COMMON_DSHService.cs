@@ -8,7 +8,7 @@ namespace Mimeza.OrgCertificate.BLL
     /// </summary>
     public class JGSY_COMMON_DSHService
     {
-        private readonly JGSY_COMMON_DSHDAO dal = new JGSY_COMMON_DSHDAO();
+        private readonly JGSY_COMMONDAO dal = new JGSY_COMMONDAO("jgsy_common_dsh");
 
         /// <summary>
         /// 待审核表中上级机构下除该机构（jgsycode）外同名机构的个数，0 为不重复
