@@ -8,7 +8,7 @@ namespace Mimeza.OrgCertificate.BLL
     /// </summary>
     public class T_BWRY_JBXXService
     {
-        private readonly T_BWRY_JBXXDAO dal = new T_BWRY_JBXXDAO();
+        private readonly JBXXDAO<T_BWRY_JBXX> dal = new JBXXDAO<T_BWRY_JBXX>("t_bwry_jbxx");
 
         /// <summary>
         /// 得到一个对象实体，无此人员时为 null

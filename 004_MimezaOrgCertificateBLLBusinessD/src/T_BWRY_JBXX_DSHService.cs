@@ -8,7 +8,7 @@ namespace Mimeza.OrgCertificate.BLL
     /// </summary>
     public class T_BWRY_JBXX_DSHService
     {
-        private readonly T_BWRY_JBXX_DSHDAO dal = new T_BWRY_JBXX_DSHDAO();
+        private readonly JBXXDAO<T_BWRY_JBXX_DSH> dal = new JBXXDAO<T_BWRY_JBXX_DSH>("t_bwry_jbxx_dsh");
 
         /// <summary>
         /// 得到一个对象实体，无此人员时为 null
