@@ -53,6 +53,7 @@ namespace JetEngine
         {
             string sql = JetSql.Translate(CommandText);
             var cmd = new SqliteCommand(sql, connection.Inner);
+            connection.Commands.Add(cmd);
             if (transaction != null) cmd.Transaction = transaction.Inner;
             int index = 0;
             foreach (DbParameter p in parameterHolder.Parameters)

@@ -14,6 +14,11 @@ namespace JetEngine
         private string connectionString = "";
         internal readonly SqliteConnection Inner = new SqliteConnection();
 
+        /// <summary>
+        /// 在此连接上执行过的命令：关闭连接前释放，以免其语句在连接关闭后才由终结器释放
+        /// </summary>
+        internal readonly System.Collections.Generic.List<SqliteCommand> Commands = new System.Collections.Generic.List<SqliteCommand>();
+
         public override string ConnectionString
         {
             get { return connectionString; }
@@ -33,7 +38,15 @@ namespace JetEngine
         public override string ServerVersion { get { return Inner.ServerVersion; } }
         public override ConnectionState State { get { return Inner.State; } }
         public override void ChangeDatabase(string databaseName) { Inner.ChangeDatabase(databaseName); }
-        public override void Close() { Inner.Close(); }
+        public override void Close()
+        {
+            foreach (SqliteCommand command in Commands)
+            {
+                command.Dispose();
+            }
+            Commands.Clear();
+            Inner.Close();
+        }
         public override void Open() { Inner.Open(); }
 
         protected override DbProviderFactory DbProviderFactory { get { return JetProviderFactory.Instance; } }
@@ -50,7 +63,11 @@ namespace JetEngine
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) Inner.Dispose();
+            if (disposing)
+            {
+                Close();
+                Inner.Dispose();
+            }
             base.Dispose(disposing);
         }
     }

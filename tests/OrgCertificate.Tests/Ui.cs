@@ -19,15 +19,14 @@ namespace OrgCertificate.Tests
         public static DialogResult Answer = DialogResult.OK;
 
         private static Timer timer;
-        private static System.Threading.Thread timerThread;
 
         public static void Reset(DialogResult answer = DialogResult.OK)
         {
             Messages.Clear();
             Answer = answer;
-            // A WinForms timer ticks in the message loop of the thread that made it, so each test thread gets its own.
-            if (timer != null && timerThread == System.Threading.Thread.CurrentThread) return;
-            timerThread = System.Threading.Thread.CurrentThread;
+            // A WinForms timer ticks in the message loop of the thread that made it, and Application.Exit
+            // (called by the program's upgrade) stops it: each test gets a new one.
+            if (timer != null) timer.Dispose();
             timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
