@@ -119,7 +119,13 @@ namespace DevExpress.XtraTab
                     foreach (XtraTabPage p in TabPages) { if (p == page) break; if (p.PageVisible) at++; }
                     base.TabPages.Insert(at, page);
                 }
-                else if (!page.PageVisible && onStrip) base.TabPages.Remove(page);
+                else if (!page.PageVisible && onStrip)
+                {
+                    base.TabPages.Remove(page);
+                    // Mono leaves the page that takes a removed selected page's place selected but not shown: select it anew.
+                    int at = SelectedIndex;
+                    if (page == selected && at >= 0) { SelectedIndex = -1; SelectedIndex = at; }
+                }
                 if (selected != null && selected != SelectedTab && base.TabPages.Contains(selected)) SelectedTab = selected;
             }
             finally { quiet = false; }

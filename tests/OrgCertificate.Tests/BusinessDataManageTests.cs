@@ -148,6 +148,8 @@ namespace OrgCertificate.Tests
                 Pick(screen, "石家庄市卫生局");
                 Ui.Find<SimpleButton>(screen, "btnOK").PerformClick();
                 Assert.Same(Page(screen, "tabRYGL"), tabs.SelectedTabPage);
+                Assert.True(Page(screen, "tabRYGL").Visible);
+                Assert.True(Page(screen, "tabRYGL").Controls.OfType<ModuleControlBase>().Single().Visible);
                 Assert.Equal(new object[] { "pa1" }, Values(Page(screen, "tabRYGL"), "ID"));
                 tabs.SelectedTabPage = Page(screen, "tabJSRY");
                 Assert.Equal(new object[] { "pa2" }, Values(Page(screen, "tabJSRY"), "ID"));
