@@ -9,4 +9,4 @@ fi
 export MONO_IOMAP=all
 # Mono's file dialog reopens the folder it last showed; a test's temp folder is gone by the next run.
 rm -f "$HOME/.mono/mwf_config"
-xvfb-run -a dotnet test OrgCertificate.sln --blame-hang-timeout 10m --blame-hang-dump-type none
+xvfb-run -a dotnet test OrgCertificate.sln --blame-hang-timeout 3m --blame-hang-dump-type none

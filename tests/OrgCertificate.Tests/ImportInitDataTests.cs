@@ -85,27 +85,32 @@ namespace OrgCertificate.Tests
             Ui.Reset();
 
             string userName = null;
-            bool startEnabled = false;
+            bool startEnabled = false, stayedOpen = false;
             var login = new frmLogin();
             Ui.ShowDialog(login, () =>
             {
                 When(typeof(frmImportInitData).FullName, f =>
                 {
                     var import = (frmImportInitData)f;
+                    // 关闭 is refused while btnCloseForm is disabled, as it is during an import (checked apart from the import, whose end closes the window).
+                    var close = Ui.Field<SimpleButton>(import, "btnCloseForm");
+                    close.Enabled = false;
+                    import.Close();
+                    stayedOpen = import.Visible && !import.IsDisposed;
+                    close.Enabled = true;
                     Choose(import, zip);
                     var start = Ui.Field<SimpleButton>(import, "btnStartImportData");
                     startEnabled = start.Enabled;
                     start.PerformClick();
-                    Ui.WaitFor(() => !Ui.Field<SimpleButton>(import, "btnCloseForm").Enabled);
-                    import.Close();
                 });
                 Ui.Find<Button>(login, "btnImportInitData").PerformClick();
                 userName = Ui.Find<TextBox>(login, "txtUserName").Text;
                 login.Close();
             });
 
+            Assert.True(stayedOpen);
             Assert.True(startEnabled);
-            Assert.Equal(new[] { "导入新数据会彻底覆盖原数据,确定要进行导入吗?", "正在初始化数据,不能关闭窗口!", "数据初始化成功!" }, Ui.Messages);
+            Assert.Equal(new[] { "正在初始化数据,不能关闭窗口!", "导入新数据会彻底覆盖原数据,确定要进行导入吗?", "数据初始化成功!" }, Ui.Messages);
             Assert.Equal("pkguser", userName);
             Assert.Equal("pkguser", DBHelperOleDb.Query("select JS_USER_NAME from JG_SYDW_USER").Tables[0].Rows.Cast<System.Data.DataRow>().Single()[0]);
             Assert.Equal(Global.Ukeypf + ":\\OPDATA\\PIC", DBHelperOleDb.Query("select CCLJ from ZJ_WJYS").Tables[0].Rows[0][0]);
