@@ -68,6 +68,7 @@ CREATE TABLE t_ry_jbxx (
   ZJYY TEXT(10),
   RBWH TEXT(100),
   ZBZT TEXT(10),
+  JSSJ DATETIME,
   BZ MEMO
 );
 

@@ -14,7 +14,7 @@ namespace OrgCertificate.Tests
     /// </summary>
     public class BusinessUpdateTests
     {
-        private const string A = "130100000001", B = "130100000002";
+        private const string A = "130100000001", B = "130100000002", C = "130100000003", C1 = C + "-100001";
         private string drive;
 
         /// <summary>Two units of user admin, the apply configuration, local business of both units.</summary>
@@ -29,12 +29,20 @@ namespace OrgCertificate.Tests
             TestDatabase.Exec("insert into jgsy_common (JGSY_CODE,JGSY_PARENT_CODE,JGSY_NAME,JGSY_TYPE,DEP_CODE) values ('" + B + "','" + A + "','石家庄市疾控中心','12','130100')");
             TestDatabase.Exec("insert into JG_SYDW_USER (JS_USER_ID,JS_USER_NAME,JS_USER_PASSWORD,JGSY_CODE) values ('1','admin','123','" + A + "')");
             TestDatabase.Exec("insert into sys_configure (SCONF_TYPE,SCONF_VALUE,SCONF_FLAG) values ('t_ry_jbxx_dsh','select * from t_ry_jbxx_dsh where jgsy_code=''{0}''','2')");
+            TestDatabase.Exec("insert into sys_configure (SCONF_TYPE,SCONF_VALUE,SCONF_FLAG) values ('business','select * from business where jgsy_code=''{0}''','2')");
             TestDatabase.Exec("insert into sys_configure (SCONF_TYPE,SCONF_VALUE,SCONF_FLAG) values ('ExeVersion','1.0','1')");
             TestDatabase.Exec("insert into business (BNS_ID,JGSY_CODE,BNS_STATE,BNS_TYPE) values ('P1','" + A + "','2','1')");
             TestDatabase.Exec("insert into business (BNS_ID,JGSY_CODE,BNS_STATE,BNS_TYPE) values ('L2','" + B + "','2','1')");
             TestDatabase.Exec("insert into t_ry_jbxx_dsh (ID,BNS_ID,JGSY_CODE) values ('R6','P6','" + A + "')");
             TestDatabase.Exec("insert into t_ry_jbxx_dsh (ID,BNS_ID,JGSY_CODE) values ('R1','L2','" + B + "')");
             TestDatabase.Exec("insert into t_bwry_jbxx_dsh (ID,BNS_ID,JGSY_CODE) values ('W1','L2','" + B + "')");
+            // C (06) with its sub-unit C1 (07), a person in each and its unfinished business L3: revoked by package PC.
+            TestDatabase.Exec("insert into jgsy_common (JGSY_CODE,JGSY_PARENT_CODE,JGSY_NAME,JGSY_TYPE,DEP_CODE,JGSY_STATES) values ('" + C + "','" + A + "','石家庄市卫生监督所','06','130100','1')");
+            TestDatabase.Exec("insert into jgsy_common (JGSY_CODE,JGSY_PARENT_CODE,JGSY_NAME,JGSY_TYPE,DEP_CODE,JGSY_STATES) values ('" + C1 + "','" + C + "','监督所办公室','07','130100','1')");
+            TestDatabase.Exec("insert into t_ry_jbxx (ID,JGSY_CODE,STATES,ZBZT) values ('RC','" + C + "','1','1')");
+            TestDatabase.Exec("insert into t_ry_jbxx (ID,JGSY_CODE,STATES,ZBZT) values ('RC1','" + C1 + "','1','1')");
+            TestDatabase.Exec("insert into business (BNS_ID,JGSY_CODE,BNS_STATE,BNS_TYPE) values ('L3','" + C + "','2','1')");
+            TestDatabase.Exec("insert into t_ry_jbxx_dsh (ID,BNS_ID,JGSY_CODE) values ('R3','L3','" + C + "')");
             Global.User = new JG_SYDW_USERService().Login("admin", "123");
         }
 
@@ -48,13 +56,14 @@ namespace OrgCertificate.Tests
             return new[] { "business_track", "bnst_id=T" + id + ";BUSINESSID=" + id + ";BNS_STATE=2" };
         }
 
-        /// <summary>核编单 H1 for A; 业务单 P0 (type 1, not local), P1 (type 1), P6 (type 6) for A and P2 (type 2) for B.</summary>
+        /// <summary>核编单 H1 for A; 业务单 P0 (type 1, not local), P1 (type 1), P6 (type 6) for A, P2 (type 2) for B and PC (BLR -1, 撤销机构) for C.</summary>
         private static void Packages(Servers servers)
         {
             servers.Package("bzhz", A, "H1", "tybh=T1", new[] { new[] { "business_bzhz", "BNS_ID=H1;JGSY_CODE=" + A + ";BNS_STATE=2" }, Track("H1") });
             servers.Package("smz", A, "P0", "blr=0;type=1", new[] { Business("P0", A, "3"), Track("P0") });
             servers.Package("smz", A, "P1", "blr=0;type=1", new[] { Business("P1", A, "3"), Track("P1") });
             servers.Package("smz", A, "P6", "blr=0;type=6", new[] { Business("P6", A, "6"), Track("P6") });
+            servers.Package("smz", C, "PC", "blr=-1;type=2", new[] { Business("PC", C, "3") });
             servers.Package("smz", B, "P2", "blr=0;type=2", new[]
             {
                 Business("P2", B, "3"), Track("P2"),
@@ -113,24 +122,26 @@ namespace OrgCertificate.Tests
                     again = Update(control);
                 });
 
-                Assert.Equal(new[] { "2个单位全部业务更新成功!", "没有检测到要更新的数据！" }, new[] { first[0], Ui.Messages[0] });
+                Assert.Equal(new[] { "3个单位全部业务更新成功!", "没有检测到要更新的数据！" }, new[] { first[0], Ui.Messages[0] });
                 foreach (string step in new[] { "测试FTP连接成功...", "测试WebService连接成功...", "正在更新核编单数据...", "正在下载业务数据包...",
                     "正在解压业务数据包...", "更新办理数据包成功!", "正在更新业务单数据...", "所有机构业务数据更新结束!" })
                     Assert.Contains(step, log);
                 Assert.Contains("无 [石家庄市疾控中心] 更新业务数据!", again);
 
                 Assert.Equal("H1,2,TH1,H1", Rows("select b.BNS_ID,b.BNS_STATE,t.bnst_id,t.BUSINESSID from business_bzhz b, business_track t where t.BUSINESSID=b.BNS_ID"));
-                Assert.Equal("L2,2;P1,3;P2,3;P6,6", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
+                Assert.Equal("L2,2;L3,6;P1,3;P2,3;P6,6", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
                 Assert.Equal("TH1;TP1;TP2;TP6", Rows("select bnst_id from business_track order by bnst_id"));
                 Assert.Equal("R1,P2", Rows("select ID,BNS_ID from t_ry_jbxx_dsh order by ID"));
                 Assert.Equal("W1,P2", Rows("select ID,BNS_ID from t_bwry_jbxx_dsh order by ID"));
-                Assert.Equal("R1,130100199001010011", Rows("select ID,SFZH from t_ry_jbxx"));
+                Assert.Equal("R1,130100199001010011", Rows("select ID,SFZH from t_ry_jbxx where ID='R1'"));
+                Assert.Equal(C + ",0;" + C1 + ",0", Rows("select JGSY_CODE,JGSY_STATES from jgsy_common where JGSY_CODE like '" + C + "%' order by JGSY_CODE"));
+                Assert.Equal("RC,3,11,1;RC1,3,11,1", Rows("select ID,STATES,ZBZT,JSSJ is not null from t_ry_jbxx where ID like 'RC%' order by ID"));
                 Assert.Equal("W1,130100199001010022", Rows("select ID,SFZH from t_bwry_jbxx"));
                 Assert.Equal("D1,P2;D2,P2", Rows("select BD_ID,BNS_ID from local_bd_dsh order by BD_ID"));
                 Assert.Equal("D1,甲;D2,乙", Rows("select BD_ID,MC from local_bd order by BD_ID"));
                 Assert.Equal("Z1," + Global.Ukeypf + ":\\OPDATA\\PIC;Z2," + Global.Ukeypf + ":\\OPDATA\\FUJIAN", Rows("select YSBH_PK,CCLJ from zj_wjys order by YSBH_PK"));
                 Assert.True(File.Exists(Path.Combine(drive, "OPDATA", "PIC", "a.jpg")) && File.Exists(Path.Combine(drive, "OPDATA", "FUJIAN", "b.doc")));
-                Assert.Equal(5, Directory.GetFiles(servers.Folder, "received", SearchOption.AllDirectories).Length);
+                Assert.Equal(6, Directory.GetFiles(servers.Folder, "received", SearchOption.AllDirectories).Length);
             }
         }
 
@@ -181,8 +192,8 @@ namespace OrgCertificate.Tests
 
                 Assert.Contains("正在更新核编单数据...", log);
                 Assert.Contains("更新办理数据包成功!", log);
-                Assert.Contains("2个单位全部业务更新成功!", log);
-                Assert.Equal("L2,2;P1,3;P2,3;P6,6", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
+                Assert.Contains("3个单位全部业务更新成功!", log);
+                Assert.Equal("L2,2;L3,6;P1,3;P2,3;P6,6", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
                 Assert.Equal("D1,甲;D2,乙", Rows("select BD_ID,MC from local_bd order by BD_ID"));
             }
         }
