@@ -70,16 +70,12 @@ namespace OrgCertificate.Tests
                 Assert.Equal(DialogResult.No, Login());
                 Assert.Equal(new[] { "检测到新版本的电子编制证，是否现在升级？" }, Ui.Messages);
 
-                // DataUpdate ends the program (Application.Exit) once DzbzzUpgrade.exe is started: the test host stays, and so
-                // do the forms other tests left open (Exit closes forms in order until one cancels).
-                var upgrade = new frmUpgrade();
-                bool exit = false;
-                FormClosingEventHandler stay = (s, e) => { if (e.CloseReason == CloseReason.ApplicationExitCall) e.Cancel = exit = true; };
-                foreach (Form open in Application.OpenForms) open.FormClosing += stay;
-                upgrade.FormClosing += stay;
-                upgrade.ShowDialog();
-                Assert.True(exit);
-                foreach (Form open in Application.OpenForms) open.FormClosing -= stay;
+                // As Main goes on after the login answers No; DataUpdate ends the program once DzbzzUpgrade.exe is started, so
+                // Application.Run returns. Run on a thread of its own, so that a hang ends the wait, not the test run.
+                var run = new System.Threading.Thread(() => Application.Run(new frmUpgrade())) { IsBackground = true };
+                run.SetApartmentState(System.Threading.ApartmentState.STA);
+                run.Start();
+                Assert.True(run.Join(TimeSpan.FromSeconds(60)), "Application.Run(new frmUpgrade()) did not return");
                 Assert.True(Ui.WaitFor(() => File.Exists(marker), 20));
                 Assert.True(Ui.WaitFor(() => File.ReadAllText(marker) == "3", 5));
                 var config = new System.Xml.XmlDocument();

@@ -329,7 +329,7 @@ namespace OrgCertificate.SystemManage
                             helper.UnZipDirectory(localPath, str, "");
                             AppConfig.SetValue("softVision", newVison.ToString());
                             System.Diagnostics.Process.Start(string.Format(@"{0}\DzbzzUpgrade.exe", str), "3");
-                            Application.Exit();
+                            this.Invoke(new MethodInvoker(this.Close));
                         }
                     }
                     
