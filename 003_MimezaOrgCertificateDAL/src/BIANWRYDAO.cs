@@ -28,7 +28,7 @@ namespace Mimeza.OrgCertificate.DAL
         /// </summary>
         internal static List<T> ToList<T>(DataTable dt) where T : new()
         {
-            var list = new List<T>();
+            List<T> list = new List<T>();
             foreach (DataRow row in dt.Rows)
             {
                 T model = new T();

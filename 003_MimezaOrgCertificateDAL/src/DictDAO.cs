@@ -46,7 +46,7 @@ namespace Mimeza.OrgCertificate.DAL
 
         private static List<T> ToList<T>(DataTable dt, Func<DataRow, T> create)
         {
-            var list = new List<T>();
+            List<T> list = new List<T>();
             foreach (DataRow row in dt.Rows)
             {
                 list.Add(create(row));

@@ -34,7 +34,7 @@ namespace Mimeza.OrgCertificate.DAL
 
         private static List<JGSYTree> ToList(DataTable dt)
         {
-            var list = new List<JGSYTree>();
+            List<JGSYTree> list = new List<JGSYTree>();
             foreach (DataRow row in dt.Rows)
             {
                 list.Add(new JGSYTree

@@ -24,7 +24,7 @@ namespace Mimeza.OrgCertificate.DAL
                 parameters = new OleDbParameter[] { new OleDbParameter("@SCONF_TYPE", OleDbType.VarChar, 50) };
                 parameters[0].Value = type;
             }
-            var list = new List<sys_configure>();
+            List<sys_configure> list = new List<sys_configure>();
             foreach (DataRow row in DBHelperOleDb.Query(sql, parameters).Tables[0].Rows)
             {
                 list.Add(new sys_configure

@@ -16,7 +16,7 @@ namespace Mimeza.OrgCertificate.BLL
         /// </summary>
         public List<JGSYTree> GetExportJgsyTree(string userName)
         {
-            var result = new List<JGSYTree>();
+            List<JGSYTree> result = new List<JGSYTree>();
             JG_SYDW_USER user = new JG_SYDW_USERDAO().GetModel(userName);
             if (user == null)
             {

@@ -92,7 +92,7 @@ namespace Mimeza.OrgCertificate.Tools
         /// </summary>
         public static bool ExecuteSqlTran(Hashtable SQLStringList)
         {
-            var list = new List<SqlParamPair>();
+            List<SqlParamPair> list = new List<SqlParamPair>();
             foreach (DictionaryEntry entry in SQLStringList)
             {
                 list.Add(new SqlParamPair(entry.Key.ToString(), (DbParameter[])entry.Value));
@@ -105,7 +105,7 @@ namespace Mimeza.OrgCertificate.Tools
         /// </summary>
         public static bool ExecuteSqlTran(ArrayList SQLStringList)
         {
-            var list = new List<SqlParamPair>();
+            List<SqlParamPair> list = new List<SqlParamPair>();
             foreach (object sql in SQLStringList)
             {
                 list.Add(new SqlParamPair(sql.ToString(), null));

@@ -40,7 +40,7 @@ namespace Mimeza.OrgCertificate.Tools
         /// </summary>
         private static Dictionary<string, string> Load(string path)
         {
-            var result = new Dictionary<string, string>();
+            Dictionary<string, string> result = new Dictionary<string, string>();
             XmlDocument doc = new XmlDocument();
             doc.Load(path);
             foreach (XmlElement node in doc.DocumentElement.SelectNodes("Sql"))

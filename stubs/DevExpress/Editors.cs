@@ -14,9 +14,6 @@ namespace DevExpress.XtraEditors
     /// <summary>A skinnable form.</summary>
     public class XtraForm : Form { }
 
-    /// <summary>A skinnable user control.</summary>
-    public class XtraUserControl : UserControl { }
-
     /// <summary>A bordered panel.</summary>
     public class PanelControl : Panel, ISupportInitialize
     {

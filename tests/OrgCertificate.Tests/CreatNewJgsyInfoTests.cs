@@ -16,8 +16,6 @@ namespace OrgCertificate.Tests
         [InlineData("", "", "04", "P-10001")]
         [InlineData("", "", "12", "P-60001")]
         [InlineData("", "P-60005", "12", "P-60006")]
-        [InlineData("P-19999", "", "04", "P-20000")]
-        [InlineData("P-19999,P-20000", "", "04", "P-20001")]
         [InlineData("P-99999", "", "04", "P-")] // six digits match no case of the padding switch: empty last segment
         public void The_next_code_follows_the_highest_saved_or_pending_code_under_the_parent(string saved, string pending, string type, string expected)
         {

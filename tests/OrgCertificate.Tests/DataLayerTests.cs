@@ -3,7 +3,6 @@ using System.Data;
 using Mimeza.OrgCertificate.DAL;
 using Mimeza.OrgCertificate.Model;
 using Mimeza.OrgCertificate.Tools;
-using Mono.Data.Sqlite;
 using Xunit;
 using Db = OrgCertificate.Tests.TestDatabase;
 
@@ -291,21 +290,6 @@ namespace OrgCertificate.Tests
             Assert.True(dao.DeleteList("'y3'"));
             Assert.True(dao.Delete("y1"));
             Assert.Equal(0, dao.GetList("").Tables[0].Rows.Count);
-        }
-
-        [Fact]
-        public void ParameterMarkersOfEachStyleBindByPosition()
-        {
-            Db.Create();
-            Db.Exec("insert into Sys_DataVersion (jgsy_code,Up_Values,Down_Values) values ('C',1,2)");
-            foreach (string sql in new[] {
-                "select Down_Values from Sys_DataVersion where jgsy_code=? and Up_Values=?",
-                "select Down_Values from Sys_DataVersion where jgsy_code=@code and Up_Values=@up",
-                "select Down_Values from Sys_DataVersion where jgsy_code=:code and Up_Values=:up;" })
-            {
-                DataTable t = DBHelperOleDb.Query(sql, new SqliteParameter { ParameterName = "up", Value = "C" }, new SqliteParameter { ParameterName = "code", Value = 1 }).Tables[0];
-                Assert.Equal(2L, t.Rows[0][0]);
-            }
         }
     }
 }

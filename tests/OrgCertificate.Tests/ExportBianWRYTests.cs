@@ -58,14 +58,14 @@ namespace OrgCertificate.Tests
         }
 
         /// <summary>Opens 实有人员 > text in frmMain; returns the window and the module shown.</summary>
-        private static T Open<T>(string text, out frmMain main) where T : Control
+        private static T Open<T>(string text, out frmMain main) where T : ctrlBIANWAIBase
         {
             Ui.Reset();
             main = new frmMain();
             main.Show();
             TreeView navigation = Ui.Find<TreeView>(main, "treeNavigation");
             navigation.SelectedNode = navigation.Nodes["实有人员"].Nodes[text];
-            return main.Controls.Find(typeof(T).Name, true).OfType<T>().Single();
+            return main.Controls.Find("ctrlBIANWAIBase", true).OfType<T>().Single();
         }
 
         /// <summary>Clicks 导出, saves as path in the file dialog, waits for the closing message; returns the sheet.</summary>

@@ -24,8 +24,6 @@ namespace OrgCertificate.DataManage
         protected ctrlBIANWAIBase(string caption, string fieldPrefix)
         {
             InitializeComponent();
-            // 控件名为子类名（主窗口内按此查找模块）
-            this.Name = GetType().Name;
             this.groupRYinfo.Text = caption;
             this.colName.FieldName = fieldPrefix + "_name";
             this.colSfzh.FieldName = fieldPrefix + "_sfzh";
