@@ -102,6 +102,9 @@ namespace OrgCertificate.Tests
         /// </summary>
         public static System.Windows.Forms.DialogResult Run(System.Windows.Forms.Form form)
         {
+            // Under Mono a form's Load (which starts DataUpdate's worker) runs inside the creation of its window, before the
+            // form knows its thread, so the worker would write the log from its own thread: the window is made first.
+            IntPtr handle = form.Handle;
             form.Show();
             Xunit.Assert.True(Ui.WaitFor(() => form.IsDisposed || !form.Visible, 120));
             return form.DialogResult;
