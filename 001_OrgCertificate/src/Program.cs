@@ -126,6 +126,7 @@ namespace OrgCertificate
 
                 frmLogin frmLogin = new frmLogin();
                 DialogResult frmLoginResult = frmLogin.ShowDialog();
+                frmLogin.Dispose();
 
                 // DialogResult.No from login means an upgrade was requested rather than a failed
                 // login.
