@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;
 using Mimeza.OrgCertificate.Model;
@@ -24,7 +25,7 @@ namespace Mimeza.OrgCertificate.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from BMLDZS_BD");
-			strSql.Append(" where BD_ID=:BD_ID ");
+			strSql.Append(" where BD_ID=? ");
 				OleDbParameter[] parameters = {
 					new OleDbParameter(":BD_ID", OleDbType.VarChar,50)			};
 			parameters[0].Value = BD_ID;
@@ -42,7 +43,7 @@ namespace Mimeza.OrgCertificate.DAL
 			strSql.Append("insert into BMLDZS_BD(");
 			strSql.Append("BD_ID,JGSY_CODE,ZSZJ,LDZSXJ,LDZS,BMLDZZBZ,BMLDFZBZ,BMQTLDBZ,SZSBZ,NSLDZZBZ,NSLDFZBZ,HDLDZSZJ,SBJZZBZ,SBJFZBZ,TJJZZBZ,TJJFZBZ,XCJZZBZ,XCJFZBZ,XKJZZBZ,XKJFZBZ,GJZZBZ,LDZSGPZJ,BMLDZSGPS,NSLDZSGPS,FLDZS,FLDZSZJ,XSYBZ,FXSYBZ,DYYBZ,FDYYBZ,ZRKYBZ,FZRKYBZ,KYBZ,BSYBZ,BDJBZ,STANDBY1,STANDBY2,GJFZBZ,NSLDZZBZ2,NSLDFZBZ2,GJJZZBZ,GJJFZBZ,QTLDZS,WDJBZS,QTBZS,FLDQTBZS)");
 			strSql.Append(" values (");
-			strSql.Append(":BD_ID,:JGSY_CODE,:ZSZJ,:LDZSXJ,:LDZS,:BMLDZZBZ,:BMLDFZBZ,:BMQTLDBZ,:SZSBZ,:NSLDZZBZ,:NSLDFZBZ,:HDLDZSZJ,:SBJZZBZ,:SBJFZBZ,:TJJZZBZ,:TJJFZBZ,:XCJZZBZ,:XCJFZBZ,:XKJZZBZ,:XKJFZBZ,:GJZZBZ,:LDZSGPZJ,:BMLDZSGPS,:NSLDZSGPS,:FLDZS,:FLDZSZJ,:XSYBZ,:FXSYBZ,:DYYBZ,:FDYYBZ,:ZRKYBZ,:FZRKYBZ,:KYBZ,:BSYBZ,:BDJBZ,:STANDBY1,:STANDBY2,:GJFZBZ,:NSLDZZBZ2,:NSLDFZBZ2,:GJJZZBZ,:GJJFZBZ,:QTLDZS,:WDJBZS,:QTBZS,:FLDQTBZS)");
+			strSql.Append("?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?,?)");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":BD_ID", OleDbType.VarChar,50),
 					new OleDbParameter(":JGSY_CODE", OleDbType.VarChar,100),
@@ -146,52 +147,52 @@ namespace Mimeza.OrgCertificate.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update BMLDZS_BD set ");
-			strSql.Append("JGSY_CODE=:JGSY_CODE,");
-			strSql.Append("ZSZJ=:ZSZJ,");
-			strSql.Append("LDZSXJ=:LDZSXJ,");
-			strSql.Append("LDZS=:LDZS,");
-			strSql.Append("BMLDZZBZ=:BMLDZZBZ,");
-			strSql.Append("BMLDFZBZ=:BMLDFZBZ,");
-			strSql.Append("BMQTLDBZ=:BMQTLDBZ,");
-			strSql.Append("SZSBZ=:SZSBZ,");
-			strSql.Append("NSLDZZBZ=:NSLDZZBZ,");
-			strSql.Append("NSLDFZBZ=:NSLDFZBZ,");
-			strSql.Append("HDLDZSZJ=:HDLDZSZJ,");
-			strSql.Append("SBJZZBZ=:SBJZZBZ,");
-			strSql.Append("SBJFZBZ=:SBJFZBZ,");
-			strSql.Append("TJJZZBZ=:TJJZZBZ,");
-			strSql.Append("TJJFZBZ=:TJJFZBZ,");
-			strSql.Append("XCJZZBZ=:XCJZZBZ,");
-			strSql.Append("XCJFZBZ=:XCJFZBZ,");
-			strSql.Append("XKJZZBZ=:XKJZZBZ,");
-			strSql.Append("XKJFZBZ=:XKJFZBZ,");
-			strSql.Append("GJZZBZ=:GJZZBZ,");
-			strSql.Append("LDZSGPZJ=:LDZSGPZJ,");
-			strSql.Append("BMLDZSGPS=:BMLDZSGPS,");
-			strSql.Append("NSLDZSGPS=:NSLDZSGPS,");
-			strSql.Append("FLDZS=:FLDZS,");
-			strSql.Append("FLDZSZJ=:FLDZSZJ,");
-			strSql.Append("XSYBZ=:XSYBZ,");
-			strSql.Append("FXSYBZ=:FXSYBZ,");
-			strSql.Append("DYYBZ=:DYYBZ,");
-			strSql.Append("FDYYBZ=:FDYYBZ,");
-			strSql.Append("ZRKYBZ=:ZRKYBZ,");
-			strSql.Append("FZRKYBZ=:FZRKYBZ,");
-			strSql.Append("KYBZ=:KYBZ,");
-			strSql.Append("BSYBZ=:BSYBZ,");
-			strSql.Append("BDJBZ=:BDJBZ,");
-			strSql.Append("STANDBY1=:STANDBY1,");
-			strSql.Append("STANDBY2=:STANDBY2,");
-			strSql.Append("GJFZBZ=:GJFZBZ,");
-			strSql.Append("NSLDZZBZ2=:NSLDZZBZ2,");
-			strSql.Append("NSLDFZBZ2=:NSLDFZBZ2,");
-			strSql.Append("GJJZZBZ=:GJJZZBZ,");
-			strSql.Append("GJJFZBZ=:GJJFZBZ,");
-			strSql.Append("QTLDZS=:QTLDZS,");
-			strSql.Append("WDJBZS=:WDJBZS,");
-			strSql.Append("QTBZS=:QTBZS,");
-			strSql.Append("FLDQTBZS=:FLDQTBZS");
-			strSql.Append(" where BD_ID=:BD_ID ");
+			strSql.Append("JGSY_CODE=?,");
+			strSql.Append("ZSZJ=?,");
+			strSql.Append("LDZSXJ=?,");
+			strSql.Append("LDZS=?,");
+			strSql.Append("BMLDZZBZ=?,");
+			strSql.Append("BMLDFZBZ=?,");
+			strSql.Append("BMQTLDBZ=?,");
+			strSql.Append("SZSBZ=?,");
+			strSql.Append("NSLDZZBZ=?,");
+			strSql.Append("NSLDFZBZ=?,");
+			strSql.Append("HDLDZSZJ=?,");
+			strSql.Append("SBJZZBZ=?,");
+			strSql.Append("SBJFZBZ=?,");
+			strSql.Append("TJJZZBZ=?,");
+			strSql.Append("TJJFZBZ=?,");
+			strSql.Append("XCJZZBZ=?,");
+			strSql.Append("XCJFZBZ=?,");
+			strSql.Append("XKJZZBZ=?,");
+			strSql.Append("XKJFZBZ=?,");
+			strSql.Append("GJZZBZ=?,");
+			strSql.Append("LDZSGPZJ=?,");
+			strSql.Append("BMLDZSGPS=?,");
+			strSql.Append("NSLDZSGPS=?,");
+			strSql.Append("FLDZS=?,");
+			strSql.Append("FLDZSZJ=?,");
+			strSql.Append("XSYBZ=?,");
+			strSql.Append("FXSYBZ=?,");
+			strSql.Append("DYYBZ=?,");
+			strSql.Append("FDYYBZ=?,");
+			strSql.Append("ZRKYBZ=?,");
+			strSql.Append("FZRKYBZ=?,");
+			strSql.Append("KYBZ=?,");
+			strSql.Append("BSYBZ=?,");
+			strSql.Append("BDJBZ=?,");
+			strSql.Append("STANDBY1=?,");
+			strSql.Append("STANDBY2=?,");
+			strSql.Append("GJFZBZ=?,");
+			strSql.Append("NSLDZZBZ2=?,");
+			strSql.Append("NSLDFZBZ2=?,");
+			strSql.Append("GJJZZBZ=?,");
+			strSql.Append("GJJFZBZ=?,");
+			strSql.Append("QTLDZS=?,");
+			strSql.Append("WDJBZS=?,");
+			strSql.Append("QTBZS=?,");
+			strSql.Append("FLDQTBZS=?");
+			strSql.Append(" where BD_ID=? ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":JGSY_CODE", OleDbType.VarChar,100),
 					new OleDbParameter(":ZSZJ", OleDbType.Integer,10),
@@ -305,7 +306,7 @@ namespace Mimeza.OrgCertificate.DAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from BMLDZS_BD ");
-			strSql.Append(" where BD_ID=:BD_ID ");
+			strSql.Append(" where BD_ID=? ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":BD_ID", OleDbType.VarChar,50)			};
 			parameters[0].Value = BD_ID;
@@ -327,8 +328,9 @@ namespace Mimeza.OrgCertificate.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from BMLDZS_BD ");
-			strSql.Append(" where BD_ID in ("+BD_IDlist + ")  ");
-			int rows=DBHelperOleDb.ExecuteSql(strSql.ToString());
+			List<OleDbParameter> parameters = new List<OleDbParameter>();
+			strSql.Append(" where BD_ID in (" + InListParameters.Bind(BD_IDlist, parameters) + ")  ");
+			int rows = DBHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;
@@ -348,7 +350,7 @@ namespace Mimeza.OrgCertificate.DAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select BD_ID,JGSY_CODE,ZSZJ,LDZSXJ,LDZS,BMLDZZBZ,BMLDFZBZ,BMQTLDBZ,SZSBZ,NSLDZZBZ,NSLDFZBZ,HDLDZSZJ,SBJZZBZ,SBJFZBZ,TJJZZBZ,TJJFZBZ,XCJZZBZ,XCJFZBZ,XKJZZBZ,XKJFZBZ,GJZZBZ,LDZSGPZJ,BMLDZSGPS,NSLDZSGPS,FLDZS,FLDZSZJ,XSYBZ,FXSYBZ,DYYBZ,FDYYBZ,ZRKYBZ,FZRKYBZ,KYBZ,BSYBZ,BDJBZ,STANDBY1,STANDBY2,GJFZBZ,NSLDZZBZ2,NSLDFZBZ2,GJJZZBZ,GJJFZBZ,QTLDZS,WDJBZS,QTBZS,FLDQTBZS from BMLDZS_BD ");
-			strSql.Append(" where BD_ID=:BD_ID ");
+			strSql.Append(" where BD_ID=? ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":BD_ID", OleDbType.VarChar,50)			};
 			parameters[0].Value = BD_ID;

@@ -23,7 +23,7 @@ namespace Mimeza.OrgCertificate.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from BUSINESS_BZHZ");
-			strSql.Append(" where BNS_ID=:BNS_ID ");
+			strSql.Append(" where BNS_ID=? ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":BNS_ID", OleDbType.VarChar,36)			};
 			parameters[0].Value = BNS_ID;
@@ -37,22 +37,21 @@ namespace Mimeza.OrgCertificate.DAL
         /// <param name="ywd">业务ID</param>
         public void DataReset(string ywd)
         {
-            string safeId = ywd == null ? null : ywd.Replace("'", "''");
-            ArrayList list = new ArrayList();
+            System.Collections.Generic.List<SqlParamPair> list = new System.Collections.Generic.List<SqlParamPair>();
             //更新流水号状态
-            list.Add(string.Format("update business_bzhz set BNS_STATE='0' where BNS_ID='{0}';",safeId));
+            list.Add(new SqlParamPair("update business_bzhz set BNS_STATE='0' where BNS_ID=?;", new OleDbParameter[] { new OleDbParameter("BNS_ID", ywd) }));
             //删除最后提交的跟踪特情
-            list.Add(string.Format("delete from business_track where BUSINESSID='{0}' and BNS_STATE='2'", safeId));
+            list.Add(new SqlParamPair("delete from business_track where BUSINESSID=? and BNS_STATE='2'", new OleDbParameter[] { new OleDbParameter("BUSINESSID", ywd) }));
             //更新流水号当前表示
-            list.Add(string.Format(@"update business b,(SELECT bnst_id
+            list.Add(new SqlParamPair(@"update business b,(SELECT bnst_id
                             FROM BUSINESS_TRACK
-                           WHERE BUSINESSID ='{0}'
+                           WHERE BUSINESSID =?
                              AND bnst_arrivetime =
                                  (SELECT max(bnst_arrivetime)
                                     FROM BUSINESS_TRACK
-                                   WHERE BUSINESSID ='{1}' ))k
+                                   WHERE BUSINESSID =? ))k
                             SET b.CURRENT_TRACKID=k.bnst_id
-                           where b.BNS_ID = '{2}';",safeId,safeId,safeId));
+                           where b.BNS_ID = ?;", new OleDbParameter[] { new OleDbParameter("BUSINESSID", ywd), new OleDbParameter("MAX_BUSINESSID", ywd), new OleDbParameter("BNS_ID", ywd) }));
             DBHelperOleDb.ExecuteSqlTran(list);
         }
 
@@ -218,18 +217,18 @@ namespace Mimeza.OrgCertificate.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update BUSINESS_BZHZ set ");
-			strSql.Append("JGSY_CODE=:JGSY_CODE,");
-			strSql.Append("BNS_STATE=:BNS_STATE,");
-			strSql.Append("BNS_STARTTIME=:BNS_STARTTIME,");
-			strSql.Append("DEP_CODE=:DEP_CODE,");
-			strSql.Append("USERNAME=:USERNAME,");
-			strSql.Append("BNS_ENDTIME=:BNS_ENDTIME,");
-			strSql.Append("CURRENT_TRACKID=:CURRENT_TRACKID,");
-			strSql.Append("JGSY_NAME=:JGSY_NAME,");
-			strSql.Append("DEP_NAME=:DEP_NAME,");
-			strSql.Append("JGSY_TYPE=:JGSY_TYPE,");
-			strSql.Append("USERID=:USERID");
-			strSql.Append(" where BNS_ID=:BNS_ID ");
+			strSql.Append("JGSY_CODE=?,");
+			strSql.Append("BNS_STATE=?,");
+			strSql.Append("BNS_STARTTIME=?,");
+			strSql.Append("DEP_CODE=?,");
+			strSql.Append("USERNAME=?,");
+			strSql.Append("BNS_ENDTIME=?,");
+			strSql.Append("CURRENT_TRACKID=?,");
+			strSql.Append("JGSY_NAME=?,");
+			strSql.Append("DEP_NAME=?,");
+			strSql.Append("JGSY_TYPE=?,");
+			strSql.Append("USERID=?");
+			strSql.Append(" where BNS_ID=? ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":JGSY_CODE", OleDbType.VarChar,100),
 					new OleDbParameter(":BNS_STATE", OleDbType.VarChar,2),
@@ -275,7 +274,7 @@ namespace Mimeza.OrgCertificate.DAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from BUSINESS_BZHZ ");
-			strSql.Append(" where BNS_ID=:BNS_ID ");
+			strSql.Append(" where BNS_ID=? ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":BNS_ID", OleDbType.VarChar,36)			};
 			parameters[0].Value = BNS_ID;
@@ -392,7 +391,7 @@ namespace Mimeza.OrgCertificate.DAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select BNS_ID,JGSY_CODE,BNS_STATE,BNS_STARTTIME,DEP_CODE,USERNAME,BNS_ENDTIME,CURRENT_TRACKID,JGSY_NAME,DEP_NAME,JGSY_TYPE,USERID,TZDH,CHECK_DEP from BUSINESS_BZHZ ");
-			strSql.Append(" where BNS_ID=:BNS_ID ");
+			strSql.Append(" where BNS_ID=? ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":BNS_ID", OleDbType.VarChar,36)			};
 			parameters[0].Value = BNS_ID;

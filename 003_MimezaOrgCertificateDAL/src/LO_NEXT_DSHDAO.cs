@@ -464,58 +464,58 @@ namespace Mimeza.OrgCertificate.DAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("update [LO_NEXT_DSH] set ");
-            strSql.Append("GEOCODE=:GEOCODE,");
-            strSql.Append("N_NAME=:N_NAME,");
-            strSql.Append("N_NAME2=:N_NAME2,");
-            strSql.Append("N_NAME_GFJC=:N_NAME_GFJC,");
-            strSql.Append("N_NAME_XGJC=:N_NAME_XGJC,");
-            strSql.Append("N_B_NAME=:N_B_NAME,");
-            strSql.Append("N_XTLB=:N_XTLB,");
-            strSql.Append("N_GRADE=:N_GRADE,");
-            strSql.Append("N_CLASS=:N_CLASS,");
-            strSql.Append("N_TYPE=:N_TYPE,");
-            strSql.Append("N_DOC_NO=:N_DOC_NO,");
-            strSql.Append("N_ZZJGDM=:N_ZZJGDM,");
-            strSql.Append("N_A_OG2=:N_A_OG2,");
-            strSql.Append("N_R_OG2=:N_R_OG2,");
-            strSql.Append("N_A_XZ_ST=:N_A_XZ_ST,");
-            strSql.Append("N_R_XZ_ST=:N_R_XZ_ST,");
-            strSql.Append("N_A_GQ=:N_A_GQ,");
-            strSql.Append("N_R_GQ=:N_R_GQ,");
-            strSql.Append("N_A_JGQT=:N_A_JGQT,");
-            strSql.Append("N_R_JGQT=:N_R_JGQT,");
-            strSql.Append("N_A_LT_ST=:N_A_LT_ST,");
-            strSql.Append("N_R_LT_ST=:N_R_LT_ST,");
-            strSql.Append("N_A_L1_NU=:N_A_L1_NU,");
-            strSql.Append("N_R_L1_NU=:N_R_L1_NU,");
-            strSql.Append("N_A_L2_NU=:N_A_L2_NU,");
-            strSql.Append("N_R_L2_NU=:N_R_L2_NU,");
-            strSql.Append("N_BEIZHU=:N_BEIZHU,");
-            strSql.Append("N_A_ZJ=:N_A_ZJ,");
-            strSql.Append("N_R_ZJ=:N_R_ZJ,");
-            strSql.Append("N_ZHOUZHUAN=:N_ZHOUZHUAN,");
-            strSql.Append("N_JZBZ=:N_JZBZ,");
-            strSql.Append("N_JZRS=:N_JZRS,");
-            strSql.Append("N_R_GWYDJS=:N_R_GWYDJS,");
-            strSql.Append("JGSY_STATES=:JGSY_STATES,");
-            strSql.Append("N_STANDBY1=:N_STANDBY1,");
-            strSql.Append("N_STANDBY2=:N_STANDBY2,");
-            strSql.Append("N_STANDBY3=:N_STANDBY3,");
-            strSql.Append("N_STANDBY4=:N_STANDBY4,");
-            strSql.Append("N_ZFNSJGLB=:N_ZFNSJGLB,");
-            strSql.Append("QTGZJGS=:QTGZJGS,");
-            strSql.Append("QTGZJGSYS=:QTGZJGSYS,");
-            strSql.Append("INCORPORATOR=:INCORPORATOR,");
-            strSql.Append("N_A_LL=:N_A_LL,");
-            strSql.Append("N_R_LL=:N_R_LL,");
-            strSql.Append("N_A_JGSY=:N_A_JGSY,");
-            strSql.Append("N_R_JGSY=:N_R_JGSY,");
-            strSql.Append("N_A_QTSY=:N_A_QTSY,");
-            strSql.Append("N_R_QTSY=:N_R_QTSY,");
-            strSql.Append("BNS_ID=:BNS_ID,");
-            strSql.Append("CHANGE_TYPE=:CHANGE_TYPE,");
-            strSql.Append("CHANGE_CONTENT=:CHANGE_CONTENT");
-            strSql.Append(" where DSH_ID=:DSH_ID ");
+            strSql.Append("GEOCODE=?,");
+            strSql.Append("N_NAME=?,");
+            strSql.Append("N_NAME2=?,");
+            strSql.Append("N_NAME_GFJC=?,");
+            strSql.Append("N_NAME_XGJC=?,");
+            strSql.Append("N_B_NAME=?,");
+            strSql.Append("N_XTLB=?,");
+            strSql.Append("N_GRADE=?,");
+            strSql.Append("N_CLASS=?,");
+            strSql.Append("N_TYPE=?,");
+            strSql.Append("N_DOC_NO=?,");
+            strSql.Append("N_ZZJGDM=?,");
+            strSql.Append("N_A_OG2=?,");
+            strSql.Append("N_R_OG2=?,");
+            strSql.Append("N_A_XZ_ST=?,");
+            strSql.Append("N_R_XZ_ST=?,");
+            strSql.Append("N_A_GQ=?,");
+            strSql.Append("N_R_GQ=?,");
+            strSql.Append("N_A_JGQT=?,");
+            strSql.Append("N_R_JGQT=?,");
+            strSql.Append("N_A_LT_ST=?,");
+            strSql.Append("N_R_LT_ST=?,");
+            strSql.Append("N_A_L1_NU=?,");
+            strSql.Append("N_R_L1_NU=?,");
+            strSql.Append("N_A_L2_NU=?,");
+            strSql.Append("N_R_L2_NU=?,");
+            strSql.Append("N_BEIZHU=?,");
+            strSql.Append("N_A_ZJ=?,");
+            strSql.Append("N_R_ZJ=?,");
+            strSql.Append("N_ZHOUZHUAN=?,");
+            strSql.Append("N_JZBZ=?,");
+            strSql.Append("N_JZRS=?,");
+            strSql.Append("N_R_GWYDJS=?,");
+            strSql.Append("JGSY_STATES=?,");
+            strSql.Append("N_STANDBY1=?,");
+            strSql.Append("N_STANDBY2=?,");
+            strSql.Append("N_STANDBY3=?,");
+            strSql.Append("N_STANDBY4=?,");
+            strSql.Append("N_ZFNSJGLB=?,");
+            strSql.Append("QTGZJGS=?,");
+            strSql.Append("QTGZJGSYS=?,");
+            strSql.Append("INCORPORATOR=?,");
+            strSql.Append("N_A_LL=?,");
+            strSql.Append("N_R_LL=?,");
+            strSql.Append("N_A_JGSY=?,");
+            strSql.Append("N_R_JGSY=?,");
+            strSql.Append("N_A_QTSY=?,");
+            strSql.Append("N_R_QTSY=?,");
+            strSql.Append("BNS_ID=?,");
+            strSql.Append("CHANGE_TYPE=?,");
+            strSql.Append("CHANGE_CONTENT=?");
+            strSql.Append(" where DSH_ID=? ");
             OleDbParameter[] parameters = {
 					new OleDbParameter(":GEOCODE", OleDbType.Char,6),
 					new OleDbParameter(":N_NAME", OleDbType.VarChar,500),
@@ -640,7 +640,7 @@ namespace Mimeza.OrgCertificate.DAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from [LO_NEXT_DSH] ");
-            strSql.Append(" where JGSY_CODE=:JGSY_CODE ");
+            strSql.Append(" where JGSY_CODE=? ");
             OleDbParameter[] parameters = {
 					new OleDbParameter(":JGSY_CODE", OleDbType.VarChar,100)			};
             parameters[0].Value = JGSY_CODE;
@@ -724,8 +724,9 @@ namespace Mimeza.OrgCertificate.DAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from [LO_NEXT_DSH] ");
-            strSql.Append(" where JGSY_CODE in (" + JGSY_CODElist + ")  ");
-            int rows = DBHelperOleDb.ExecuteSql(strSql.ToString());
+            List<OleDbParameter> parameters = new List<OleDbParameter>();
+            strSql.Append(" where JGSY_CODE in (" + InListParameters.Bind(JGSY_CODElist, parameters) + ")  ");
+            int rows = DBHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
             if (rows > 0)
             {
                 return true;
@@ -742,7 +743,7 @@ namespace Mimeza.OrgCertificate.DAL
         public LO_NEXT_DSH GetModel(string JGSY_CODE, string bns_id)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select JGSY_CODE,GEOCODE,N_NAME,N_NAME2,N_NAME_GFJC,N_NAME_XGJC,N_B_NAME,N_XTLB,N_GRADE,N_CLASS,N_TYPE,N_DOC_NO,N_ZZJGDM,N_A_OG2,N_R_OG2,N_A_XZ_ST,N_R_XZ_ST,N_A_GQ,N_R_GQ,N_A_JGQT,N_R_JGQT,N_A_LT_ST,N_R_LT_ST,N_A_L1_NU,N_R_L1_NU,N_A_L2_NU,N_R_L2_NU,N_BEIZHU,N_A_ZJ,N_R_ZJ,N_ZHOUZHUAN,N_JZBZ,N_JZRS,N_R_GWYDJS,JGSY_STATES,N_STANDBY1,N_STANDBY2,N_STANDBY3,N_STANDBY4,N_ZFNSJGLB,QTGZJGS,QTGZJGSYS,INCORPORATOR,N_A_LL,N_R_LL,N_A_JGSY,N_R_JGSY,N_A_QTSY,N_R_QTSY,DSH_ID,BNS_ID from [LO_NEXT_DSH] ");
+            strSql.Append("select JGSY_CODE,GEOCODE,N_NAME,N_NAME2,N_NAME_GFJC,N_NAME_XGJC,N_B_NAME,N_XTLB,N_GRADE,N_CLASS,N_TYPE,N_DOC_NO,N_ZZJGDM,N_A_OG2,N_R_OG2,N_A_XZ_ST,N_R_XZ_ST,N_A_GQ,N_R_GQ,N_A_JGQT,N_R_JGQT,N_A_LT_ST,N_R_LT_ST,N_A_L1_NU,N_R_L1_NU,N_A_L2_NU,N_R_L2_NU,N_BEIZHU,N_A_ZJ,N_R_ZJ,N_ZHOUZHUAN,N_JZBZ,N_JZRS,N_R_GWYDJS,JGSY_STATES,N_STANDBY1,N_STANDBY2,N_STANDBY3,N_STANDBY4,N_ZFNSJGLB,QTGZJGS,QTGZJGSYS,INCORPORATOR,N_A_LL,N_R_LL,N_A_JGSY,N_R_JGSY,N_A_QTSY,N_R_QTSY,DSH_ID,BNS_ID,CHANGE_TYPE,CHANGE_CONTENT from [LO_NEXT_DSH] ");
             strSql.AppendFormat(" where jgsy_code='{0}' and bns_id='{1}'",EscapeSql(JGSY_CODE),EscapeSql(bns_id));
             LO_NEXT_DSH model = new LO_NEXT_DSH();
             DataSet ds = DBHelperOleDb.Query(strSql.ToString());
@@ -952,6 +953,14 @@ namespace Mimeza.OrgCertificate.DAL
                 {
                     model.BNS_ID = ds.Tables[0].Rows[0]["BNS_ID"].ToString();
                 }
+                if (ds.Tables[0].Rows[0]["CHANGE_TYPE"] != null)
+                {
+                    model.CHANGE_TYPE = ds.Tables[0].Rows[0]["CHANGE_TYPE"].ToString();
+                }
+                if (ds.Tables[0].Rows[0]["CHANGE_CONTENT"] != null)
+                {
+                    model.CHANGE_CONTENT = ds.Tables[0].Rows[0]["CHANGE_CONTENT"].ToString();
+                }
                 return model;
             }
             else
@@ -965,7 +974,7 @@ namespace Mimeza.OrgCertificate.DAL
         public LO_NEXT_DSH GetModelbyDSHID(string jgsy_code, string bns_id)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select JGSY_CODE,GEOCODE,N_NAME,N_NAME2,N_NAME_GFJC,N_NAME_XGJC,N_B_NAME,N_XTLB,N_GRADE,N_CLASS,N_TYPE,N_DOC_NO,N_ZZJGDM,N_A_OG2,N_R_OG2,N_A_XZ_ST,N_R_XZ_ST,N_A_GQ,N_R_GQ,N_A_JGQT,N_R_JGQT,N_A_LT_ST,N_R_LT_ST,N_A_L1_NU,N_R_L1_NU,N_A_L2_NU,N_R_L2_NU,N_BEIZHU,N_A_ZJ,N_R_ZJ,N_ZHOUZHUAN,N_JZBZ,N_JZRS,N_R_GWYDJS,JGSY_STATES,N_STANDBY1,N_STANDBY2,N_STANDBY3,N_STANDBY4,N_ZFNSJGLB,QTGZJGS,QTGZJGSYS,INCORPORATOR,N_A_LL,N_R_LL,N_A_JGSY,N_R_JGSY,N_A_QTSY,N_R_QTSY,DSH_ID,BNS_ID from [LO_NEXT_DSH] ");
+            strSql.Append("select JGSY_CODE,GEOCODE,N_NAME,N_NAME2,N_NAME_GFJC,N_NAME_XGJC,N_B_NAME,N_XTLB,N_GRADE,N_CLASS,N_TYPE,N_DOC_NO,N_ZZJGDM,N_A_OG2,N_R_OG2,N_A_XZ_ST,N_R_XZ_ST,N_A_GQ,N_R_GQ,N_A_JGQT,N_R_JGQT,N_A_LT_ST,N_R_LT_ST,N_A_L1_NU,N_R_L1_NU,N_A_L2_NU,N_R_L2_NU,N_BEIZHU,N_A_ZJ,N_R_ZJ,N_ZHOUZHUAN,N_JZBZ,N_JZRS,N_R_GWYDJS,JGSY_STATES,N_STANDBY1,N_STANDBY2,N_STANDBY3,N_STANDBY4,N_ZFNSJGLB,QTGZJGS,QTGZJGSYS,INCORPORATOR,N_A_LL,N_R_LL,N_A_JGSY,N_R_JGSY,N_A_QTSY,N_R_QTSY,DSH_ID,BNS_ID,CHANGE_TYPE,CHANGE_CONTENT from [LO_NEXT_DSH] ");
             strSql.AppendFormat(" where jgsy_code='{0}' and bns_id='{1}'", EscapeSql(jgsy_code), EscapeSql(bns_id));
             LO_NEXT_DSH model = new LO_NEXT_DSH();
             DataSet ds = DBHelperOleDb.Query(strSql.ToString());
@@ -1174,6 +1183,14 @@ namespace Mimeza.OrgCertificate.DAL
                 if (ds.Tables[0].Rows[0]["BNS_ID"] != null)
                 {
                     model.BNS_ID = ds.Tables[0].Rows[0]["BNS_ID"].ToString();
+                }
+                if (ds.Tables[0].Rows[0]["CHANGE_TYPE"] != null)
+                {
+                    model.CHANGE_TYPE = ds.Tables[0].Rows[0]["CHANGE_TYPE"].ToString();
+                }
+                if (ds.Tables[0].Rows[0]["CHANGE_CONTENT"] != null)
+                {
+                    model.CHANGE_CONTENT = ds.Tables[0].Rows[0]["CHANGE_CONTENT"].ToString();
                 }
                 return model;
             }

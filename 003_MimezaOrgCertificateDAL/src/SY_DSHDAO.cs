@@ -24,7 +24,7 @@ namespace Mimeza.OrgCertificate.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from SY_DSH");
-			strSql.Append(" where JGSY_CODE=:JGSY_CODE ");
+			strSql.Append(" where JGSY_CODE=? ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":JGSY_CODE", OleDbType.VarChar,100)			};
 			parameters[0].Value = JGSY_CODE;
@@ -578,74 +578,74 @@ namespace Mimeza.OrgCertificate.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update SY_DSH set ");
-			strSql.Append("MC=:MC,");
-			strSql.Append("DEMC=:DEMC,");
-			strSql.Append("MC_GFJC=:MC_GFJC,");
-			strSql.Append("MC_XGJC=:MC_XGJC,");
-			strSql.Append("ZGBM=:ZGBM,");
-			strSql.Append("XTLB=:XTLB,");
-			strSql.Append("JGGG=:JGGG,");
-			strSql.Append("SYDWLX=:SYDWLX,");
-			strSql.Append("JFXS=:JFXS,");
-			strSql.Append("JGBZWH=:JGBZWH,");
-			strSql.Append("JGBZWH_NEW=:JGBZWH_NEW,");
-			strSql.Append("LDGBZS=:LDGBZS,");
-			strSql.Append("R_LDGBZS=:R_LDGBZS,");
-			strSql.Append("S_A_NSJG=:S_A_NSJG,");
-			strSql.Append("S_R_NSJG=:S_R_NSJG,");
-			strSql.Append("S_A_NSJGZS=:S_A_NSJGZS,");
-			strSql.Append("S_R_NSJGZS=:S_R_NSJGZS,");
-			strSql.Append("BZRS_ZJ=:BZRS_ZJ,");
-			strSql.Append("SYRY_ZJ=:SYRY_ZJ,");
-			strSql.Append("BZRS=:BZRS,");
-			strSql.Append("SYRY=:SYRY,");
-			strSql.Append("CZBKBZRS=:CZBKBZRS,");
-			strSql.Append("CZBKSYRY=:CZBKSYRY,");
-			strSql.Append("JFZLBZRS=:JFZLBZRS,");
-			strSql.Append("JFZLSYRY=:JFZLSYRY,");
-			strSql.Append("QYGLBZRS=:QYGLBZRS,");
-			strSql.Append("QYHSYRY=:QYHSYRY,");
-			strSql.Append("QEBKBZRS=:QEBKBZRS,");
-			strSql.Append("QEBKSYRY=:QEBKSYRY,");
-			strSql.Append("CEBTBZRS=:CEBTBZRS,");
-			strSql.Append("CEBTSYRY=:CEBTSYRY,");
-			strSql.Append("S_A_PZJJJC=:S_A_PZJJJC,");
-			strSql.Append("S_R_PZJJJC=:S_R_PZJJJC,");
-			strSql.Append("BZBRS=:BZBRS,");
-			strSql.Append("WDBDRRS=:WDBDRRS,");
-			strSql.Append("GWYDJS=:GWYDJS,");
-			strSql.Append("CLSJ=:CLSJ,");
-			strSql.Append("JNJW=:JNJW,");
-			strSql.Append("FRZSH=:FRZSH,");
-			strSql.Append("IF_JXZ=:IF_JXZ,");
-			strSql.Append("IF_CHUIGUAN=:IF_CHUIGUAN,");
-			strSql.Append("JGSX=:JGSX,");
-			strSql.Append("GEO_CODE=:GEO_CODE,");
-			strSql.Append("HYLB=:HYLB,");
-			strSql.Append("IF_CG=:IF_CG,");
-			strSql.Append("CG_BZ=:CG_BZ,");
-			strSql.Append("CG_ZZ=:CG_ZZ,");
-			strSql.Append("BWPYRYS=:BWPYRYS,");
-			strSql.Append("JDRYS=:JDRYS,");
-			strSql.Append("JZRS=:JZRS,");
-			strSql.Append("YPBZS=:YPBZS,");
-			strSql.Append("YPRYS=:YPRYS,");
-			strSql.Append("BANK=:BANK,");
-			strSql.Append("BANKACCOUNTS=:BANKACCOUNTS,");
-			strSql.Append("INCORPORATOR=:INCORPORATOR,");
-			strSql.Append("JGSY_STATES=:JGSY_STATES,");
-			strSql.Append("S_STANDBY1=:S_STANDBY1,");
-			strSql.Append("S_STANDBY2=:S_STANDBY2,");
-			strSql.Append("S_STANDBY3=:S_STANDBY3,");
-			strSql.Append("S_STANDBY4=:S_STANDBY4,");
-			strSql.Append("QTGZJGS=:QTGZJGS,");
-			strSql.Append("QTGZJGSYS=:QTGZJGSYS,");
-			strSql.Append("QTLDZS=:QTLDZS,");
-			strSql.Append("QTLDZZ=:QTLDZZ,");
-			strSql.Append("DSH_ID=:DSH_ID,");
-			strSql.Append("BNS_ID=:BNS_ID,");
-			strSql.Append("S_ZZJGDM=:S_ZZJGDM");
-			strSql.Append(" where JGSY_CODE=:JGSY_CODE ");
+			strSql.Append("MC=?,");
+			strSql.Append("DEMC=?,");
+			strSql.Append("MC_GFJC=?,");
+			strSql.Append("MC_XGJC=?,");
+			strSql.Append("ZGBM=?,");
+			strSql.Append("XTLB=?,");
+			strSql.Append("JGGG=?,");
+			strSql.Append("SYDWLX=?,");
+			strSql.Append("JFXS=?,");
+			strSql.Append("JGBZWH=?,");
+			strSql.Append("JGBZWH_NEW=?,");
+			strSql.Append("LDGBZS=?,");
+			strSql.Append("R_LDGBZS=?,");
+			strSql.Append("S_A_NSJG=?,");
+			strSql.Append("S_R_NSJG=?,");
+			strSql.Append("S_A_NSJGZS=?,");
+			strSql.Append("S_R_NSJGZS=?,");
+			strSql.Append("BZRS_ZJ=?,");
+			strSql.Append("SYRY_ZJ=?,");
+			strSql.Append("BZRS=?,");
+			strSql.Append("SYRY=?,");
+			strSql.Append("CZBKBZRS=?,");
+			strSql.Append("CZBKSYRY=?,");
+			strSql.Append("JFZLBZRS=?,");
+			strSql.Append("JFZLSYRY=?,");
+			strSql.Append("QYGLBZRS=?,");
+			strSql.Append("QYHSYRY=?,");
+			strSql.Append("QEBKBZRS=?,");
+			strSql.Append("QEBKSYRY=?,");
+			strSql.Append("CEBTBZRS=?,");
+			strSql.Append("CEBTSYRY=?,");
+			strSql.Append("S_A_PZJJJC=?,");
+			strSql.Append("S_R_PZJJJC=?,");
+			strSql.Append("BZBRS=?,");
+			strSql.Append("WDBDRRS=?,");
+			strSql.Append("GWYDJS=?,");
+			strSql.Append("CLSJ=?,");
+			strSql.Append("JNJW=?,");
+			strSql.Append("FRZSH=?,");
+			strSql.Append("IF_JXZ=?,");
+			strSql.Append("IF_CHUIGUAN=?,");
+			strSql.Append("JGSX=?,");
+			strSql.Append("GEO_CODE=?,");
+			strSql.Append("HYLB=?,");
+			strSql.Append("IF_CG=?,");
+			strSql.Append("CG_BZ=?,");
+			strSql.Append("CG_ZZ=?,");
+			strSql.Append("BWPYRYS=?,");
+			strSql.Append("JDRYS=?,");
+			strSql.Append("JZRS=?,");
+			strSql.Append("YPBZS=?,");
+			strSql.Append("YPRYS=?,");
+			strSql.Append("BANK=?,");
+			strSql.Append("BANKACCOUNTS=?,");
+			strSql.Append("INCORPORATOR=?,");
+			strSql.Append("JGSY_STATES=?,");
+			strSql.Append("S_STANDBY1=?,");
+			strSql.Append("S_STANDBY2=?,");
+			strSql.Append("S_STANDBY3=?,");
+			strSql.Append("S_STANDBY4=?,");
+			strSql.Append("QTGZJGS=?,");
+			strSql.Append("QTGZJGSYS=?,");
+			strSql.Append("QTLDZS=?,");
+			strSql.Append("QTLDZZ=?,");
+			strSql.Append("DSH_ID=?,");
+			strSql.Append("BNS_ID=?,");
+			strSql.Append("S_ZZJGDM=?");
+			strSql.Append(" where JGSY_CODE=? and BNS_ID=? ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":MC", OleDbType.VarChar,500),
 					new OleDbParameter(":DEMC", OleDbType.VarChar,500),
@@ -714,7 +714,8 @@ namespace Mimeza.OrgCertificate.DAL
 					new OleDbParameter(":DSH_ID", OleDbType.VarChar,36),
 					new OleDbParameter(":BNS_ID", OleDbType.VarChar,32),
 					new OleDbParameter(":S_ZZJGDM", OleDbType.VarChar,16),
-					new OleDbParameter(":JGSY_CODE", OleDbType.VarChar,100)};
+					new OleDbParameter(":JGSY_CODE", OleDbType.VarChar,100),
+					new OleDbParameter(":WHERE_BNS_ID", OleDbType.VarChar,32)};
 			parameters[0].Value = model.MC;
 			parameters[1].Value = model.DEMC;
 			parameters[2].Value = model.MC_GFJC;
@@ -783,6 +784,7 @@ namespace Mimeza.OrgCertificate.DAL
 			parameters[65].Value = model.BNS_ID;
 			parameters[66].Value = model.S_ZZJGDM;
 			parameters[67].Value = model.JGSY_CODE;
+			parameters[68].Value = model.BNS_ID;
 
 			int rows=DBHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
 			if (rows > 0)
@@ -803,7 +805,7 @@ namespace Mimeza.OrgCertificate.DAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from SY_DSH ");
-			strSql.Append(" where JGSY_CODE=:JGSY_CODE ");
+			strSql.Append(" where JGSY_CODE=? ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":JGSY_CODE", OleDbType.VarChar,100)			};
 			parameters[0].Value = JGSY_CODE;
@@ -822,13 +824,13 @@ namespace Mimeza.OrgCertificate.DAL
         {
             Hashtable ht = new Hashtable();
             string sqlText = string.Empty;
-            sqlText = "delete from SY_DSH where jgsy_code=:jgsy_code and bns_id=:bns_id";
+            sqlText = "delete from SY_DSH where jgsy_code=? and bns_id=?";
             ht.Add(sqlText, CreateKeyParameters(jgsy_code, bns_id));
 
-            sqlText = "delete from JGSY_COMMON_DSH where jgsy_code=:jgsy_code and bns_id=:bns_id";
+            sqlText = "delete from JGSY_COMMON_DSH where jgsy_code=? and bns_id=?";
             ht.Add(sqlText, CreateKeyParameters(jgsy_code, bns_id));
 
-            sqlText = "delete from LXFS_DSH where jgsy_code=:jgsy_code and bns_id=:bns_id";
+            sqlText = "delete from LXFS_DSH where jgsy_code=? and bns_id=?";
             ht.Add(sqlText, CreateKeyParameters(jgsy_code, bns_id));
             if (!DBHelperOleDb.ExecuteSqlTran(ht)) { return false; }
             return true;
@@ -865,7 +867,7 @@ namespace Mimeza.OrgCertificate.DAL
 				{
 					strIn.Append(",");
 				}
-				strIn.Append(name);
+				strIn.Append("?");
 				lstOleDbParameter.Add(new OleDbParameter(name, OleDbType.VarChar, 100));
 				lstOleDbParameter[lstOleDbParameter.Count - 1].Value = code;
 			}
@@ -890,7 +892,7 @@ namespace Mimeza.OrgCertificate.DAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select JGSY_CODE,MC,DEMC,MC_GFJC,MC_XGJC,ZGBM,XTLB,JGGG,SYDWLX,JFXS,JGBZWH,JGBZWH_NEW,LDGBZS,R_LDGBZS,S_A_NSJG,S_R_NSJG,S_A_NSJGZS,S_R_NSJGZS,BZRS_ZJ,SYRY_ZJ,BZRS,SYRY,CZBKBZRS,CZBKSYRY,JFZLBZRS,JFZLSYRY,QYGLBZRS,QYHSYRY,QEBKBZRS,QEBKSYRY,CEBTBZRS,CEBTSYRY,S_A_PZJJJC,S_R_PZJJJC,BZBRS,WDBDRRS,GWYDJS,CLSJ,JNJW,FRZSH,IF_JXZ,IF_CHUIGUAN,JGSX,GEO_CODE,HYLB,IF_CG,CG_BZ,CG_ZZ,BWPYRYS,JDRYS,JZRS,YPBZS,YPRYS,BANK,BANKACCOUNTS,INCORPORATOR,JGSY_STATES,S_STANDBY1,S_STANDBY2,S_STANDBY3,S_STANDBY4,QTGZJGS,QTGZJGSYS,QTLDZS,QTLDZZ,DSH_ID,BNS_ID,S_ZZJGDM from SY_DSH ");
-			strSql.Append(" where JGSY_CODE=:jgsy_code and BNS_ID=:bns_id ");
+			strSql.Append(" where JGSY_CODE=? and BNS_ID=? ");
 			Mimeza.OrgCertificate.Model.SY_DSH model=new Mimeza.OrgCertificate.Model.SY_DSH();
             DataSet ds = DBHelperOleDb.Query(strSql.ToString(), CreateKeyParameters(JGSY_CODE, bns_id));
 			if(ds.Tables[0].Rows.Count>0)

@@ -409,51 +409,51 @@ namespace Mimeza.OrgCertificate.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("update SY_NSJG_DSH set ");
-			strSql.Append("SLN_NAME=:SLN_NAME,");
-			strSql.Append("SLN_NAME2=:SLN_NAME2,");
-			strSql.Append("SLN_JGGG=:SLN_JGGG,");
-			strSql.Append("SLN_JGBZWH=:SLN_JGBZWH,");
-			strSql.Append("SLN_A_NSJGZS=:SLN_A_NSJGZS,");
-			strSql.Append("SLN_R_NSJGZS=:SLN_R_NSJGZS,");
-			strSql.Append("SLN_BZRS_ZJ=:SLN_BZRS_ZJ,");
-			strSql.Append("SLN_SYRY_ZJ=:SLN_SYRY_ZJ,");
-			strSql.Append("SLN_BZRS=:SLN_BZRS,");
-			strSql.Append("SLN_SYRY=:SLN_SYRY,");
-			strSql.Append("SLN_CZBKBZRS=:SLN_CZBKBZRS,");
-			strSql.Append("SLN_CZBKSYRY=:SLN_CZBKSYRY,");
-			strSql.Append("SLN_JFZLBZRS=:SLN_JFZLBZRS,");
-			strSql.Append("SLN_JFZLSYRY=:SLN_JFZLSYRY,");
-			strSql.Append("SLN_QYGLBZRS=:SLN_QYGLBZRS,");
-			strSql.Append("SLN_QYHSYRY=:SLN_QYHSYRY,");
-			strSql.Append("SLN_QEBKBZRS=:SLN_QEBKBZRS,");
-			strSql.Append("SLN_QEBKSYRY=:SLN_QEBKSYRY,");
-			strSql.Append("SLN_CEBTBZRS=:SLN_CEBTBZRS,");
-			strSql.Append("SLN_CEBTSYRY=:SLN_CEBTSYRY,");
-			strSql.Append("SLN_A_GWFL=:SLN_A_GWFL,");
-			strSql.Append("SLN_R_GWFL=:SLN_R_GWFL,");
-			strSql.Append("SLN_A_XZGLRY=:SLN_A_XZGLRY,");
-			strSql.Append("SLN_R_XZGLRY=:SLN_R_XZGLRY,");
-			strSql.Append("SLN_A_ZYJSRY=:SLN_A_ZYJSRY,");
-			strSql.Append("SLN_R_ZYJSRY=:SLN_R_ZYJSRY,");
-			strSql.Append("SLN_A_SCGRS=:SLN_A_SCGRS,");
-			strSql.Append("SLN_R_SCGRS=:SLN_R_SCGRS,");
-			strSql.Append("SLN_A_HQGZRY=:SLN_A_HQGZRY,");
-			strSql.Append("SLN_R_HQGZRY=:SLN_R_HQGZRY,");
-			strSql.Append("SLN_A_QTRY=:SLN_A_QTRY,");
-			strSql.Append("SLN_R_QTRY=:SLN_R_QTRY,");
-			strSql.Append("SLN_GWYDJS=:SLN_GWYDJS,");
-			strSql.Append("JGSY_STATES=:JGSY_STATES,");
-			strSql.Append("SLN_STANDBY1=:SLN_STANDBY1,");
-			strSql.Append("SLN_STANDBY2=:SLN_STANDBY2,");
-			strSql.Append("SLN_STANDBY3=:SLN_STANDBY3,");
-			strSql.Append("SLN_STANDBY4=:SLN_STANDBY4,");
-			strSql.Append("SLN_CLASS=:SLN_CLASS,");
-			strSql.Append("SLN_A_TSGW=:SLN_A_TSGW,");
-			strSql.Append("SLN_R_TSGW=:SLN_R_TSGW,");
-			strSql.Append("BNS_ID=:BNS_ID,");
-            strSql.Append("CHANGE_TYPE=:CHANGE_TYPE,");
-            strSql.Append("CHANGE_CONTENT=:CHANGE_CONTENT");
-			strSql.Append(" where DSH_ID=:DSH_ID ");
+			strSql.Append("SLN_NAME=?,");
+			strSql.Append("SLN_NAME2=?,");
+			strSql.Append("SLN_JGGG=?,");
+			strSql.Append("SLN_JGBZWH=?,");
+			strSql.Append("SLN_A_NSJGZS=?,");
+			strSql.Append("SLN_R_NSJGZS=?,");
+			strSql.Append("SLN_BZRS_ZJ=?,");
+			strSql.Append("SLN_SYRY_ZJ=?,");
+			strSql.Append("SLN_BZRS=?,");
+			strSql.Append("SLN_SYRY=?,");
+			strSql.Append("SLN_CZBKBZRS=?,");
+			strSql.Append("SLN_CZBKSYRY=?,");
+			strSql.Append("SLN_JFZLBZRS=?,");
+			strSql.Append("SLN_JFZLSYRY=?,");
+			strSql.Append("SLN_QYGLBZRS=?,");
+			strSql.Append("SLN_QYHSYRY=?,");
+			strSql.Append("SLN_QEBKBZRS=?,");
+			strSql.Append("SLN_QEBKSYRY=?,");
+			strSql.Append("SLN_CEBTBZRS=?,");
+			strSql.Append("SLN_CEBTSYRY=?,");
+			strSql.Append("SLN_A_GWFL=?,");
+			strSql.Append("SLN_R_GWFL=?,");
+			strSql.Append("SLN_A_XZGLRY=?,");
+			strSql.Append("SLN_R_XZGLRY=?,");
+			strSql.Append("SLN_A_ZYJSRY=?,");
+			strSql.Append("SLN_R_ZYJSRY=?,");
+			strSql.Append("SLN_A_SCGRS=?,");
+			strSql.Append("SLN_R_SCGRS=?,");
+			strSql.Append("SLN_A_HQGZRY=?,");
+			strSql.Append("SLN_R_HQGZRY=?,");
+			strSql.Append("SLN_A_QTRY=?,");
+			strSql.Append("SLN_R_QTRY=?,");
+			strSql.Append("SLN_GWYDJS=?,");
+			strSql.Append("JGSY_STATES=?,");
+			strSql.Append("SLN_STANDBY1=?,");
+			strSql.Append("SLN_STANDBY2=?,");
+			strSql.Append("SLN_STANDBY3=?,");
+			strSql.Append("SLN_STANDBY4=?,");
+			strSql.Append("SLN_CLASS=?,");
+			strSql.Append("SLN_A_TSGW=?,");
+			strSql.Append("SLN_R_TSGW=?,");
+			strSql.Append("BNS_ID=?,");
+            strSql.Append("CHANGE_TYPE=?,");
+            strSql.Append("CHANGE_CONTENT=?");
+			strSql.Append(" where DSH_ID=? ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":SLN_NAME", OleDbType.VarChar,500),
 					new OleDbParameter(":SLN_NAME2", OleDbType.VarChar,500),
@@ -565,7 +565,7 @@ namespace Mimeza.OrgCertificate.DAL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from SY_NSJG_DSH ");
-			strSql.Append(" where JGSY_CODE=:JGSY_CODE ");
+			strSql.Append(" where JGSY_CODE=? ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":JGSY_CODE", OleDbType.VarChar,100)			};
 			parameters[0].Value = JGSY_CODE;
@@ -616,8 +616,9 @@ namespace Mimeza.OrgCertificate.DAL
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from SY_NSJG_DSH ");
-			strSql.Append(" where JGSY_CODE in ("+JGSY_CODElist + ")  ");
-			int rows=DBHelperOleDb.ExecuteSql(strSql.ToString());
+			List<OleDbParameter> parameters = new List<OleDbParameter>();
+			strSql.Append(" where JGSY_CODE in (" + InListParameters.Bind(JGSY_CODElist, parameters) + ")  ");
+			int rows = DBHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
 			if (rows > 0)
 			{
 				return true;
@@ -636,8 +637,8 @@ namespace Mimeza.OrgCertificate.DAL
 		{
 			
 			StringBuilder strSql=new StringBuilder();
-			strSql.Append("select JGSY_CODE,SLN_NAME,SLN_NAME2,SLN_JGGG,SLN_JGBZWH,SLN_A_NSJGZS,SLN_R_NSJGZS,SLN_BZRS_ZJ,SLN_SYRY_ZJ,SLN_BZRS,SLN_SYRY,SLN_CZBKBZRS,SLN_CZBKSYRY,SLN_JFZLBZRS,SLN_JFZLSYRY,SLN_QYGLBZRS,SLN_QYHSYRY,SLN_QEBKBZRS,SLN_QEBKSYRY,SLN_CEBTBZRS,SLN_CEBTSYRY,SLN_A_GWFL,SLN_R_GWFL,SLN_A_XZGLRY,SLN_R_XZGLRY,SLN_A_ZYJSRY,SLN_R_ZYJSRY,SLN_A_SCGRS,SLN_R_SCGRS,SLN_A_HQGZRY,SLN_R_HQGZRY,SLN_A_QTRY,SLN_R_QTRY,SLN_GWYDJS,JGSY_STATES,SLN_STANDBY1,SLN_STANDBY2,SLN_STANDBY3,SLN_STANDBY4,SLN_CLASS,SLN_A_TSGW,SLN_R_TSGW,DSH_ID,BNS_ID from SY_NSJG_DSH ");
-			strSql.Append(" where JGSY_CODE=:JGSY_CODE ");
+			strSql.Append("select JGSY_CODE,SLN_NAME,SLN_NAME2,SLN_JGGG,SLN_JGBZWH,SLN_A_NSJGZS,SLN_R_NSJGZS,SLN_BZRS_ZJ,SLN_SYRY_ZJ,SLN_BZRS,SLN_SYRY,SLN_CZBKBZRS,SLN_CZBKSYRY,SLN_JFZLBZRS,SLN_JFZLSYRY,SLN_QYGLBZRS,SLN_QYHSYRY,SLN_QEBKBZRS,SLN_QEBKSYRY,SLN_CEBTBZRS,SLN_CEBTSYRY,SLN_A_GWFL,SLN_R_GWFL,SLN_A_XZGLRY,SLN_R_XZGLRY,SLN_A_ZYJSRY,SLN_R_ZYJSRY,SLN_A_SCGRS,SLN_R_SCGRS,SLN_A_HQGZRY,SLN_R_HQGZRY,SLN_A_QTRY,SLN_R_QTRY,SLN_GWYDJS,JGSY_STATES,SLN_STANDBY1,SLN_STANDBY2,SLN_STANDBY3,SLN_STANDBY4,SLN_CLASS,SLN_A_TSGW,SLN_R_TSGW,DSH_ID,BNS_ID,CHANGE_TYPE,CHANGE_CONTENT from SY_NSJG_DSH ");
+			strSql.Append(" where JGSY_CODE=? ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter(":JGSY_CODE", OleDbType.VarChar,100)			};
 			parameters[0].Value = JGSY_CODE;
@@ -822,6 +823,14 @@ namespace Mimeza.OrgCertificate.DAL
 					{
 						model.BNS_ID=ds.Tables[0].Rows[0]["BNS_ID"].ToString();
 					}
+					if(ds.Tables[0].Rows[0]["CHANGE_TYPE"]!=null)
+					{
+						model.CHANGE_TYPE=ds.Tables[0].Rows[0]["CHANGE_TYPE"].ToString();
+					}
+					if(ds.Tables[0].Rows[0]["CHANGE_CONTENT"]!=null)
+					{
+						model.CHANGE_CONTENT=ds.Tables[0].Rows[0]["CHANGE_CONTENT"].ToString();
+					}
 				return model;
 			}
 			else
@@ -836,7 +845,7 @@ namespace Mimeza.OrgCertificate.DAL
         public Mimeza.OrgCertificate.Model.SY_NSJG_DSH GetModelbyDshId(string jgsy_code,string bns_id)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select JGSY_CODE,SLN_NAME,SLN_NAME2,SLN_JGGG,SLN_JGBZWH,SLN_A_NSJGZS,SLN_R_NSJGZS,SLN_BZRS_ZJ,SLN_SYRY_ZJ,SLN_BZRS,SLN_SYRY,SLN_CZBKBZRS,SLN_CZBKSYRY,SLN_JFZLBZRS,SLN_JFZLSYRY,SLN_QYGLBZRS,SLN_QYHSYRY,SLN_QEBKBZRS,SLN_QEBKSYRY,SLN_CEBTBZRS,SLN_CEBTSYRY,SLN_A_GWFL,SLN_R_GWFL,SLN_A_XZGLRY,SLN_R_XZGLRY,SLN_A_ZYJSRY,SLN_R_ZYJSRY,SLN_A_SCGRS,SLN_R_SCGRS,SLN_A_HQGZRY,SLN_R_HQGZRY,SLN_A_QTRY,SLN_R_QTRY,SLN_GWYDJS,JGSY_STATES,SLN_STANDBY1,SLN_STANDBY2,SLN_STANDBY3,SLN_STANDBY4,SLN_CLASS,SLN_A_TSGW,SLN_R_TSGW,DSH_ID,BNS_ID from SY_NSJG_DSH ");
+            strSql.Append("select JGSY_CODE,SLN_NAME,SLN_NAME2,SLN_JGGG,SLN_JGBZWH,SLN_A_NSJGZS,SLN_R_NSJGZS,SLN_BZRS_ZJ,SLN_SYRY_ZJ,SLN_BZRS,SLN_SYRY,SLN_CZBKBZRS,SLN_CZBKSYRY,SLN_JFZLBZRS,SLN_JFZLSYRY,SLN_QYGLBZRS,SLN_QYHSYRY,SLN_QEBKBZRS,SLN_QEBKSYRY,SLN_CEBTBZRS,SLN_CEBTSYRY,SLN_A_GWFL,SLN_R_GWFL,SLN_A_XZGLRY,SLN_R_XZGLRY,SLN_A_ZYJSRY,SLN_R_ZYJSRY,SLN_A_SCGRS,SLN_R_SCGRS,SLN_A_HQGZRY,SLN_R_HQGZRY,SLN_A_QTRY,SLN_R_QTRY,SLN_GWYDJS,JGSY_STATES,SLN_STANDBY1,SLN_STANDBY2,SLN_STANDBY3,SLN_STANDBY4,SLN_CLASS,SLN_A_TSGW,SLN_R_TSGW,DSH_ID,BNS_ID,CHANGE_TYPE,CHANGE_CONTENT from SY_NSJG_DSH ");
             strSql.AppendFormat(" where jgsy_code='{0}' and bns_id='{1}'", SafeSql(jgsy_code), SafeSql(bns_id));
             Mimeza.OrgCertificate.Model.SY_NSJG_DSH model = new Mimeza.OrgCertificate.Model.SY_NSJG_DSH();
             DataSet ds = DBHelperOleDb.Query(strSql.ToString());
@@ -1017,6 +1026,14 @@ namespace Mimeza.OrgCertificate.DAL
                 if (ds.Tables[0].Rows[0]["BNS_ID"] != null)
                 {
                     model.BNS_ID = ds.Tables[0].Rows[0]["BNS_ID"].ToString();
+                }
+                if (ds.Tables[0].Rows[0]["CHANGE_TYPE"] != null)
+                {
+                    model.CHANGE_TYPE = ds.Tables[0].Rows[0]["CHANGE_TYPE"].ToString();
+                }
+                if (ds.Tables[0].Rows[0]["CHANGE_CONTENT"] != null)
+                {
+                    model.CHANGE_CONTENT = ds.Tables[0].Rows[0]["CHANGE_CONTENT"].ToString();
                 }
 
                 return model;

@@ -112,13 +112,14 @@ namespace Mimeza.OrgCertificate.DAL
 		/// <summary>
 		/// 删除一条数据
 		/// </summary>
-		public bool Delete()
+		public bool Delete(string jgsyCode)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from Sys_DataVersion ");
-			strSql.Append(" where ");
+			strSql.Append(" where jgsy_code=@jgsy_code");
 			OleDbParameter[] parameters = {
-			};
+					new OleDbParameter("jgsy_code", OleDbType.VarChar,100)			};
+			parameters[0].Value = jgsyCode;
 
 			int rows=DBHelperOleDb.ExecuteSql(strSql.ToString(),parameters);
 			if (rows > 0)

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Text;
+using System.Data.OleDb;
 using Mimeza.OrgCertificate.Tools;
 using Mimeza.OrgCertificate.Model;
 using System.Collections.Generic;
@@ -277,8 +278,9 @@ namespace Mimeza.OrgCertificate.DAL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from ZJ_WJYS ");
-            strSql.Append(" where YSBH_PK in (" + YSBH_PKlist + ")  ");
-            int rows = DBHelperOleDb.ExecuteSql(strSql.ToString());
+            List<OleDbParameter> parameters = new List<OleDbParameter>();
+            strSql.Append(" where YSBH_PK in (" + InListParameters.Bind(YSBH_PKlist, parameters) + ")  ");
+            int rows = DBHelperOleDb.ExecuteSql(strSql.ToString(), parameters.ToArray());
             if (rows > 0)
             {
                 return true;

@@ -1,5 +1,5 @@
 // Stand-in for the Access (Jet) database engine: a command; Jet SQL is translated for SQLite and the
-// parameters are bound by position, whatever their marker, null values as DBNull, date text written to
+// parameters (? or @name) are bound by position, null values as DBNull, date text written to
 // (or compared with) a DATETIME column as a date, as Jet converts a value to its column's type.
 using System;
 using System.Data;

@@ -12,7 +12,7 @@ namespace JetEngine
     public static class JetSql
     {
         /// <summary>
-        /// 转换：参数标记（? @name :name）统一为 ?，#日期# 转为文本日期，
+        /// 转换：参数标记（? @name）统一为 ?（:name 不是 Jet 的参数标记，如 Jet 报语法错误），#日期# 转为文本日期，
         /// 建表的 MEMO 列为 TEXT，加括号的 UNION 成员改为子查询
         /// </summary>
         public static string Translate(string sql)
@@ -32,6 +32,7 @@ namespace JetEngine
                 }
                 else if ((c == '@' || c == ':') && i + 1 < sql.Length && (char.IsLetter(sql[i + 1]) || sql[i + 1] == '_'))
                 {
+                    if (c == ':') throw new InvalidOperationException("Syntax error in query expression: " + sql);
                     int end = i + 1;
                     while (end < sql.Length && (char.IsLetterOrDigit(sql[end]) || sql[end] == '_')) end++;
                     sb.Append('?');

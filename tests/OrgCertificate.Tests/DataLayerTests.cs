@@ -120,7 +120,7 @@ namespace OrgCertificate.Tests
         {
             Db.Create();
             var dao = new LO_NEXT_DSHDAO();
-            Assert.True(dao.Add(new LO_NEXT_DSH { DSH_ID = "d1", BNS_ID = "B", JGSY_CODE = "C-10001", N_NAME = "办公室", N_NAME2 = "0012", N_A_OG2 = 3 }));
+            Assert.True(dao.Add(new LO_NEXT_DSH { DSH_ID = "d1", BNS_ID = "B", JGSY_CODE = "C-10001", N_NAME = "办公室", N_NAME2 = "0012", N_A_OG2 = 3, CHANGE_TYPE = "2", CHANGE_CONTENT = "名称" }));
             Assert.True(dao.Add(new LO_NEXT_DSH { DSH_ID = "d2", BNS_ID = "B", JGSY_CODE = "C-10002" }));
             Db.Exec("insert into business (BNS_ID,JGSY_CODE,BNS_STATE) values ('B','C','1')");
             Assert.True(dao.Exists("C-10001", "C"));
@@ -137,6 +137,8 @@ namespace OrgCertificate.Tests
             model = dao.GetModelbyDSHID("C-10001", "B");
             Assert.Equal("综合科", model.N_NAME);
             Assert.Equal(1, model.N_R_OG2);
+            Assert.Equal("2", model.CHANGE_TYPE);                 // 变更类型、内容经 GetModel → Update 保留
+            Assert.Equal("名称", model.CHANGE_CONTENT);
             DataTable list = dao.GetList("BNS_ID='B'").Tables[0];
             Assert.Equal(2, list.Rows.Count);
             Assert.Equal(typeof(long), list.Columns["N_A_OG2"].DataType);  // LONG 列读回为数
@@ -186,23 +188,26 @@ namespace OrgCertificate.Tests
             Assert.Equal(clsj, model.CLSJ);
             Assert.Null(model.SYRY);
 
+            dao.Add(new SY_DSH { JGSY_CODE = "C", BNS_ID = "B2", DSH_ID = "d2", MC = "另一业务" });
             model.SYRY = 18;
             model.CLSJ = null;
             Assert.True(dao.Update(model));
+            Assert.Equal("另一业务", dao.GetModel("C", "B2").MC);       // 同一机构在其他业务下的行不被改写
+            Assert.Equal("d2", dao.GetModel("C", "B2").DSH_ID);
             model = dao.GetModel("C", "B");
             Assert.Equal(18, model.SYRY);
             Assert.Null(model.CLSJ);
-            Assert.Single(dao.GetList("JGSY_CODE='C'").Tables[0].Rows);
+            Assert.Equal(2, dao.GetList("JGSY_CODE='C'").Tables[0].Rows.Count);
 
             Db.Exec("insert into jgsy_common_dsh (JGSY_CODE,BNS_ID) values ('C','B')");
             Db.Exec("insert into LXFS_DSH (JGSY_CODE,BNS_ID) values ('C','B')");
             Assert.True(dao.DeleteZtqk("C", "B"));
-            Assert.False(dao.Exists("C"));
+            Assert.Null(dao.GetModel("C", "B"));
             Assert.Equal(0, Rows("select * from jgsy_common_dsh").Rows.Count + Rows("select * from LXFS_DSH").Rows.Count);
 
             dao.Add(new SY_DSH { JGSY_CODE = "E", BNS_ID = "B" });
             dao.Add(new SY_DSH { JGSY_CODE = "F'1", BNS_ID = "B" });
-            Assert.True(dao.DeleteList("'E','F''1'"));
+            Assert.True(dao.DeleteList("'C','E','F''1'"));
             dao.Add(new SY_DSH { JGSY_CODE = "G", BNS_ID = "B" });
             Assert.True(dao.Delete("G"));
             Assert.Equal(0, dao.GetList("1=1").Tables[0].Rows.Count);
@@ -213,7 +218,7 @@ namespace OrgCertificate.Tests
         {
             Db.Create();
             var dao = new SY_NSJG_DSHDAO();
-            Assert.True(dao.Add(new SY_NSJG_DSH { JGSY_CODE = "C-60001", BNS_ID = "B", DSH_ID = "d1", SLN_NAME = "检验科", SLN_BZRS = 6 }));
+            Assert.True(dao.Add(new SY_NSJG_DSH { JGSY_CODE = "C-60001", BNS_ID = "B", DSH_ID = "d1", SLN_NAME = "检验科", SLN_BZRS = 6, CHANGE_TYPE = "2", CHANGE_CONTENT = "名称" }));
             Db.Exec("insert into business (BNS_ID,JGSY_CODE,BNS_STATE) values ('B','C','1')");
             Assert.True(dao.Exists("C-60001", "C"));
             SY_NSJG_DSH model = dao.GetModel("C-60001");
@@ -227,6 +232,8 @@ namespace OrgCertificate.Tests
             model = dao.GetModelbyDshId("C-60001", "B");
             Assert.Equal(4, model.SLN_SYRY);
             Assert.Equal("检验中心", model.SLN_NAME);
+            Assert.Equal("2", model.CHANGE_TYPE);
+            Assert.Equal("名称", model.CHANGE_CONTENT);
             Assert.Single(dao.GetList("BNS_ID='B'").Tables[0].Rows);
 
             Db.Exec("insert into JGZN_DSH (JGSY_CODE,BNS_ID) values ('C-60001','B')");
@@ -256,8 +263,10 @@ namespace OrgCertificate.Tests
             Assert.Equal(3, model.Down_Values);
             Assert.Single(dao.GetList(" and jgsy_code='C'").Tables[0].Rows);
             Assert.Null(dao.GetModel("D"));
-            // Delete 的 SQL 止于 "where "（GAPS §9b），语句本身出错
-            Assert.ThrowsAny<Exception>(() => dao.Delete());
+            dao.Add(new Sys_DataVersion { jgsy_code = "D", Up_Values = 1 });
+            Assert.True(dao.Delete("C"));
+            Assert.Null(dao.GetModel("C"));
+            Assert.NotNull(dao.GetModel("D"));
         }
 
         [Fact]
