@@ -90,11 +90,11 @@ namespace OrgCertificate
                     bool isApply = jgsyTreeService.GetApplyState(jgsy_code);
                     if (isApply)
                     {
-                        subNode.StateImageIndex = (int)TreeNodeCheckImage.UnCheckedBranch;
+                        Invoke(new MethodInvoker(delegate { subNode.StateImageIndex = (int)TreeNodeCheckImage.UnCheckedBranch; }));
                     }
                     else
                     {
-                        subNode.StateImageIndex = (int)TreeNodeCheckImage.QuestionMark;
+                        Invoke(new MethodInvoker(delegate { subNode.StateImageIndex = (int)TreeNodeCheckImage.QuestionMark; }));
                     }
                     BindApplyStateChild(subNode, false);
                 }
@@ -110,7 +110,8 @@ namespace OrgCertificate
 
         /// <summary>
         /// When isLoading is true, every descendant gets the loading image without any query. When
-        /// it is false, each descendant's state is looked up and its image is set from the result.
+        /// it is false, each descendant's state is looked up and its image is set from the result
+        /// on the UI thread.
         /// Recursion covers the full depth.
         /// </summary>
         private void BindApplyStateChild(TreeListNode treeNode, bool isLoading)
@@ -129,11 +130,11 @@ namespace OrgCertificate
                     bool isApply = jgsyTreeService.GetApplyState(jgsy_code);
                     if (isApply)
                     {
-                        subNode.StateImageIndex = (int)TreeNodeCheckImage.UnCheckedBranch;
+                        Invoke(new MethodInvoker(delegate { subNode.StateImageIndex = (int)TreeNodeCheckImage.UnCheckedBranch; }));
                     }
                     else
                     {
-                        subNode.StateImageIndex = (int)TreeNodeCheckImage.QuestionMark;
+                        Invoke(new MethodInvoker(delegate { subNode.StateImageIndex = (int)TreeNodeCheckImage.QuestionMark; }));
                     }
                 }
 
@@ -143,7 +144,8 @@ namespace OrgCertificate
 
         /// <summary>
         /// This collects every node whose state image shows it as checked, at any depth, in tree
-        /// order. Each call rebuilds the list, so earlier error markers are not carried over.
+        /// order. The list holds the tree's own records, so StartApplyData clears each unit's
+        /// earlier error marker before the unit is handled.
         /// </summary>
         private void GetApplyJgsyCommon()
         {
@@ -216,12 +218,15 @@ namespace OrgCertificate
         
         private void StartApplyData()
         {
-            // One exception stops the whole loop. Units not yet reached keep an empty DEP_CODE and
-            // are therefore counted as successes in the dialog.
+            // One exception stops the whole loop. The unit being handled and the units not yet
+            // reached are then marked as failed.
+            int applyIndex = 0;
             try
             {
                 foreach (JGSYTree jgsyTree in listJgsyCommon)
                 {
+                    applyIndex = listJgsyCommon.IndexOf(jgsyTree);
+                    jgsyTree.DEP_CODE = "";
                     //顶级机构JGSY_TYPE
                     string jgsy_code = jgsyTree.JGSY_CODE;
                     string jgsy_type = jgsyTree.JGSY_TYPE;
@@ -264,17 +269,34 @@ namespace OrgCertificate
 
                         //创建xml数据
                         InvokeUpdateOperateLog("正在生成业务申报数据包...");
-                        // A false result here skips the unit without setting DEP_CODE to "error",
-                        // so the completion dialog counts it among the successes.
+                        // A false result here marks the unit as failed and skips it.
                         if (!CreateXMLZipPackage(jgsy_code, jgsy_type, folderPath, businessId))
                         {
                             InvokeUpdateOperateLog("生成业务申报数据包出现异常!");
                             InvokeUpdateOperateLog(string.Format("【{0}】 业务申报结束!", jgsyTree.JGSY_NAME));
+                            jgsyTree.DEP_CODE = "error";
                             continue;
                         }
                         else
                         {
                             InvokeUpdateOperateLog("生成业务申报数据包成功!");
+                            string configPath = "business.xml";
+                            string configRoot = "business";
+                            // InitXMLYWSB replaces the shared xmlDoc, so the business.xml
+                            // document has to be built and saved before anything else calls an
+                            // XML builder. It is saved before the folder is zipped, so the
+                            // package holds it.
+                            InitXMLYWSB(configRoot);
+                            string tagPaht = "business_object";
+                            string TAG_PATH = "/" + configRoot + @"/" + tagPaht;
+                            if (dtBusiness != null)
+                            {
+                                if (dtBusiness.Rows.Count > 0)
+                                {
+                                    InsertDataToXML(TAG_PATH, tagPaht, dtBusiness);
+                                    xmlDoc.Save(folderPath + @"\" + configPath);
+                                }
+                            }
                             string soureootpath = folderPath;
                             string zipFileName = soureootpath + ".zip";
                             SharpZipLibHelper zipClass = new SharpZipLibHelper();
@@ -294,22 +316,6 @@ namespace OrgCertificate
                                 InvokeUpdateOperateLog("申报数据包已成功上传服务器...");
                                 //调用WebService
                                 InvokeUpdateOperateLog("正在调用WebService接口解析数据包...");
-                                string configPath = "business.xml";
-                                string configRoot = "business";
-                                // InitXMLYWSB replaces the shared xmlDoc, so the business.xml
-                                // document has to be built and saved before anything else calls an
-                                // XML builder.
-                                InitXMLYWSB(configRoot);
-                                string tagPaht = "business_object";
-                                string TAG_PATH = "/" + configRoot + @"/" + tagPaht;
-                                if (dtBusiness != null)
-                                {
-                                    if (dtBusiness.Rows.Count > 0)
-                                    {
-                                        InsertDataToXML(TAG_PATH, tagPaht, dtBusiness);
-                                        xmlDoc.Save(folderPath + @"\" + configPath);
-                                    }
-                                }
 
                                 string isSuccess1 = "succese";
                                 if (isSuccess1.Equals("succese"))
@@ -345,6 +351,10 @@ namespace OrgCertificate
             catch (Exception excp)
             {
                 InvokeUpdateOperateLog("申报过程出现异常..." + excp.Message);
+                for (int i = applyIndex; i < listJgsyCommon.Count; i++)
+                {
+                    listJgsyCommon[i].DEP_CODE = "error";
+                }
             }
         }
 
@@ -389,8 +399,7 @@ namespace OrgCertificate
                         string selectcofigurename = "";
                         string type = jgsy_type;
                         // The unit type decides which tables are pulled into the file. For a type
-                        // not listed here, the list stays empty and the table loop then builds a
-                        // query against an empty table name.
+                        // not listed here, the list stays empty and the file holds no table.
                         switch (type)
                         {
                             case "04": //输压
@@ -658,8 +667,9 @@ namespace OrgCertificate
             XmlElement xmlelem = xmlDoc.CreateElement(TAG_NAME);
 
             // The comma-separated names are used directly as table names in the SQL, so they must
-            // not contain spaces around the commas.
-            string[] tablename = CreateXml.Split(',');
+            // not contain spaces around the commas. An empty list (a unit type without tables for
+            // the file) gives no query.
+            string[] tablename = CreateXml.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < tablename.Length; i++)
             {
                 string sql = "select * from  " + tablename[i] + " where jgsy_code='" + EscapeSql(jgsy_code) + "'";

@@ -185,8 +185,7 @@ namespace OrgCertificate
                     break;
                 case 1:
                     {
-                        // Only units marked "error" by the last pass that touched them are counted
-                        // as failed.
+                        // Units marked "error" by either pass are counted as failed.
                         List<JGSYTree> errRes = listJgsyCommon.FindAll(o => o.DEP_CODE == "error");
                         if (errRes.Count > 0)
                         {
@@ -230,15 +229,14 @@ namespace OrgCertificate
                 {
                     //服务器数据
                     InvokeUpdateOperateLog(string.Format("正在检查是否有 [{0}] 更新数据...", item.JGSY_NAME));
-                    // Clears this unit's failure mark before its business packages are handled.
-                    // The summary counts units whose DEP_CODE is "error".
-                    item.DEP_CODE = "";
                     string strServerData = DataTransfer.SendData(item.JGSY_CODE);
-                    // "error" means the web service itself failed. The loop stops for all
-                    // remaining units, not just this one.
+                    // "error" means the web service itself failed. The unit is marked as failed and
+                    // the loop stops for all remaining units.
                     if (strServerData.Equals("error"))
                     {
-                        InvokeUpdateOperateLog(string.Format("Web服务访问错误,请检查配置和网络连接!", item.JGSY_NAME)); break;
+                        InvokeUpdateOperateLog(string.Format("Web服务访问错误,请检查配置和网络连接!", item.JGSY_NAME));
+                        item.DEP_CODE = "error";
+                        break;
                     }
 
                     // An empty reply means this unit has nothing pending, so the next unit is
@@ -326,6 +324,10 @@ namespace OrgCertificate
 
                             }
                             InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", isSuccess1 ? "成功" : "失败"));
+                            if (!isSuccess1)
+                            {
+                                item.DEP_CODE = "error";
+                            }
 
                             continue;
                         }
@@ -334,7 +336,12 @@ namespace OrgCertificate
                             if (wtlx == "1")
                             {
 
-                                if (!new BUSINESSService().ExistsBNSId(applyID)) continue;
+                                if (!new BUSINESSService().ExistsBNSId(applyID))
+                                {
+                                    File.Delete(zipFile);//删除文件
+                                    Directory.Delete(zipFile.Substring(0, zipFile.LastIndexOf("\\")), true);//删除目录
+                                    continue;
+                                }
                                 IList<SqlParamPair> listPair = new List<SqlParamPair>();
                                 new UpdateBusiness().UpdateDHYW(applyID, ref listPair, zipFile.Substring(0, zipFile.LastIndexOf(".")));
                                 bool isSuccess1 = DBHelperOleDb.ExecuteSqlTran(listPair);
@@ -345,6 +352,10 @@ namespace OrgCertificate
 
                                 }
                                 InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", isSuccess1 ? "成功" : "失败"));
+                                if (!isSuccess1)
+                                {
+                                    item.DEP_CODE = "error";
+                                }
                             }
                             else
                             {
@@ -386,6 +397,7 @@ namespace OrgCertificate
                         {
                             LogAccess.LogAppException(string.Format("更新 [{0}] 业务数据出错!", item.JGSY_NAME) + ex.Message);
                             InvokeUpdateOperateLog(string.Format("更新 [{0}] 业务数据出错!", item.JGSY_NAME));
+                            item.DEP_CODE = "error";
 
                         }
 
@@ -414,10 +426,14 @@ namespace OrgCertificate
                 {
                     //服务器数据
                     InvokeUpdateOperateLog(string.Format("正在检查是否有 [{0}] 更新数据...", item.JGSY_NAME));
+                    // Clears this unit's failure mark before its packages are handled. The mark then
+                    // holds through both passes; the summary counts units whose DEP_CODE is "error".
+                    item.DEP_CODE = "";
                     string strServerData = DataTransfer.sendBzhzData(item.JGSY_CODE);
                     if (strServerData.Equals("error"))
                     {
                         InvokeUpdateOperateLog(string.Format("Web服务访问错误,请检查配置和网络连接!", item.JGSY_NAME));
+                        item.DEP_CODE = "error";
                         break;
                     }
                     if (strServerData.Equals(""))
@@ -510,6 +526,7 @@ namespace OrgCertificate
                         {
                             LogAccess.LogAppException(string.Format("更新 [{0}] 业务数据出错!", item.JGSY_NAME) + ex.Message);
                             InvokeUpdateOperateLog(string.Format("更新 [{0}] 业务数据出错!", item.JGSY_NAME));
+                            item.DEP_CODE = "error";
                         }
 
                         File.Delete(strUnZipDirectory);

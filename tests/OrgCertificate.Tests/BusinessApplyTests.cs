@@ -158,8 +158,8 @@ namespace OrgCertificate.Tests
                 "申报数据包已成功上传服务器...", "【石家庄市疾控中心】 业务申报结束!", "所有机构业务数据申报结束!" })
                 Assert.Contains(step, log);
             string a = A + "-sbsjb-A1", b = B + "-sbsjb-B1";
-            Assert.Equal("jgsy_jbqk_dsh.xml,jgsy_tz_dsh.xml,t_ry_jbxx_dsh.xml", seen[a + ".zip"]);
-            Assert.Equal("jgsy_jbqk_dsh.xml,jgsy_tz_dsh.xml", seen[b + ".zip"]);
+            Assert.Equal("business.xml,jgsy_jbqk_dsh.xml,jgsy_tz_dsh.xml,t_ry_jbxx_dsh.xml", seen[a + ".zip"]);
+            Assert.Equal("business.xml,jgsy_jbqk_dsh.xml,jgsy_tz_dsh.xml", seen[b + ".zip"]);
             Assert.Equal("business.xml,jgsy_jbqk_dsh.xml,jgsy_tz_dsh.xml,t_ry_jbxx_dsh.xml", seen[a]);
             Assert.Equal("jgsy_jbqk_dsh/jgsy_jbqk_dsh_objects:jgsy_common_dsh,lxfs_dsh,local_dsh=石家庄市卫生局", Xml(seen[a + "/jgsy_jbqk_dsh.xml"], "JGSY_NAME"));
             Assert.Equal("jgsy_jbqk_dsh/jgsy_jbqk_dsh_objects:sy_dsh=疾控中心", Xml(seen[b + "/jgsy_jbqk_dsh.xml"], "MC"));
@@ -191,14 +191,46 @@ namespace OrgCertificate.Tests
                 ClickState(tree, "石家庄市卫生局");
                 ClickState(tree, "石家庄市血站");
                 seen = Apply(control);
+                messages.AddRange(Ui.Messages);
                 log = Ui.Find<MemoEdit>(control, "txtApplyLog").Text;
+                // Once the earlier business is finished, the refused unit is submitted alone.
+                TestDatabase.Exec("update business set BNS_STATE='3' where BNS_ID='D1'");
+                ClickState(tree, "石家庄市卫生局");
+                Apply(control);
             });
 
-            Assert.Equal(new[] { "请选择业务申报的机构单位!", "1个单位业务申报成功!\r\n1个单位业务申报失败!" }, messages.Concat(Ui.Messages));
+            Assert.Equal(new[] { "请选择业务申报的机构单位!", "1个单位业务申报成功!\r\n1个单位业务申报失败!", "1个单位业务申报成功!" }, messages.Concat(Ui.Messages));
             Assert.Contains(" 【石家庄市血站】 因上次申报业务未结束不能再进行业务申报，请先进行业务更新!", log);
             Assert.DoesNotContain("开始 【石家庄市血站】", log);
             Assert.Equal(new[] { A + "-sbsjb-A1" }, seen.Keys.Where(k => !k.Contains(".")));
-            Assert.Equal("A1,2;B1,1;D1,2;D2,1", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
+            Assert.Equal("A1,2;B1,1;D1,3;D2,2", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
+        }
+
+        [Fact]
+        public void Apply_packs_a_unit_type_without_ledger_tables_and_counts_a_unit_failed_whose_package_cannot_be_made()
+        {
+            Database();
+            const string E = "130100000005";
+            TestDatabase.Exec("insert into jgsy_common (JGSY_CODE,JGSY_PARENT_CODE,JGSY_NAME,JGSY_TYPE) values ('" + E + "','" + A + "','石家庄市卫生局办公室','07')");
+            TestDatabase.Exec("insert into business (BNS_ID,JGSY_CODE,BNS_STATE,BNS_TYPE) values ('E1','" + E + "','1','1')");
+            var messages = new List<string>();
+            Dictionary<string, string> seen = null;
+            WithScreen((control, tree) =>
+            {
+                ClickState(tree, "石家庄市卫生局办公室");
+                seen = Apply(control);
+                messages.AddRange(Ui.Messages);
+                // A configured table the database lacks: no unit's package can be made.
+                TestDatabase.Exec("insert into sys_configure (SCONF_TYPE,SCONF_VALUE,SCONF_FLAG) values ('xyz_dsh','select * from xyz_dsh where jgsy_code=''{0}''','2')");
+                ClickState(tree, "石家庄市卫生局办公室");
+                ClickState(tree, "石家庄市疾控中心");
+                Apply(control);
+            });
+
+            Assert.Equal(new[] { "1个单位业务申报成功!", "0个单位业务申报成功!\r\n1个单位业务申报失败!" }, messages.Concat(Ui.Messages));
+            Assert.Equal("business.xml,jgsy_jbqk_dsh.xml,jgsy_tz_dsh.xml", seen[E + "-sbsjb-E1.zip"]);
+            Assert.Equal("A1,1;B1,1;D1,2;D2,1;E1,2", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
+            Directory.Delete(Path.Combine(Global.AppPath, "dump"), true);       // the failed unit's folder stays there
         }
     }
 }

@@ -145,6 +145,32 @@ namespace OrgCertificate.Tests
             }
         }
 
+        /// <summary>A: an unreadable 核编单 package, then a good 业务单; B (type 6) and C (type 1): rows the database refuses;
+        /// C1 (type 1): broken XML; each unit counts as failed.</summary>
+        private static void FailingPackages(Servers servers)
+        {
+            TestDatabase.Exec("insert into business (BNS_ID,JGSY_CODE,BNS_STATE,BNS_TYPE) values ('L4','" + C1 + "','2','1')");
+            string h1 = servers.Package("bzhz", A, "H1", "tybh=T1", new[] { Track("H1") });
+            File.WriteAllText(Path.Combine(h1, "H1.zip"), "not a zip");
+            servers.Package("smz", A, "P1", "blr=0;type=1", new[] { Business("P1", A, "3") });
+            servers.Package("smz", B, "P6", "blr=0;type=6", new[] { new[] { "business", "BNS_ID=P6;NO_SUCH=1" } });
+            servers.Package("smz", C, "L3", "blr=0;type=1", new[] { new[] { "business", "BNS_ID=L3;NO_SUCH=1" } });
+            servers.Package("smz", C1, "L4", "blr=0;type=1", new[] { Business("L4", C1, "3") }, src => File.WriteAllText(Path.Combine(src, "business.xml"), "<businesss><business>"));
+        }
+
+        [Fact]
+        public void BusinessUpdate_counts_a_unit_failed_when_a_package_fails_in_either_pass()
+        {
+            Database();
+            using (var servers = new Servers())
+            {
+                FailingPackages(servers);
+                WithControl(control => Update(control));
+                Assert.Equal("4个单位业务更新成功!\r\n4个单位业务更新失败!", Ui.Messages[0]);
+                Assert.Equal("L2,2;L3,2;L4,2;P1,3", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
+            }
+        }
+
         [Fact]
         public void BusinessUpdate_reports_a_stopped_ftp_or_web_service_and_skips_a_package_that_climbs_out_of_dump()
         {
@@ -195,6 +221,21 @@ namespace OrgCertificate.Tests
                 Assert.Contains("3个单位全部业务更新成功!", log);
                 Assert.Equal("L2,2;L3,6;P1,3;P2,3;P6,6", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
                 Assert.Equal("D1,甲;D2,乙", Rows("select BD_ID,MC from local_bd order by BD_ID"));
+            }
+        }
+
+        [Fact]
+        public void DataUpdate_counts_a_unit_failed_when_a_package_fails_in_either_pass()
+        {
+            Database();
+            using (var servers = new Servers())
+            {
+                FailingPackages(servers);
+                var form = new SystemManage.DataUpdate(true, false, 1.0, ConfigurationUrl());
+                var memo = Ui.Field<MemoEdit>(form, "txtUpdateLog");
+                Ui.Reset();
+                Assert.Equal(DialogResult.OK, Servers.Run(form));
+                Assert.Contains("4个单位业务更新成功!4个单位业务更新失败!", memo.Text);
             }
         }
 

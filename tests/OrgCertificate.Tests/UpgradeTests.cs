@@ -121,6 +121,25 @@ namespace OrgCertificate.Tests
         }
 
         [Fact]
+        public void A_broken_upgrade_package_ends_frmUpgrade_without_installing_it()
+        {
+            Database();
+            string marker = Path.Combine(Path.GetTempPath(), "OrgCertificate.Upgrade." + Guid.NewGuid().ToString("N") + ".txt");
+            using (var servers = new Servers())
+            {
+                Upgrade(servers, marker, "1.2=upgrade_1.2.zip");
+                File.WriteAllText(Path.Combine(servers.Folder, "upgrade_package", "upgrade_1.2.zip"), "not a zip");
+                AppConfig.SetValue("softVision", "1.1");
+                var run = new System.Threading.Thread(() => Application.Run(new frmUpgrade())) { IsBackground = true };
+                run.SetApartmentState(System.Threading.ApartmentState.STA);
+                run.Start();
+                Assert.True(run.Join(TimeSpan.FromSeconds(60)), "Application.Run(new frmUpgrade()) did not return");
+                Assert.Equal("1.1", AppConfig.GetValue("softVision"));
+                Assert.False(File.Exists(marker));
+            }
+        }
+
+        [Fact]
         public void JoinQueryCmdStr_joins_both_dates_either_date_alone_and_refuses_a_start_after_the_end()
         {
             DateEdit from = new DateEdit(), to = new DateEdit(), none = new DateEdit();

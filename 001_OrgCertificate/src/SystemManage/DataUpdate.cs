@@ -147,9 +147,12 @@ namespace OrgCertificate.SystemManage
                     InvokeUpdateOperateLog("正在检测服务连接!");
                     if (IsUpdateData)
                     {
-                        lblUpgradeTip.Text = "正在检测更新下发数据包信息";
-                        labTxt.Text = "更新中";
-                        this.DataUpprogressBar.Style = ProgressBarStyle.Marquee;
+                        this.Invoke(new MethodInvoker(delegate
+                        {
+                            lblUpgradeTip.Text = "正在检测更新下发数据包信息";
+                            labTxt.Text = "更新中";
+                            this.DataUpprogressBar.Style = ProgressBarStyle.Marquee;
+                        }));
 						Mimeza.OrgCertificate.Tools.Ftp ftp = Mimeza.OrgCertificate.BLL.FTPService.GetFtpInstance();
 						if (!ftp.TestConnect())
 						{
@@ -190,8 +193,11 @@ namespace OrgCertificate.SystemManage
                         }
                         if (down_url != "")
                         {
-                            labTxt.Text = "0%";
-                            DataUpprogressBar.Style = ProgressBarStyle.Blocks;
+                            this.Invoke(new MethodInvoker(delegate
+                            {
+                                labTxt.Text = "0%";
+                                DataUpprogressBar.Style = ProgressBarStyle.Blocks;
+                            }));
                             string localfile = @"/DzbzzUpgrade/" + UpName;
                             string localPath = (AppDomain.CurrentDomain.BaseDirectory + localfile);
                             if (Directory.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\DzbzzUpgrade"))
@@ -281,7 +287,7 @@ namespace OrgCertificate.SystemManage
             float percent = 0;
             try //使用try--catch避免网络错误等导致的操作失败而影响用户正常使用本系统
             {
-                lblUpgradeTip.Text = "当前软件版本,检测到可更新的升级包:从 " + nowVison.ToString() + " 升级到 " + newVison.ToString();
+                this.Invoke(new MethodInvoker(delegate { lblUpgradeTip.Text = "当前软件版本,检测到可更新的升级包:从 " + nowVison.ToString() + " 升级到 " + newVison.ToString(); }));
                 InvokeUpdateOperateLog("检测到可更新的升级包:从 " + nowVison.ToString() + " 升级到 " + newVison.ToString());
                 InvokeUpdateOperateLog("正在下载升级包......");
 
@@ -293,7 +299,7 @@ namespace OrgCertificate.SystemManage
                 {
                     if (prog != null)
                     {
-                        prog.Maximum = (int)myHttpWebResponse.ContentLength;
+                        this.Invoke(new MethodInvoker(delegate { prog.Maximum = (int)myHttpWebResponse.ContentLength; }));
                     }
                     Stream FileStream = new FileStream(localPath, FileMode.Create);
 
@@ -308,7 +314,6 @@ namespace OrgCertificate.SystemManage
                             allLength = allLength + Length;
                             if (prog != null)
                             {
-                                prog.Value = (int)allLength;
                                 percent = ((float)allLength / prog.Maximum) * 100;
 
                                 this.UpdateInitProgress(percent.ToString("f2") + "%", (int)allLength);
@@ -339,9 +344,11 @@ namespace OrgCertificate.SystemManage
             catch (Exception)
             { //下载升级文件失败
                 InvokeUpdateOperateLog("升级包下载失败......");
-                this.DialogResult = System.Windows.Forms.DialogResult.OK;
-                this.Close();
-                this.Dispose();
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    this.DialogResult = System.Windows.Forms.DialogResult.OK;
+                    this.Close();
+                }));
             }
 
         }
@@ -387,12 +394,12 @@ namespace OrgCertificate.SystemManage
 			    foreach (JGSYTree jgsy in listJgsyCommon)
 			    {
 				    this.InvokeUpdateOperateLog(string.Format("正在检查是否有 [{0}] 更新数据...", jgsy.JGSY_NAME));
-				    jgsy.DEP_CODE = "";
 				    string webServiceResult = DataTransfer.SendData(jgsy.JGSY_CODE);
 
 				    if (webServiceResult.Equals("error"))
 				    {
 					    this.InvokeUpdateOperateLog(string.Format("Web服务访问错误,请检查配置和网络连接!", jgsy.JGSY_NAME));
+					    jgsy.DEP_CODE = "error";
 					    break;
 				    }
 				    if (webServiceResult.Equals(""))
@@ -441,14 +448,22 @@ namespace OrgCertificate.SystemManage
 							    string ss = string.Empty;
 								if (flg1) ss = DataTransfer.SetFKState(jgsy.JGSY_CODE);
 							    this.InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", flg1 ? "成功" : "失败"));
+							    if (!flg1)
+							    {
+								    jgsy.DEP_CODE = "error";
+							    }
 						    }
 						    else
 						    {
 							    if (type == "1")
 							    {
 								    if (!new Mimeza.OrgCertificate.BLL.BUSINESSService().ExistsBNSId(BNSid))
+								    {
 									    //系统上没有该办理单时，不解析data.xml，传递的sql对象不用更新
+									    File.Delete(tmpPath);
+									    Directory.Delete(tmpPath.Substring(0, tmpPath.LastIndexOf("\\")), true);
 									    continue;
+								    }
 							    }
 
 							    try
@@ -483,6 +498,7 @@ namespace OrgCertificate.SystemManage
 							    {
 								    LogAccess.LogAppException(string.Format("更新 [{0}] 业务数据出错!", jgsy.JGSY_NAME) + er.Message);
 								    this.InvokeUpdateOperateLog(string.Format("更新 [{0}] 业务数据出错!", jgsy.JGSY_NAME));
+								    jgsy.DEP_CODE = "error";
 							    }
 
 							    File.Delete(tmpPath);
@@ -509,12 +525,14 @@ namespace OrgCertificate.SystemManage
 				foreach (JGSYTree jgsy in listJgsyCommon)
 				{
 					this.InvokeUpdateOperateLog(string.Format("正在检查是否有 [{0}] 更新数据...", jgsy.JGSY_NAME));
+					jgsy.DEP_CODE = "";
 
 					string webServiceResult = DataTransfer.sendBzhzData(jgsy.JGSY_CODE);
 
 					if (webServiceResult.Equals("error"))
 					{
 						this.InvokeUpdateOperateLog(string.Format("Web服务访问错误,请检查配置和网络连接!", jgsy.JGSY_NAME));
+						jgsy.DEP_CODE = "error";
 						break;
 					}
 					if (webServiceResult.Equals(""))
@@ -595,6 +613,7 @@ namespace OrgCertificate.SystemManage
 								{
 									LogAccess.LogAppException(string.Format("更新 [{0}] 业务数据出错!", jgsy.JGSY_NAME) + er.Message);
 									this.InvokeUpdateOperateLog(string.Format("更新 [{0}] 业务数据出错!", jgsy.JGSY_NAME));
+									jgsy.DEP_CODE = "error";
 								}
 
 								File.Delete(tmpPath);
