@@ -397,7 +397,7 @@ namespace OrgCertificate
                         // The department exports always name the rating from listNDKH, whatever
                         // the ISGWY flag is. The institution conversions choose between two lists
                         // instead.
-                        excelGongwy.GONGWY_QNQK = Global.listNDKH.Find(o => o.CODE_VALUE == tempGWY_TAA.GT_RATING).CODE_CHIN_NAME;
+                        excelGongwy.GONGWY_QNQK = Global.listNDKH.Find(o => o.CODE_VALUE == tempGWY_TAA.GT_RATING)?.CODE_CHIN_NAME;
                     }
                     if (listBianWRY[i].bianwry_bz != null && listBianWRY[i].bianwry_bz != string.Empty)
                     {
@@ -763,11 +763,11 @@ namespace OrgCertificate
                         // Empty or "否" selects listFCG_NDKH.
                         if (!string.IsNullOrEmpty(excelGongwy.GONGWY_ISGWY) && excelGongwy.GONGWY_ISGWY.Equals("是"))
                         {
-                            excelGongwy.GONGWY_QNQK = Global.listNDKH.Find(o => o.CODE_VALUE == tempGWY_TAA.GT_RATING).CODE_CHIN_NAME;
+                            excelGongwy.GONGWY_QNQK = Global.listNDKH.Find(o => o.CODE_VALUE == tempGWY_TAA.GT_RATING)?.CODE_CHIN_NAME;
                         }
                         else
                         {
-                            excelGongwy.GONGWY_QNQK = Global.listFCG_NDKH.Find(o => o.CODE_VALUE == tempGWY_TAA.GT_RATING).CODE_CHIN_NAME;
+                            excelGongwy.GONGWY_QNQK = Global.listFCG_NDKH.Find(o => o.CODE_VALUE == tempGWY_TAA.GT_RATING)?.CODE_CHIN_NAME;
                         }
                     }
                     if (listBianWRY[i].bianwry_bz != null && listBianWRY[i].bianwry_bz != string.Empty)
@@ -1120,11 +1120,11 @@ namespace OrgCertificate
                         // above this block.
                         if (!string.IsNullOrEmpty(excelGongwy.GONGWY_ISGWY) && excelGongwy.GONGWY_ISGWY.Equals("是"))
                         {
-                            excelGongwy.GONGWY_QNQK = Global.listNDKH.Find(o => o.CODE_VALUE == tempGWY_TAA.GT_RATING).CODE_CHIN_NAME;
+                            excelGongwy.GONGWY_QNQK = Global.listNDKH.Find(o => o.CODE_VALUE == tempGWY_TAA.GT_RATING)?.CODE_CHIN_NAME;
                         }
                         else
                         {
-                            excelGongwy.GONGWY_QNQK = Global.listFCG_NDKH.Find(o => o.CODE_VALUE == tempGWY_TAA.GT_RATING).CODE_CHIN_NAME;
+                            excelGongwy.GONGWY_QNQK = Global.listFCG_NDKH.Find(o => o.CODE_VALUE == tempGWY_TAA.GT_RATING)?.CODE_CHIN_NAME;
                         }
                     }
                     if (listBianWRY[i].bianwaiuse_bz != null && listBianWRY[i].bianwaiuse_bz != string.Empty)
@@ -1468,7 +1468,7 @@ namespace OrgCertificate
                     {
                         // In this department conversion the rating is always named from listNDKH,
                         // without regard to the ISGWY flag.
-                        excelGongwy.GONGWY_QNQK = Global.listNDKH.Find(o => o.CODE_VALUE == tempGWY_TAA.GT_RATING).CODE_CHIN_NAME;
+                        excelGongwy.GONGWY_QNQK = Global.listNDKH.Find(o => o.CODE_VALUE == tempGWY_TAA.GT_RATING)?.CODE_CHIN_NAME;
                     }
                     if (listBianWRY[i].bianwaiuse_bz != null && listBianWRY[i].bianwaiuse_bz != string.Empty)
                     {

@@ -225,10 +225,9 @@ namespace OrgCertificate
 						string text = array[i];
 						if (Path.GetFileName(text).Equals("DATA"))
 						{
-							string[] files = Directory.GetFiles(text);
-							// Takes the first file in DATA as the database; an empty DATA folder
-							// throws here on the UI thread.
-							newDBPath = files[0];
+							// The database is DATA\zyjgbzsmz.mdb, the file the package was checked for
+							// when it was chosen; other files in DATA are not used.
+							newDBPath = text + "//zyjgbzsmz.mdb";
 						}
 						else if (Path.GetFileName(text).Equals("PIC"))
 						{
@@ -245,13 +244,21 @@ namespace OrgCertificate
 					backgroundWorker.DoWork += delegate (object sender1, DoWorkEventArgs e1)
 					{
 						this.InvokeSetControlEnable(listCtrl, false);
-						this.initialResult = this.StartImportData(newDBPath, picPath);
-						if (this.initialResult)
+						// The controls are enabled again even when the import throws (for example
+						// when the live database cannot be copied), so the window can be closed.
+						try
 						{
-							// The extracted folder is kept when the import fails.
-							Directory.Delete(newPath, true);
+							this.initialResult = this.StartImportData(newDBPath, picPath);
+							if (this.initialResult)
+							{
+								// The extracted folder is kept when the import fails.
+								Directory.Delete(newPath, true);
+							}
 						}
-						this.InvokeSetControlEnable(listCtrl, true);
+						finally
+						{
+							this.InvokeSetControlEnable(listCtrl, true);
+						}
 					};
 					backgroundWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.bgWorker_RunWorkerCompleted);
 					backgroundWorker.RunWorkerAsync();
@@ -449,9 +456,8 @@ namespace OrgCertificate
 			}
 			catch (Exception ex)
 			{
-				// May run on the worker thread; the control is re-enabled directly here rather
-				// than through Invoke.
-				this.btnCloseForm.Enabled = true;
+				// May run on the worker thread; the control is re-enabled through Invoke.
+				this.InvokeSetControlEnable(new List<Control> { this.btnCloseForm }, true);
 				LogAccess.Log("数据初始化失败：" + ex.ToString());
 				LogAccess.LogAppException(Constant.DATA_INIT_FAIL_MSG + ex.Message);
 				result = false;

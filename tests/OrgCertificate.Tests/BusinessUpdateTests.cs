@@ -59,7 +59,7 @@ namespace OrgCertificate.Tests
         /// <summary>核编单 H1 for A; 业务单 P0 (type 1, not local), P1 (type 1), P6 (type 6) for A, P2 (type 2) for B and PC (BLR -1, 撤销机构) for C.</summary>
         private static void Packages(Servers servers)
         {
-            servers.Package("bzhz", A, "H1", "tybh=T1", new[] { new[] { "business_bzhz", "BNS_ID=H1;JGSY_CODE=" + A + ";BNS_STATE=2" }, Track("H1") });
+            servers.Package("bzhz", A, "H1", "tybh=T1", new[] { new[] { "business_bzhz", "BNS_ID=H1;JGSY_CODE=" + A + ";BNS_STATE=2;JGSY_NAME:string=卫生局'医政科" }, Track("H1") });
             servers.Package("smz", A, "P0", "blr=0;type=1", new[] { Business("P0", A, "3"), Track("P0") });
             servers.Package("smz", A, "P1", "blr=0;type=1", new[] { Business("P1", A, "3"), Track("P1") });
             servers.Package("smz", A, "P6", "blr=0;type=6", new[] { Business("P6", A, "6"), Track("P6") });
@@ -69,7 +69,7 @@ namespace OrgCertificate.Tests
                 Business("P2", B, "3"), Track("P2"),
                 new[] { "t_ry_jbxx_dsh", "ID=R1;bns_id=P2;JGSY_CODE=" + B + ";SFZH=130100199001010011" },
                 new[] { "t_bwry_jbxx_dsh", "ID=W1;bns_id=P2;JGSY_CODE=" + B + ";SFZH=130100199001010022" },
-                new[] { "local_bd_dsh", "BD_ID=D1;dsh_id=S1;bns_id=P2;JGSY_CODE=" + B + ";MC=甲", "BD_ID=D2;dsh_id=S2;bns_id=P2;JGSY_CODE=" + B + ";MC=乙" },
+                new[] { "local_bd_dsh", "BD_ID=D1;dsh_id=S1;bns_id=P2;JGSY_CODE=" + B + ";MC:string=甲'一", "BD_ID=D2;dsh_id=S2;bns_id=P2;JGSY_CODE=" + B + ";MC=乙" },
                 new[] { "zj_wjys", "YSBH_PK=Z1;WJMC=a.jpg;CCLJ=photo", "YSBH_PK=Z2;WJMC=b.doc;CCLJ=fj" },
             }, src =>
             {
@@ -128,7 +128,7 @@ namespace OrgCertificate.Tests
                     Assert.Contains(step, log);
                 Assert.Contains("无 [石家庄市疾控中心] 更新业务数据!", again);
 
-                Assert.Equal("H1,2,TH1,H1", Rows("select b.BNS_ID,b.BNS_STATE,t.bnst_id,t.BUSINESSID from business_bzhz b, business_track t where t.BUSINESSID=b.BNS_ID"));
+                Assert.Equal("H1,2,卫生局'医政科,TH1,H1", Rows("select b.BNS_ID,b.BNS_STATE,b.JGSY_NAME,t.bnst_id,t.BUSINESSID from business_bzhz b, business_track t where t.BUSINESSID=b.BNS_ID"));
                 Assert.Equal("L2,2;L3,6;P1,3;P2,3;P6,6", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
                 Assert.Equal("TH1;TP1;TP2;TP6", Rows("select bnst_id from business_track order by bnst_id"));
                 Assert.Equal("R1,P2", Rows("select ID,BNS_ID from t_ry_jbxx_dsh order by ID"));
@@ -138,7 +138,7 @@ namespace OrgCertificate.Tests
                 Assert.Equal("RC,3,11,1;RC1,3,11,1", Rows("select ID,STATES,ZBZT,JSSJ is not null from t_ry_jbxx where ID like 'RC%' order by ID"));
                 Assert.Equal("W1,130100199001010022", Rows("select ID,SFZH from t_bwry_jbxx"));
                 Assert.Equal("D1,P2;D2,P2", Rows("select BD_ID,BNS_ID from local_bd_dsh order by BD_ID"));
-                Assert.Equal("D1,甲;D2,乙", Rows("select BD_ID,MC from local_bd order by BD_ID"));
+                Assert.Equal("D1,甲'一;D2,乙", Rows("select BD_ID,MC from local_bd order by BD_ID"));
                 Assert.Equal("Z1," + Global.Ukeypf + ":\\OPDATA\\PIC;Z2," + Global.Ukeypf + ":\\OPDATA\\FUJIAN", Rows("select YSBH_PK,CCLJ from zj_wjys order by YSBH_PK"));
                 Assert.True(File.Exists(Path.Combine(drive, "OPDATA", "PIC", "a.jpg")) && File.Exists(Path.Combine(drive, "OPDATA", "FUJIAN", "b.doc")));
                 Assert.Equal(6, Directory.GetFiles(servers.Folder, "received", SearchOption.AllDirectories).Length);
@@ -220,7 +220,7 @@ namespace OrgCertificate.Tests
                 Assert.Contains("更新办理数据包成功!", log);
                 Assert.Contains("3个单位全部业务更新成功!", log);
                 Assert.Equal("L2,2;L3,6;P1,3;P2,3;P6,6", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
-                Assert.Equal("D1,甲;D2,乙", Rows("select BD_ID,MC from local_bd order by BD_ID"));
+                Assert.Equal("D1,甲'一;D2,乙", Rows("select BD_ID,MC from local_bd order by BD_ID"));
             }
         }
 

@@ -47,6 +47,8 @@ namespace OrgCertificate.Tests
                 + "('bs1','" + SYDW + "','12','王五','1',#1980-05-06#,'" + SYDW + "','1','1','0','1','1','1','备注三')");
             foreach (string id in new[] { "bw1", "bw2", "bs1" })
                 TestDatabase.Exec("insert into GWY_TAA (GONGWY_ID,GT_YEAR,GT_RATING) values ('" + id + "','" + LastYear + "','1')");
+            foreach (string id in new[] { "bw9", "bs9" })
+                TestDatabase.Exec("insert into GWY_TAA (GONGWY_ID,GT_YEAR,GT_RATING) values ('" + id + "','" + LastYear + "','7')");
         }
 
         /// <summary>Starts a session as the program does: the user logged in as frmLogin does, units and dictionaries loaded by frmInitLoading.</summary>
@@ -164,12 +166,14 @@ namespace OrgCertificate.Tests
             Assert.Equal(new[] { Csny.ToShortDateString(), null }, sydw.Select(o => o.GONGWY_CSNY));
             Assert.Equal(new[] { "优秀", "优秀（非参公）" }, sydw.Select(o => o.GONGWY_QNQK));
 
-            // 主管部门 编外使用: cached lists, and the rating always from listNDKH
+            // 主管部门 编外使用: cached lists, and the rating always from listNDKH; a rating code not in the list has no name
             var zgbm = export.GetExcelZGBMBWPYList(new List<BIANWAIUSE> {
-                new BIANWAIUSE { bianwaiuse_id = "bs1", bianwaiuse_szjg = ZGBM, bianwaiuse_bzlb = "1", bianwaiuse_xb = "1", bianwaiuse_isgwy = "0" } });
+                new BIANWAIUSE { bianwaiuse_id = "bs1", bianwaiuse_szjg = ZGBM, bianwaiuse_bzlb = "1", bianwaiuse_xb = "1", bianwaiuse_isgwy = "0" },
+                new BIANWAIUSE { bianwaiuse_id = "bs9", bianwaiuse_szjg = ZGBM } });
             Assert.Equal("行政编制", zgbm[0].GONGWY_BZLB);
             Assert.Equal("男", zgbm[0].GONGWY_XB);
-            Assert.Equal("优秀", zgbm[0].GONGWY_QNQK);
+            Assert.Equal(new[] { "优秀", null }, zgbm.Select(o => o.GONGWY_QNQK));
+            Assert.Null(export.GetExcelZGBMBWRYList(new List<BIANWRY> { new BIANWRY { bianwry_id = "bw9" } })[0].GONGWY_QNQK);
         }
     }
 }

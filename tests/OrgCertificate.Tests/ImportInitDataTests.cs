@@ -75,7 +75,7 @@ namespace OrgCertificate.Tests
             TestDatabase.Exec("insert into JG_SYDW_USER (JS_USER_ID,JS_USER_NAME,JS_USER_PASSWORD,JGSY_CODE) values ('1','pkguser','1','130100000001')");
             TestDatabase.Exec("insert into ZJ_WJYS (YSBH_PK,WJMC,CCLJ) values ('1','a.jpg','D:\\OPDATA\\PIC')");
             string zip = Package(pkgFolder + "/init", Tuple.Create("DATA/zyjgbzsmz.mdb", pkgFolder + "/X:/zyjgbzsmz.mdb"),
-                Tuple.Create("PIC/a.jpg", (string)null), Tuple.Create("PIC/b.jpg", (string)null));
+                Tuple.Create("DATA/zyjgbzsmz.ldb", (string)null), Tuple.Create("PIC/a.jpg", (string)null), Tuple.Create("PIC/b.jpg", (string)null));
             string folder = TestDatabase.Create();
             Global.Ukeypf = folder + "/X";
             TestDatabase.Exec("insert into JG_SYDW_USER (JS_USER_ID,JS_USER_NAME,JS_USER_PASSWORD,JGSY_CODE) values ('1','olduser','1','130100000001')");
@@ -141,6 +141,37 @@ namespace OrgCertificate.Tests
 
             Assert.Equal(new[] { "请先选择数据文件!", "初始化数据包不正确,请重新选择!", "初始化数据包不正确,请重新选择!" }, Ui.Messages);
             Assert.False(enabled);
+        }
+
+        [Fact]
+        public void An_import_that_cannot_back_up_the_live_database_fails_and_the_window_closes()
+        {
+            string pkgFolder = TestDatabase.Create();
+            string zip = Package(pkgFolder + "/init", Tuple.Create("DATA/zyjgbzsmz.mdb", pkgFolder + "/X:/zyjgbzsmz.mdb"));
+            Global.Ukeypf = pkgFolder + "/Y";              // a key drive without the live database
+            Ui.Reset();
+
+            string progress = null;
+            bool closed = false;
+            var import = new frmImportInitData(new frmLogin());
+            Ui.ShowDialog(import, () =>
+            {
+                Choose(import, zip);
+                Ui.Field<SimpleButton>(import, "btnStartImportData").PerformClick();
+                Ui.WaitFor(() => Ui.Field<LabelControl>(import, "lblImportProgress").Text == "数据初始化失败!", 60);
+                progress = Ui.Field<LabelControl>(import, "lblImportProgress").Text;
+                import.Close();
+                closed = import.IsDisposed || !import.Visible;
+                if (!closed)
+                {
+                    Ui.Field<SimpleButton>(import, "btnCloseForm").Enabled = true;
+                    import.Close();
+                }
+            });
+
+            Assert.Equal("数据初始化失败!", progress);
+            Assert.True(closed);
+            Assert.Equal(new[] { "导入新数据会彻底覆盖原数据,确定要进行导入吗?" }, Ui.Messages);
         }
     }
 }

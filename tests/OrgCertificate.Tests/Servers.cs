@@ -60,7 +60,7 @@ namespace OrgCertificate.Tests
 
         /// <summary>
         /// Writes a package into the folder: &lt;kind&gt;/&lt;c6&gt;/&lt;code&gt;/&lt;id&gt;/&lt;id&gt;.zip from XML files
-        /// (table → records "FIELD=value;…", every field varchar) and the descriptor package.txt.
+        /// (table → records "FIELD=value;…", a field varchar unless written FIELD:type) and the descriptor package.txt.
         /// </summary>
         public string Package(string kind, string code, string id, string descriptor, string[][] tables, Action<string> more = null)
         {
@@ -75,7 +75,10 @@ namespace OrgCertificate.Tests
                 {
                     xml.Append("<" + table[0] + ">");
                     foreach (string field in table[i].Split(';'))
-                        xml.AppendFormat("<f field_name=\"{0}\" field_type=\"varchar\">{1}</f>", field.Split('=')[0], field.Split('=')[1]);
+                    {
+                        string[] name = (field.Split('=')[0] + ":varchar").Split(':');
+                        xml.AppendFormat("<f field_name=\"{0}\" field_type=\"{2}\">{1}</f>", name[0], field.Split('=')[1], name[1]);
+                    }
                     xml.Append("</" + table[0] + ">");
                 }
                 File.WriteAllText(Path.Combine(src, table[0] + ".xml"), xml + "</" + table[0] + "s>");

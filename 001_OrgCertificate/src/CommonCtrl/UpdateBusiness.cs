@@ -146,10 +146,12 @@ namespace OrgCertificate.CommonCtrl
                         if (xmlNode.ChildNodes.Count < 1) continue;
                         StringBuilder fieldStrList = new StringBuilder();
                         StringBuilder fieldValueList = new StringBuilder();
+                        List<OleDbParameter> fieldParams = new List<OleDbParameter>();
 
 
                         StringBuilder sbFieldStrListBIND_ID = new StringBuilder();
                         StringBuilder sbFieldValueListBIND_ID = new StringBuilder();
+                        List<OleDbParameter> bindParams = new List<OleDbParameter>();
                         bool isLOFGBLOB = false;
                         string lofgbloBindID = string.Empty;
                         string ldzsBDID = string.Empty;
@@ -219,10 +221,14 @@ namespace OrgCertificate.CommonCtrl
 
                                     break;
                                 case "string":
-                                    fieldValueList.AppendFormat("'{0}',", fieldValue);
+                                    fieldValueList.Append("?,");
+                                    fieldParams.Add(new OleDbParameter("p" + fieldParams.Count, fieldValue));
                                     bool isE = sbFieldStrListBIND_ID.Length > 0 ? (fieldName == "dsh_id" || fieldName == "bns_id" || fieldName == "change_type" || fieldName == "change_content" || fieldName == "edit_date") : true;
                                     if (!isE)
-                                        sbFieldValueListBIND_ID.AppendFormat("'{0}',", fieldValue);
+                                    {
+                                        sbFieldValueListBIND_ID.Append("?,");
+                                        bindParams.Add(new OleDbParameter("p" + bindParams.Count, fieldValue));
+                                    }
                                     break;
                                 default:
                                     fieldValueList.AppendFormat("{0},", fieldValue.Equals("") ? "NULL" : fieldValue);
@@ -273,7 +279,7 @@ namespace OrgCertificate.CommonCtrl
                             fileName = "[" + fileName + "]";
 
                         string WTsql = string.Format("insert into {0}({1}) values({2})", fileName, fieldStrList.ToString(), fieldValueList.ToString());
-                        listUpdateSql.Add(new SqlParamPair(WTsql, null));
+                        listUpdateSql.Add(new SqlParamPair(WTsql, fieldParams.ToArray()));
 
                         if (sbFieldStrListBIND_ID.Length > 0)
                         {
@@ -283,7 +289,7 @@ namespace OrgCertificate.CommonCtrl
                             else
                                 realfileName = fileName.Substring(0, fileName.LastIndexOf("_"));
                             string WTBINDsql = string.Format("insert into {0}({1}) values({2})", realfileName, sbFieldStrListBIND_ID.ToString(), sbFieldValueListBIND_ID.ToString());
-                            listUpdateSql.Add(new SqlParamPair(WTBINDsql, null));
+                            listUpdateSql.Add(new SqlParamPair(WTBINDsql, bindParams.ToArray()));
                         }
                         fileName = fileName.Trim('[', ']');
       
@@ -344,6 +350,7 @@ namespace OrgCertificate.CommonCtrl
                         if (xmlNode.ChildNodes.Count < 1) continue;
                         StringBuilder fieldStrList = new StringBuilder();
                         StringBuilder fieldValueList = new StringBuilder();
+                        List<OleDbParameter> fieldParams = new List<OleDbParameter>();
 
                         foreach (XmlNode node in xmlNode.ChildNodes)
                         {
@@ -380,7 +387,8 @@ namespace OrgCertificate.CommonCtrl
                                     }
                                     break;
                                 case "string":
-                                    fieldValueList.AppendFormat("'{0}',", fieldValue);                                   
+                                    fieldValueList.Append("?,");
+                                    fieldParams.Add(new OleDbParameter("p" + fieldParams.Count, fieldValue));
                                     break;
                                 default:
                                     fieldValueList.AppendFormat("{0},", fieldValue.Equals("") ? "NULL" : fieldValue);
@@ -408,7 +416,7 @@ namespace OrgCertificate.CommonCtrl
                         }
 
                         string WTsql = string.Format("insert into [{0}]({1}) values({2})", fileName, fieldStrList.ToString(), fieldValueList.ToString());
-                        listUpdateSql.Add(new SqlParamPair(WTsql, null));
+                        listUpdateSql.Add(new SqlParamPair(WTsql, fieldParams.ToArray()));
                     }
                 }
 
@@ -479,6 +487,7 @@ namespace OrgCertificate.CommonCtrl
                         if (xmlNode.ChildNodes.Count < 1) continue;
                         StringBuilder fieldStrList = new StringBuilder();
                         StringBuilder fieldValueList = new StringBuilder();
+                        List<OleDbParameter> fieldParams = new List<OleDbParameter>();
 
                         foreach (XmlNode node in xmlNode.ChildNodes)
                         {
@@ -514,7 +523,8 @@ namespace OrgCertificate.CommonCtrl
                                     }
                                     break;
                                 case "string":
-                                    fieldValueList.AppendFormat("'{0}',", fieldValue);
+                                    fieldValueList.Append("?,");
+                                    fieldParams.Add(new OleDbParameter("p" + fieldParams.Count, fieldValue));
                                     break;
                                 default:
                                     fieldValueList.AppendFormat("{0},", fieldValue.Equals("") ? "NULL" : fieldValue);
@@ -526,7 +536,7 @@ namespace OrgCertificate.CommonCtrl
                         if ((fileName.ToLower().Contains("local") || fileName.ToLower().Contains("memo")) && !fileName.Contains("["))
                             fileName = "[" + fileName + "]";
                         string sql = string.Format("insert into {0}({1}) values({2})", fileName, fieldStrList.ToString(), fieldValueList.ToString());
-                        listUpdateSql.Add(new SqlParamPair(sql, null));
+                        listUpdateSql.Add(new SqlParamPair(sql, fieldParams.ToArray()));
                     }
 
 
@@ -573,6 +583,7 @@ namespace OrgCertificate.CommonCtrl
                         if (xmlNode.ChildNodes.Count < 1) continue;
                         StringBuilder fieldStrList = new StringBuilder();
                         StringBuilder fieldValueList = new StringBuilder();
+                        List<OleDbParameter> fieldParams = new List<OleDbParameter>();
 
                         foreach (XmlNode node in xmlNode.ChildNodes)
                         {
@@ -608,7 +619,8 @@ namespace OrgCertificate.CommonCtrl
                                     }
                                     break;
                                 case "string":
-                                    fieldValueList.AppendFormat("'{0}',", fieldValue);
+                                    fieldValueList.Append("?,");
+                                    fieldParams.Add(new OleDbParameter("p" + fieldParams.Count, fieldValue));
                                     break;
                                 default:
                                     fieldValueList.AppendFormat("{0},", fieldValue.Equals("") ? "NULL" : fieldValue);
@@ -618,7 +630,7 @@ namespace OrgCertificate.CommonCtrl
                         fieldStrList = fieldStrList.Remove(fieldStrList.Length - 1, 1);
                         fieldValueList = fieldValueList.Remove(fieldValueList.Length - 1, 1);
                         string sql = string.Format("insert into {0}({1}) values({2})", fileName, fieldStrList.ToString(), fieldValueList.ToString());
-                        listUpdateSql.Add(new SqlParamPair(sql, null));
+                        listUpdateSql.Add(new SqlParamPair(sql, fieldParams.ToArray()));
                     }                    
                 }
             }
@@ -649,6 +661,7 @@ namespace OrgCertificate.CommonCtrl
                             if (xmlNode.ChildNodes.Count < 1) continue;
                             StringBuilder fieldStrList = new StringBuilder();
                             StringBuilder fieldValueList = new StringBuilder();
+                            List<OleDbParameter> fieldParams = new List<OleDbParameter>();
                             string ysbh = string.Empty;
                             string wjmc = string.Empty;
                             foreach (XmlNode node in xmlNode.ChildNodes)
@@ -706,7 +719,8 @@ namespace OrgCertificate.CommonCtrl
                                         }
                                         break;
                                     case "string":
-                                        fieldValueList.AppendFormat("'{0}',", fieldValue);
+                                        fieldValueList.Append("?,");
+                                        fieldParams.Add(new OleDbParameter("p" + fieldParams.Count, fieldValue));
                                         break;
                                     default:
                                         fieldValueList.AppendFormat("{0},", fieldValue.Equals("") ? "NULL" : fieldValue);
@@ -720,7 +734,7 @@ namespace OrgCertificate.CommonCtrl
                             listUpdateSql.Add(new SqlParamPair(delSql, null));
 
                             string addSql = string.Format("insert into zj_wjys({0}) values({1})", fieldStrList.ToString(), fieldValueList.ToString());
-                            listUpdateSql.Add(new SqlParamPair(addSql, null));
+                            listUpdateSql.Add(new SqlParamPair(addSql, fieldParams.ToArray()));
                             
                         }
 
