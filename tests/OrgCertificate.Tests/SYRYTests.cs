@@ -140,7 +140,7 @@ namespace OrgCertificate.Tests
         }
 
         [Fact]
-        public void Each_category_lists_its_staff_and_an_empty_list_is_not_exported()
+        public void Each_category_lists_its_staff_a_damaged_template_fails_and_an_empty_list_is_not_exported()
         {
             Unit("04", "在编甲", "0101", "1", "在编乙", "0299", "1", "其他甲", "08", "1", "其他乙", "11", "1",
                 "减少甲", "0101", "2", "减少乙", "07", "2", "已撤", "0101", "3", "借调", "05", "1");
@@ -157,13 +157,28 @@ namespace OrgCertificate.Tests
             Assert.True(view.Columns["编制类别"].Visible);
             Assert.False(view.Columns["经费形式"].Visible);
 
+            // A damaged template: the export says it failed and logs the failure.
+            string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CommonCtrl", "主管部门人员模板.xls");
+            byte[] good = File.ReadAllBytes(template);
+            File.WriteAllText(template, "damaged");
+            try
+            {
+                SaveAs(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls"));
+                Ui.Find<SimpleButton>(all, "btnExport").PerformClick();
+                Assert.True(Ui.WaitFor(() => Ui.Messages.Count > 0));
+            }
+            finally
+            {
+                File.WriteAllBytes(template, good);
+            }
+
             TestDatabase.Exec("delete from t_ry_jbxx");
             ctrlSYRY empty = Open(main, "在编人员");
             Ui.Find<SimpleButton>(empty, "btnExport").PerformClick();
             main.Close();
 
-            Assert.Equal(new[] { "列表中不存在人员记录" }, Ui.Messages);
-            Assert.Equal(0, DBHelperOleDb.Query("select * from sys_log").Tables[0].Rows.Count);
+            Assert.Equal(new[] { "导出人员过程中出现异常！", "列表中不存在人员记录" }, Ui.Messages);
+            Assert.Equal("EXPORTBUTTONSYRYMK信息失败。", DBHelperOleDb.Query("select LOG_CONTENT from sys_log").Tables[0].Rows.Cast<DataRow>().Single()[0]);
         }
     }
 }

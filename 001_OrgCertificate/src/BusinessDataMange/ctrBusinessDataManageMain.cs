@@ -178,8 +178,7 @@ namespace OrgCertificate.BusinessDataMange
                     {
                         case "总体情况":
                             // The current module is cleared so that ShowModule supplies the module
-                            // for the new tab instead of reusing the previous one. The business
-                            // form case does not clear it.
+                            // for the new tab instead of reusing the previous one.
                             currTabYWPageModule = null;
                             Manager.TabPageYWManager.ShowModule(tabZTQK, "BLDataList", ref currTabYWPageModule);
                             currTabYWPageModule.InitData(new DSHParameter(jgsytree, false, false, "tabZTQK", false, bns_id, IsCalEdit));
@@ -222,6 +221,7 @@ namespace OrgCertificate.BusinessDataMange
                             currTabYWPageModule.InitData(new DSHParameter(jgsytree, false, false, "tabTSQKSM", false, bns_id, IsCalEdit));
                             break;
                         case "业务单":
+                            currTabYWPageModule = null;
                             Manager.TabPageYWManager.ShowModule(tabYWD, "BusinessCard", ref currTabYWPageModule);
                             currTabYWPageModule.InitData(new DSHParameter(jgsytree, false, false, "BusinessCard", false, bns_id, IsCalEdit));
                             break;

@@ -529,8 +529,6 @@ namespace OrgCertificate.DataManage
                     backworker.DoWork += new DoWorkEventHandler(DoEvent);
                     backworker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(ExportComplete);
                     backworker.RunWorkerAsync();
-                    string tempValue = LogOperate.PropmptMessage(true, Constant.HandleType.EXPORTBUTTON, Constant.Sender.SYRYMK);
-                    LogOperate.AddOperateLog(tempValue);
                 }
                 catch
                 {
@@ -596,6 +594,8 @@ namespace OrgCertificate.DataManage
             }
             catch
             {
+                //交由导出完成时提示失败
+                throw;
             }
             finally
             {
@@ -604,13 +604,22 @@ namespace OrgCertificate.DataManage
         }
 
         /// <summary>
-        /// 导出成功
+        /// 导出结束：成功或失败的提示及操作日志
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void ExportComplete(object sender, EventArgs e)
         {
-            MessageBoxShow.Info("导出完成");
+            if (((RunWorkerCompletedEventArgs)e).Error != null)
+            {
+                MessageBoxShow.Error("导出人员过程中出现异常！");
+                LogOperate.AddOperateLog(LogOperate.PropmptMessage(false, Constant.HandleType.EXPORTBUTTON, Constant.Sender.SYRYMK));
+            }
+            else
+            {
+                MessageBoxShow.Info("导出完成");
+                LogOperate.AddOperateLog(LogOperate.PropmptMessage(true, Constant.HandleType.EXPORTBUTTON, Constant.Sender.SYRYMK));
+            }
         }
         #region 设置进度条
         /// <summary>
