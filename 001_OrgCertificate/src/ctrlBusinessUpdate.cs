@@ -222,11 +222,15 @@ namespace OrgCertificate
         #endregion
         private void UpdateBusinessData()
 		{
+            // The unit being handled when an exception ends the pass (for example a package that
+            // cannot be unpacked) is marked as failed.
+            JGSYTree current = null;
 			try
 			{
 				InvokeUpdateOperateLog("正在更新业务单数据...");
                 foreach (JGSYTree item in listJgsyCommon)
                 {
+                    current = item;
                     //服务器数据
                     InvokeUpdateOperateLog(string.Format("正在检查是否有 [{0}] 更新数据...", item.JGSY_NAME));
                     string strServerData = DataTransfer.SendData(item.JGSY_CODE);
@@ -414,6 +418,10 @@ namespace OrgCertificate
 			{
 				LogAccess.LogAppException("更新业务数据出错!" + ex.Message);
 				InvokeUpdateOperateLog("更新业务数据出错!");
+                if (current != null)
+                {
+                    current.DEP_CODE = "error";
+                }
 			}
 		}
 

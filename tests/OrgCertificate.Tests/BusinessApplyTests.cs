@@ -25,6 +25,8 @@ namespace OrgCertificate.Tests
         /// <summary>A (04) with B (12), C (06), D (12) under it; business '1' for A, B, D; D also has an unfinished '2'.</summary>
         private static void Database()
         {
+            // The dump folder starts empty: a unit whose package failed (here or in 业务更新) leaves its folder there.
+            if (Directory.Exists(Path.Combine(Global.AppPath, "dump"))) Directory.Delete(Path.Combine(Global.AppPath, "dump"), true);
             string folder = TestDatabase.Create();
             Global.Ukeypf = folder + "/X";
             string[] units = { A + "','','石家庄市卫生局','04", B + "','" + A + "','石家庄市疾控中心','12", C + "','" + A + "','石家庄市卫生监督所','06", D + "','" + A + "','石家庄市血站','12" };
@@ -230,7 +232,6 @@ namespace OrgCertificate.Tests
             Assert.Equal(new[] { "1个单位业务申报成功!", "0个单位业务申报成功!\r\n1个单位业务申报失败!" }, messages.Concat(Ui.Messages));
             Assert.Equal("business.xml,jgsy_jbqk_dsh.xml,jgsy_tz_dsh.xml", seen[E + "-sbsjb-E1.zip"]);
             Assert.Equal("A1,1;B1,1;D1,2;D2,1;E1,2", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
-            Directory.Delete(Path.Combine(Global.AppPath, "dump"), true);       // the failed unit's folder stays there
         }
     }
 }

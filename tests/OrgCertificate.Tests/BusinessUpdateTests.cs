@@ -146,9 +146,12 @@ namespace OrgCertificate.Tests
         }
 
         /// <summary>A: an unreadable 核编单 package, then a good 业务单; B (type 6) and C (type 1): rows the database refuses;
-        /// C1 (type 1): broken XML; each unit counts as failed.</summary>
+        /// C1 (type 1): broken XML; C2, the last unit: an unreadable 业务单; each unit counts as failed.</summary>
         private static void FailingPackages(Servers servers)
         {
+            string c2 = C + "-100002";
+            TestDatabase.Exec("insert into jgsy_common (JGSY_CODE,JGSY_PARENT_CODE,JGSY_NAME,JGSY_TYPE,DEP_CODE,JGSY_STATES) values ('" + c2 + "','" + C + "','监督所科室','07','130100','1')");
+            File.WriteAllText(Path.Combine(servers.Package("smz", c2, "L5", "blr=0;type=2", new[] { Business("L5", c2, "3") }), "L5.zip"), "not a zip");
             TestDatabase.Exec("insert into business (BNS_ID,JGSY_CODE,BNS_STATE,BNS_TYPE) values ('L4','" + C1 + "','2','1')");
             string h1 = servers.Package("bzhz", A, "H1", "tybh=T1", new[] { Track("H1") });
             File.WriteAllText(Path.Combine(h1, "H1.zip"), "not a zip");
@@ -166,7 +169,7 @@ namespace OrgCertificate.Tests
             {
                 FailingPackages(servers);
                 WithControl(control => Update(control));
-                Assert.Equal("4个单位业务更新成功!\r\n4个单位业务更新失败!", Ui.Messages[0]);
+                Assert.Equal("5个单位业务更新成功!\r\n5个单位业务更新失败!", Ui.Messages[0]);
                 Assert.Equal("L2,2;L3,2;L4,2;P1,3", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
             }
         }
@@ -235,7 +238,7 @@ namespace OrgCertificate.Tests
                 var memo = Ui.Field<MemoEdit>(form, "txtUpdateLog");
                 Ui.Reset();
                 Assert.Equal(DialogResult.OK, Servers.Run(form));
-                Assert.Contains("4个单位业务更新成功!4个单位业务更新失败!", memo.Text);
+                Assert.Contains("5个单位业务更新成功!5个单位业务更新失败!", memo.Text);
             }
         }
 

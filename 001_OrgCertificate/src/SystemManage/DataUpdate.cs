@@ -388,11 +388,14 @@ namespace OrgCertificate.SystemManage
 	    /// </summary>
 	    private void UpdateBusinessData()
 	    {
+		    //异常结束本轮时，正在处理的机构计为失败（如数据包无法解压）
+		    JGSYTree current = null;
 		    try
 		    {
 				this.InvokeUpdateOperateLog("正在更新业务单数据...");
 			    foreach (JGSYTree jgsy in listJgsyCommon)
 			    {
+				    current = jgsy;
 				    this.InvokeUpdateOperateLog(string.Format("正在检查是否有 [{0}] 更新数据...", jgsy.JGSY_NAME));
 				    string webServiceResult = DataTransfer.SendData(jgsy.JGSY_CODE);
 
@@ -512,6 +515,10 @@ namespace OrgCertificate.SystemManage
 		    {
 			    LogAccess.LogAppException("更新业务数据出错!" + ex.Message);
 			    this.InvokeUpdateOperateLog("更新业务数据出错!");
+			    if (current != null)
+			    {
+				    current.DEP_CODE = "error";
+			    }
 		    }
 	    }
 		/// <summary>
