@@ -345,22 +345,9 @@ namespace Mimeza.OrgCertificate.DAL
 		public bool DeleteList(string BNS_IDlist )
 		{
 			StringBuilder strSql=new StringBuilder();
-			string[] ids = (BNS_IDlist ?? "").Split(',');
-			StringBuilder placeholders = new StringBuilder();
 			System.Collections.Generic.List<OleDbParameter> parameterList = new System.Collections.Generic.List<OleDbParameter>();
-			for (int i = 0; i < ids.Length; i++)
-			{
-				if (i > 0)
-				{
-					placeholders.Append(",");
-				}
-				placeholders.Append("?");
-				OleDbParameter parameter = new OleDbParameter("BNS_ID" + i, OleDbType.VarChar, 36);
-				parameter.Value = UnquoteId(ids[i]);
-				parameterList.Add(parameter);
-			}
 			strSql.Append("delete from BUSINESS_BZHZ ");
-			strSql.Append(" where BNS_ID in (" + placeholders.ToString() + ")  ");
+			strSql.Append(" where BNS_ID in (" + InListParameters.Bind(BNS_IDlist, parameterList) + ")  ");
 			int rows=DBHelperOleDb.ExecuteSql(strSql.ToString(),parameterList.ToArray());
 			if (rows > 0)
 			{
@@ -372,16 +359,6 @@ namespace Mimeza.OrgCertificate.DAL
 			}
 		}
 
-
-		private static string UnquoteId(string id)
-		{
-			string value = id.Trim();
-			if (value.Length >= 2 && value.StartsWith("'") && value.EndsWith("'"))
-			{
-				value = value.Substring(1, value.Length - 2).Replace("''", "'");
-			}
-			return value;
-		}
 
 		/// <summary>
 		/// 得到一个对象实体

@@ -854,24 +854,7 @@ namespace Mimeza.OrgCertificate.DAL
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from SY_DSH ");
 			List<OleDbParameter> lstOleDbParameter = new List<OleDbParameter>();
-			StringBuilder strIn = new StringBuilder();
-			foreach (string item in (JGSY_CODElist ?? string.Empty).Split(','))
-			{
-				string code = item.Trim();
-				if (code.Length >= 2 && code.StartsWith("'") && code.EndsWith("'"))
-				{
-					code = code.Substring(1, code.Length - 2).Replace("''", "'");
-				}
-				string name = ":JGSY_CODE" + lstOleDbParameter.Count;
-				if (strIn.Length > 0)
-				{
-					strIn.Append(",");
-				}
-				strIn.Append("?");
-				lstOleDbParameter.Add(new OleDbParameter(name, OleDbType.VarChar, 100));
-				lstOleDbParameter[lstOleDbParameter.Count - 1].Value = code;
-			}
-			strSql.Append(" where JGSY_CODE in (" + strIn.ToString() + ")  ");
+			strSql.Append(" where JGSY_CODE in (" + InListParameters.Bind(JGSY_CODElist, lstOleDbParameter) + ")  ");
 			int rows=DBHelperOleDb.ExecuteSql(strSql.ToString(),lstOleDbParameter.ToArray());
 			if (rows > 0)
 			{

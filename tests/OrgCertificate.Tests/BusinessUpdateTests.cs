@@ -213,11 +213,7 @@ namespace OrgCertificate.Tests
             using (var servers = new Servers())
             {
                 Packages(servers);
-                var form = new SystemManage.DataUpdate(true, false, 1.0, ConfigurationUrl());
-                var memo = Ui.Field<MemoEdit>(form, "txtUpdateLog");
-                Ui.Reset();
-                Assert.Equal(DialogResult.OK, Servers.Run(form));
-                string log = memo.Text;
+                string log = DataUpdate();
 
                 Assert.Contains("正在更新核编单数据...", log);
                 Assert.Contains("更新办理数据包成功!", log);
@@ -234,17 +230,18 @@ namespace OrgCertificate.Tests
             using (var servers = new Servers())
             {
                 FailingPackages(servers);
-                var form = new SystemManage.DataUpdate(true, false, 1.0, ConfigurationUrl());
-                var memo = Ui.Field<MemoEdit>(form, "txtUpdateLog");
-                Ui.Reset();
-                Assert.Equal(DialogResult.OK, Servers.Run(form));
-                Assert.Contains("5个单位业务更新成功!5个单位业务更新失败!", memo.Text);
+                Assert.Contains("5个单位业务更新成功!5个单位业务更新失败!", DataUpdate());
             }
         }
 
-        private static string ConfigurationUrl()
+        /// <summary>Runs 数据更新 (DataUpdate with both passes) until it closes itself with OK; returns its log.</summary>
+        private static string DataUpdate()
         {
-            return System.Configuration.ConfigurationManager.AppSettings["UpdateServiceUrl"];
+            var form = new SystemManage.DataUpdate(true, false, 1.0, System.Configuration.ConfigurationManager.AppSettings["UpdateServiceUrl"]);
+            var memo = Ui.Field<MemoEdit>(form, "txtUpdateLog");
+            Ui.Reset();
+            Assert.Equal(DialogResult.OK, Servers.Run(form));
+            return memo.Text;
         }
     }
 }
