@@ -98,10 +98,17 @@ namespace OrgCertificate
                     }
                     BindApplyStateChild(subNode, false);
                 }
+            });
+            // The controls are enabled and the wait dialog closed when the worker ends, also when a
+            // state cannot be fetched; that error is shown.
+            bgWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((sender1, e1) =>
+            {
                 InvokeSetControlEnable(true);
-                // The wait dialog is closed here and not in a completed handler, because this
-                // worker registers none.
                 WaitingScreen.CloseWaitDialog();
+                if (e1.Error != null)
+                {
+                    MessageBoxShow.Error("查询单位的申报状态失败!" + e1.Error.Message);
+                }
             });
 
             bgWorker.RunWorkerAsync();

@@ -150,15 +150,15 @@ namespace OrgCertificate
                 }
                 #endregion
 
-                // The buttons are disabled only after both connection tests pass. A failed test
-                // returns before this point.
-                InvokeSetControlEnable(listCtrl, false);
                 // The 核编单 pass runs before the business pass. Both passes add to the same
                 // dataString and set the same per-unit DEP_CODE marks.
                 UpdateHBDBusinessData();
                 UpdateBusinessData();
-                InvokeSetControlEnable(listCtrl, true);
             };
+            // The buttons stay disabled from the click until the worker ends, also when a
+            // connection test fails, so a second click starts no second worker.
+            InvokeSetControlEnable(listCtrl, false);
+            bgWorker.RunWorkerCompleted += (sender1, e1) => InvokeSetControlEnable(listCtrl, true);
             bgWorker.RunWorkerCompleted += bgWorker_RunWorkerCompleted;
             bgWorker.RunWorkerAsync();
         }
@@ -185,7 +185,7 @@ namespace OrgCertificate
                     break;
                 case 1:
                     {
-                        // Units marked "error" by either pass are counted as failed.
+                        // Units marked "error" by either pass are counted as failed, and not as successful.
                         List<JGSYTree> errRes = listJgsyCommon.FindAll(o => o.DEP_CODE == "error");
                         if (errRes.Count > 0)
                         {
@@ -197,7 +197,7 @@ namespace OrgCertificate
                             }
                             else
                             {
-                                MessageBoxShow.Info(string.Format("{0}个单位业务更新成功!\r\n{1}个单位业务更新失败!", dataString.Count, errRes.Count));
+                                MessageBoxShow.Info(string.Format("{0}个单位业务更新成功!\r\n{1}个单位业务更新失败!", dataString.Count - errRes.FindAll(o => dataString.Contains(o.JGSY_CODE)).Count, errRes.Count));
                             }
                         }
                         else
@@ -332,7 +332,8 @@ namespace OrgCertificate
                             {
                                 item.DEP_CODE = "error";
                             }
-
+                            File.Delete(zipFile);//删除文件
+                            Directory.Delete(zipFile.Substring(0, zipFile.LastIndexOf("\\")), true);//删除目录
                             continue;
                         }
                         try

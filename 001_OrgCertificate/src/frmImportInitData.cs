@@ -361,13 +361,12 @@ namespace OrgCertificate
 			{
 				this.InvokeUpdateImportProgress("正在导入附件信息...", 80);
 				string text3 = Global.Ukeypf + ":\\OPDATA\\PIC";
-				// The folder is emptied by deleting and recreating it, and is only recreated when
-				// it already existed, so if it was absent the copies below throw and get logged.
+				// The folder is emptied by deleting and recreating it; an absent one is created.
 				if (Directory.Exists(text3))
 				{
 					Directory.Delete(text3, true);
-					Directory.CreateDirectory(text3);
 				}
+				Directory.CreateDirectory(text3);
 				if (picPath != "")
 				{
 					string[] files = Directory.GetFiles(picPath);
@@ -527,11 +526,9 @@ namespace OrgCertificate
 
 		private void btnCloseForm_Click(object sender, EventArgs e)
 		{
+			// frmLogin_Load runs from FormClosing when Close succeeds.
 			base.Close();
-			// frmLogin_Load also runs from FormClosing when Close succeeds, so the login form is
-			// reloaded twice on this path.
 			base.Dispose();
-			frmlogin.frmLogin_Load(null, null);
 		}
 
 		private void frmImportInitData_FormClosing(object sender, FormClosingEventArgs e)

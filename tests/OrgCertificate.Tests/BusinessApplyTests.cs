@@ -209,6 +209,16 @@ namespace OrgCertificate.Tests
         }
 
         [Fact]
+        public void A_state_that_cannot_be_fetched_is_shown_and_the_screen_is_usable()
+        {
+            Database();
+            TestDatabase.Exec("drop table business");
+            // WithScreen waits for the wait dialog to close.
+            WithScreen((control, tree) => Assert.True(Ui.Find<SimpleButton>(control, "btnApply").Enabled));
+            Assert.StartsWith("查询单位的申报状态失败!", Ui.Messages.Single());
+        }
+
+        [Fact]
         public void Apply_packs_a_unit_type_without_ledger_tables_and_counts_a_unit_failed_whose_package_cannot_be_made()
         {
             Database();

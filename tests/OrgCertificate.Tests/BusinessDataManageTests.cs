@@ -143,7 +143,7 @@ namespace OrgCertificate.Tests
                 ctrBusinessDataManageMain screen = Open(main, "人员变更");
                 var tabs = Ui.Field<XtraTabControl>(screen, "tabBLLDataMg");
                 Assert.Equal("当前位置:业务管理>>人员变更", screen.lblTitle.Text);
-                Assert.Equal(new[] { "在职人员", "减少人员", "业务单" }, tabs.TabPages.Where(p => p.PageVisible).Select(p => p.Text));
+                Assert.Equal(new[] { "在职人员", "减少人员" }, tabs.TabPages.Where(p => p.PageVisible).Select(p => p.Text));
 
                 Pick(screen, "石家庄市卫生局");
                 Ui.Find<SimpleButton>(screen, "btnOK").PerformClick();

@@ -169,7 +169,7 @@ namespace OrgCertificate.Tests
             {
                 FailingPackages(servers);
                 WithControl(control => Update(control));
-                Assert.Equal("5个单位业务更新成功!\r\n5个单位业务更新失败!", Ui.Messages[0]);
+                Assert.Equal("0个单位业务更新成功!\r\n5个单位业务更新失败!", Ui.Messages[0]);
                 Assert.Equal("L2,2;L3,2;L4,2;P1,3", Rows("select BNS_ID,BNS_STATE from business order by BNS_ID"));
             }
         }
@@ -200,7 +200,7 @@ namespace OrgCertificate.Tests
                 Assert.Contains("测试FTP连接失败,请检查系统配置!", log);
                 Assert.Contains("测试WebService连接失败,请检查系统配置!", log);
                 Assert.Contains("数据包编号 [..\\P9] 无效,已跳过!", log);
-                Assert.Equal("1个单位业务更新成功!\r\n1个单位业务更新失败!", Ui.Messages[0]);
+                Assert.Equal("0个单位业务更新成功!\r\n1个单位业务更新失败!", Ui.Messages[0]);
                 Assert.False(File.Exists(Path.Combine(Global.AppPath, "P9.zip")));
                 Assert.Equal("L2", Rows("select BNS_ID from business where JGSY_CODE='" + B + "'"));
             }
@@ -230,7 +230,7 @@ namespace OrgCertificate.Tests
             using (var servers = new Servers())
             {
                 FailingPackages(servers);
-                Assert.Contains("5个单位业务更新成功!5个单位业务更新失败!", DataUpdate());
+                Assert.Contains("0个单位业务更新成功!5个单位业务更新失败!", DataUpdate());
             }
         }
 

@@ -63,7 +63,7 @@ namespace OrgCertificate.BusinessDataMange
                         tabNSJG.PageVisible = false;
                         tabTZ.PageVisible = false;
                         tabBWRYGL.PageVisible = false;
-                        tabBWRYGL.PageVisible = false;
+                        tabYWD.PageVisible = false;
                         tabTSQKSM.PageVisible = false;
 
                         tabRYGL.PageVisible = true;
@@ -78,7 +78,7 @@ namespace OrgCertificate.BusinessDataMange
                         tabNSJG.PageVisible = true;
                         tabTZ.PageVisible = true;
                         tabBWRYGL.PageVisible = true;
-                        tabBWRYGL.PageVisible = true;
+                        tabYWD.PageVisible = true;
                         tabTSQKSM.PageVisible = true;
                         
                         tabRYGL.PageVisible = true;

@@ -781,7 +781,7 @@ namespace OrgCertificate.DataManage
             }
             GONGWY_DSHService dshService = new GONGWY_DSHService();
             bool isTag = false;
-            isTag = dshService.ValidatedBlState(GONGWY_ID);
+            isTag = arr.Cast<string>().All(dshService.ValidatedBlState);
             if (!isTag)
             {
                 MessageBoxShow.Warning("该人员存在申报记录未办结完成不能修改！");

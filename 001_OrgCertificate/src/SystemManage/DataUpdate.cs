@@ -238,7 +238,7 @@ namespace OrgCertificate.SystemManage
                             }
                             else
                             {
-                                this.InvokeUpdateOperateLog(string.Format("{0}个单位业务更新成功!{1}个单位业务更新失败!", dataString.Count, err_list.Count));
+                                this.InvokeUpdateOperateLog(string.Format("{0}个单位业务更新成功!{1}个单位业务更新失败!", dataString.Count - err_list.FindAll(o => dataString.Contains(o.JGSY_CODE)).Count, err_list.Count));
                             }
                         }
                         else
