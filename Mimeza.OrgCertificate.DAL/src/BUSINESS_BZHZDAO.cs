@@ -70,7 +70,7 @@ namespace Mimeza.OrgCertificate.DAL
             }
             OleDbParameter[] parameters = {
                     new OleDbParameter("jgsy_code", OleDbType.VarChar,100) };
-            parameters[0].Value = (object)jgsy_code ?? "";
+            parameters[0].Value = jgsy_code ?? "";
             DataSet ds = DBHelperOleDb.Query(sqlStr, parameters);
             if (ds != null)
             {
@@ -201,8 +201,8 @@ namespace Mimeza.OrgCertificate.DAL
             OleDbParameter[] parameters = {
                     new OleDbParameter("CURRENT_TRACKID", OleDbType.VarChar,36),
                     new OleDbParameter("BNS_ID", OleDbType.VarChar,36) };
-            parameters[0].Value = (object)BNST_ID ?? "";
-            parameters[1].Value = (object)ywid ?? "";
+            parameters[0].Value = BNST_ID ?? "";
+            parameters[1].Value = ywid ?? "";
             int result = DBHelperOleDb.ExecuteSql(upStr, parameters);
             if (result > 0)
                 return true;
@@ -301,7 +301,7 @@ namespace Mimeza.OrgCertificate.DAL
             strSql.Append("delete from business_bzhz where BNS_ID=?;");
             OleDbParameter[] parameters = {
                     new OleDbParameter("BNS_ID", OleDbType.VarChar,36) };
-            parameters[0].Value = (object)bnsId ?? "";
+            parameters[0].Value = bnsId ?? "";
             int rows = DBHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
             if (rows > 0)
             {
@@ -326,7 +326,7 @@ namespace Mimeza.OrgCertificate.DAL
             strSql.Append("delete from business_track  where BUSINESSID=?;");
             OleDbParameter[] parameters = {
                     new OleDbParameter("BUSINESSID", OleDbType.VarChar,36) };
-            parameters[0].Value = (object)bnsId ?? "";
+            parameters[0].Value = bnsId ?? "";
             int rows = DBHelperOleDb.ExecuteSql(strSql.ToString(), parameters);
             if (rows > 0)
             {

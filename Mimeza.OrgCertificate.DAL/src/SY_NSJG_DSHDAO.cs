@@ -39,7 +39,6 @@ namespace Mimeza.OrgCertificate.DAL
             StringBuilder strSql1 = new StringBuilder();
             List<OleDbParameter> cmdParams = new List<OleDbParameter>();
             StringBuilder strSql2 = new StringBuilder();
-            int rows;
             if (model.JGSY_CODE != null)
             {
                 strSql1.Append("JGSY_CODE,");
@@ -390,7 +389,7 @@ namespace Mimeza.OrgCertificate.DAL
                 strSql.Append(strSql2.ToString());
             }
             strSql.Append(")");
-            rows = DBHelperOleDb.ExecuteSql(strSql.ToString(), cmdParams.ToArray());
+            int rows = DBHelperOleDb.ExecuteSql(strSql.ToString(), cmdParams.ToArray());
             if (rows > 0)
             {
                 return true;

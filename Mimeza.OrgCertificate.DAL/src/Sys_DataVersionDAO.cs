@@ -85,9 +85,9 @@ namespace Mimeza.OrgCertificate.DAL
 			}
 			strSql.Append("update Sys_DataVersion set ");
 			if (strTmp.EndsWith(","))
-				strSql.Append(strTmp.Remove(strTmp.ToString().Length - 1, 1));
+				strSql.Append(strTmp.Remove(strTmp.Length - 1, 1));
 			else
-				strSql.Append(strTmp.ToString());
+				strSql.Append(strTmp);
 			strSql.Append(" where jgsy_code = @jgsy_code" );
 			if (model.jgsy_code != null)
 			{
