@@ -1,11 +1,7 @@
 using System;
-    /// <summary>
-    /// LOCAL_BD_DSH:实体类(属性说明自动提取数据库字段的描述信息)
-    /// </summary>
 namespace Mimeza.OrgCertificate.Model{
 	/// <summary>
-	/// Marked [Serializable] so the record can be written out with the binary or SOAP formatters;
-	/// each field added later must be serializable too, or serializing the whole record will throw.
+	/// LOCAL_BD_DSH:实体类(属性说明自动提取数据库字段的描述信息)
 	/// </summary>
 	[Serializable]
 	public class LOCAL_BD_DSH
@@ -15,10 +11,6 @@ namespace Mimeza.OrgCertificate.Model{
 		/// BD_ID
         /// </summary>		
 		private string _bd_id;
-        /// <summary>
-        /// A plain string with no default or checks: it stays null until set, and empty or
-        /// duplicate values are accepted as they stand.
-        /// </summary>
         public string BD_ID
         {
             get{ return _bd_id; }
@@ -37,10 +29,6 @@ namespace Mimeza.OrgCertificate.Model{
 		/// XH
         /// </summary>		
 		private int? _xh=0;
-        /// <summary>
-        /// The counters start at 0, not null, so a new record reports zero; null is stored only
-        /// when a caller assigns it, so readers must still handle null for every int? counter here.
-        /// </summary>
         public int? XH
         {
             get{ return _xh; }
@@ -77,10 +65,6 @@ namespace Mimeza.OrgCertificate.Model{
 		/// SHIJIAN
         /// </summary>		
 		private DateTime? _shijian;
-        /// <summary>
-        /// Nullable so a record can exist with no date set; unlike the counters, this has no
-        /// default and stays null until assigned.
-        /// </summary>
         public DateTime? SHIJIAN
         {
             get{ return _shijian; }
@@ -90,10 +74,6 @@ namespace Mimeza.OrgCertificate.Model{
 		/// L_A_OG2
         /// </summary>		
 		private int? _l_a_og2=0;
-        /// <summary>
-        /// Defaults to 0 like the other L_A_ counters; assigning null overrides that default, so
-        /// code that totals these counters must treat null apart from zero.
-        /// </summary>
         public int? L_A_OG2
         {
             get{ return _l_a_og2; }
@@ -265,10 +245,6 @@ namespace Mimeza.OrgCertificate.Model{
 		/// XGSJ
         /// </summary>		
 		private DateTime? _xgsj;
-        /// <summary>
-        /// Nullable with no default, so a record that has never been edited keeps null here rather
-        /// than a placeholder date.
-        /// </summary>
         public DateTime? XGSJ
         {
             get{ return _xgsj; }
@@ -278,10 +254,6 @@ namespace Mimeza.OrgCertificate.Model{
 		/// STANDBY1
         /// </summary>		
 		private int? _standby1=0;
-        /// <summary>
-        /// Spare counter that defaults to 0 like the others; nothing in this class reads or sets
-        /// it.
-        /// </summary>
         public int? STANDBY1
         {
             get{ return _standby1; }
@@ -354,10 +326,6 @@ namespace Mimeza.OrgCertificate.Model{
 		/// DSH_ID
         /// </summary>		
 		private string _dsh_id;
-        /// <summary>
-        /// A separate string identifier from BD_ID; this class does not tie the two together, so
-        /// keeping them consistent is left to the callers.
-        /// </summary>
         public string DSH_ID
         {
             get{ return _dsh_id; }
@@ -376,10 +344,6 @@ namespace Mimeza.OrgCertificate.Model{
 		/// CHANGE_TYPE
         /// </summary>		
 		private string _change_type;
-        /// <summary>
-        /// Free-form string; this class does not restrict it to any set of values, so any check on
-        /// it must happen where it is read.
-        /// </summary>
         public string CHANGE_TYPE
         {
             get{ return _change_type; }
@@ -389,10 +353,6 @@ namespace Mimeza.OrgCertificate.Model{
 		/// CHANGE_CONTENT
         /// </summary>		
 		private string _change_content;
-        /// <summary>
-        /// Holds the change text as one string with no length limit or format imposed by this
-        /// class.
-        /// </summary>
         public string CHANGE_CONTENT
         {
             get{ return _change_content; }

@@ -2,12 +2,6 @@ using System;
 
 namespace Mimeza.OrgCertificate.Model
 {
-    /// <summary>
-    /// Marked serializable so the record can be stored and exchanged. Binary serialization writes
-    /// the private fields by name, not the properties, so renaming or retyping a field breaks data
-    /// saved earlier. Keep field names and types stable, and add new fields rather than reshaping
-    /// old ones.
-    /// </summary>
     [System.SerializableAttribute()]
     public class LOCAL_DSH
     {
@@ -34,12 +28,12 @@ namespace Mimeza.OrgCertificate.Model
         private string _l_name2;
 
         /// <summary>
-        /// 国防机构名称
+        /// 规范简称
         /// </summary>
         private string _l_name_gfjc;
 
         /// <summary>
-        /// 现役机构名称
+        /// 习惯简称
         /// </summary>
         private string _l_name_xgjc;
 
@@ -363,12 +357,12 @@ namespace Mimeza.OrgCertificate.Model
         private string _jgsy_states = "1";
 
         /// <summary>
-        ///中级实业编制
+        /// 其他工作机构数
         /// </summary>
         private int? _qtgzjgs = 0;
 
         /// <summary>
-        /// 高级实业编制
+        /// 其他工作机构已用数
         /// </summary>
         private int? _qtgzjgsys = 0;
 
@@ -403,7 +397,7 @@ namespace Mimeza.OrgCertificate.Model
         private int? _l_r_qtsy = 0;
 
         /// <summary>
-        /// 单设门序号
+        /// 待审核序号
         /// </summary>
         private string _dsh_id = "";
 
@@ -416,9 +410,6 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 机构事业代码 </summary>
         public string JGSY_CODE
         {
-            // Like every property in this class, this one only reads and writes its field, with no
-            // validation, trimming or change notification. A null or empty code is stored as
-            // given.
             set { _jgsy_code = value; }
             get { return _jgsy_code; }
         }
@@ -440,13 +431,13 @@ namespace Mimeza.OrgCertificate.Model
             set { _l_name2 = value; }
             get { return _l_name2; }
         }
-        /// <summary> 国防机构名称 </summary>
+        /// <summary> 规范简称 </summary>
         public string L_NAME_GFJC
         {
             set { _l_name_gfjc = value; }
             get { return _l_name_gfjc; }
         }
-        /// <summary> 现役机构名称 </summary>
+        /// <summary> 习惯简称 </summary>
         public string L_NAME_XGJC
         {
             set { _l_name_xgjc = value; }
@@ -455,8 +446,6 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 机构级别（省级，市级，县级，中学，小学，幼儿，特殊教育） </summary>
         public string L_GRADE
         {
-            // Grade, class and type start as null. They are free text, and no setter checks them
-            // against the listed values.
             set { _l_grade = value; }
             get { return _l_grade; }
         }
@@ -493,8 +482,6 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary>机构证书号</summary>
         public string L_DOC_NO
         {
-            // The old and new certificate numbers are kept apart. Setting one never updates the
-            // other.
             set { _l_doc_no = value; }
             get { return _l_doc_no; }
         }
@@ -507,20 +494,12 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 行政领导职数 </summary>
         public int? L_A_OG2
         {
-            // Each quota comes in a pair. The L_A_ field holds the approved count and the L_R_
-            // field holds the count used. Both start at 0, so a new record reads as "nothing
-            // approved, nothing used", not as unknown. Setting null is still allowed, and callers
-            // doing arithmetic must handle it. No setter compares a used count with its approved
-            // count. Used may go above approved, and negative values are stored as given, so any
-            // such check belongs to the caller.
             set { _l_a_og2 = value; }
             get { return _l_a_og2; }
         }
         /// <summary> 行政领导职数已用数 </summary>
         public int? L_R_OG2
         {
-            // Starts at 0 like its approved partner L_A_OG2. The setter does not keep it within
-            // L_A_OG2.
             set { _l_r_og2 = value; }
             get { return _l_r_og2; }
         }
@@ -587,9 +566,6 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 二级领导职数合计 </summary>
         public int? L_A_LT_ST
         {
-            // Totals such as this one are stored as plain values. They are never worked out from
-            // their parts in this class, so after a part changes, the caller must update the total
-            // itself. For example, changing L_A_L2_NU from 3 to 5 leaves this total as it was.
             set { _l_a_lt_st = value; }
             get { return _l_a_lt_st; }
         }
@@ -602,8 +578,6 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 一级领导职数合计 </summary>
         public int? L_A_L1_NU
         {
-            // The first-level total is stored on its own too. Nothing here adds the L1 and L2
-            // counts into L_A_LT_ST or checks that they agree.
             set { _l_a_l1_nu = value; }
             get { return _l_a_l1_nu; }
         }
@@ -628,8 +602,6 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 司局级及以上领导干部的职数或领导成员职数合计 </summary>
         public int? L_A_FLD
         {
-            // These are stored totals, not computed ones. Nothing here keeps them equal to the sum
-            // of the leader counts above.
             set { _l_a_fld = value; }
             get { return _l_a_fld; }
         }
@@ -666,7 +638,6 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 离退休人员数 </summary>
         public int? L_LTXRS
         {
-            // This is a single count with no approved/used pair, and it starts at 0.
             set { _l_ltxrs = value; }
             get { return _l_ltxrs; }
         }
@@ -709,8 +680,6 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 纪检监察编制数 </summary>
         public int? L_JDRYS
         {
-            // A single count with no used partner. It is separate from L_A_JJZZ/L_R_JJZZ, and no
-            // code here links the two.
             set { _l_jdrys = value; }
             get { return _l_jdrys; }
         }
@@ -747,8 +716,6 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 备用编制数 </summary>
         public int? L_R_BZRY
         {
-            // The reserve counts start at 0. This total is not computed from the four reserve
-            // breakdowns that follow, so the caller keeps it consistent.
             set { _l_r_bzry = value; }
             get { return _l_r_bzry; }
         }
@@ -779,8 +746,6 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 超编</summary>
         public int? L_R_CBRY
         {
-            // The over-establishment count is not derived from any approved/used pair. It stays 0
-            // until it is set directly.
             set { _l_r_cbry = value; }
             get { return _l_r_cbry; }
         }
@@ -811,26 +776,18 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 机构事业状态 </summary>
         public string JGSY_STATES
         {
-            // Defaults to "1" when the object is built, not null, so a record whose status is
-            // never set still carries "1". Callers that test for a missing status will not see
-            // null here unless it is set to null on purpose.
             set { _jgsy_states = value; }
             get { return _jgsy_states; }
         }
         /// <summary> 机构评估等级:1优秀 2良好 3合格 4不合格 </summary>
         public string L_STANDBY1
         {
-            // The grade is stored as a string code ("1" to "4" per the comment above). It starts
-            // as null, and no value outside that range is rejected.
             set { _l_standby1 = value; }
             get { return _l_standby1; }
         }
         /// <summary> 是否是分机构，道交附加存1 </summary>
         public string L_STANDBY2
         {
-            // The standby fields start as null. Their meanings are fixed only by convention
-            // between the programs that exchange this record, and the class puts no constraint on
-            // their contents.
             set { _l_standby2 = value; }
             get { return _l_standby2; }
         }
@@ -849,19 +806,16 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 附机构数 </summary>
         public string L_FH
         {
-            // This is a count kept as a string that starts as null. Callers must parse it and
-            // handle null or text that is not a number before using it as a number.
             set { _l_fh = value; }
             get { return _l_fh; }
         }
-        /// <summary> 中级实业编制 </summary>
+        /// <summary> 其他工作机构数 </summary>
         public int? QTGZJGS
         {
-            // Starts at 0. It has no used partner, so only a single count is recorded.
             set { _qtgzjgs = value; }
             get { return _qtgzjgs; }
         }
-        /// <summary> 高级实业编制 </summary>
+        /// <summary> 其他工作机构已用数 </summary>
         public int? QTGZJGSYS
         {
             set { _qtgzjgsys = value; }
@@ -870,15 +824,12 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary>法人注册代码</summary>
         public string INCORPORATOR
         {
-            // Starts as null. The code is stored as given, with no format check.
             set { _incorporator = value; }
             get { return _incorporator; }
         }
         /// <summary> 离休人员数 </summary>
         public int? L_A_LL
         {
-            // An approved/used pair that starts at 0/0. The setter does not keep it within any
-            // range.
             set { _l_a_ll = value; }
             get { return _l_a_ll; }
         }
@@ -891,8 +842,6 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 机构事业编制 </summary>
         public int? L_A_JGSY
         {
-            // This pair starts at 0/0. Used may go above approved, because the setter does no
-            // checking.
             set { _l_a_jgsy = value; }
             get { return _l_a_jgsy; }
         }
@@ -905,8 +854,6 @@ namespace Mimeza.OrgCertificate.Model
         /// <summary> 其他事业编制 </summary>
         public int? L_A_QTSY
         {
-            // This pair starts at 0/0 and follows the same rule: no check of used against
-            // approved.
             set { _l_a_qtsy = value; }
             get { return _l_a_qtsy; }
         }
@@ -916,27 +863,21 @@ namespace Mimeza.OrgCertificate.Model
             set { _l_r_qtsy = value; }
             get { return _l_r_qtsy; }
         }
-        /// <summary> 单设构序号 </summary>
+        /// <summary> 待审核序号 </summary>
         public string DSH_ID
         {
-            // Defaults to an empty string, not null. Code that checks for a missing sequence
-            // number has to treat "" as unset; testing only for null will miss it.
             set { _dsh_id = value; }
             get { return _dsh_id; }
         }
         /// <summary> 本年编制调整变更次号 </summary>
         public string BNS_ID
         {
-            // Like DSH_ID, this starts as an empty string, not null. Any stored value passes
-            // through unchanged, with no trimming or format check.
             set { _bns_id = value; }
             get { return _bns_id; }
         }
         /// <summary> 机构变动类型:0未改变 </summary>
         public string CHANGE_TYPE
         {
-            // This is a code kept as a string that starts as null, not "0". A record whose change
-            // type was never set reads as null, not as "unchanged".
             set { _change_type = value; }
             get { return _change_type; }
         }

@@ -29,12 +29,12 @@ namespace Mimeza.OrgCertificate.Model
         private string _n_name2;
 
         /// <summary>
-        /// 国防机构名称
+        /// 规范简称
         /// </summary>
         private string _n_name_gfjc;
 
         /// <summary>
-        /// 现役机构名称
+        /// 习惯简称
         /// </summary>
         private string _n_name_xgjc;
 
@@ -306,7 +306,7 @@ namespace Mimeza.OrgCertificate.Model
             get { return _n_name2; }
         }
         /// <summary>
-        /// 国防机构名称
+        /// 规范简称
         /// </summary>
         public string N_NAME_GFJC
         {
@@ -314,7 +314,7 @@ namespace Mimeza.OrgCertificate.Model
             get { return _n_name_gfjc; }
         }
         /// <summary>
-        /// 现役机构名称
+        /// 习惯简称
         /// </summary>
         public string N_NAME_XGJC
         {
