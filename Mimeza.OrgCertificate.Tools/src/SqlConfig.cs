@@ -45,8 +45,8 @@ namespace Mimeza.OrgCertificate.Tools
             doc.Load(path);
             foreach (XmlElement node in doc.DocumentElement.SelectNodes("Sql"))
             {
-                string text = string.Join(" ", node.InnerText.Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)) + " ";
-                result[node.GetAttribute("key")] = text;
+                string sql = string.Join(" ", node.InnerText.Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries)) + " ";
+                result[node.GetAttribute("key")] = sql;
             }
             return result;
         }
