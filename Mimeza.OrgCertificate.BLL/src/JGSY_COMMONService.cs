@@ -24,7 +24,7 @@ namespace Mimeza.OrgCertificate.BLL
         /// </summary>
         public DataSet Get_NSJG_Code(string jgsyCode, string jgsyType)
         {
-            return dal.GetChildCodes(jgsyCode, jgsyCode + (jgsyType == "12" ? "-60000" : "-10000"));
+            return dal.GetChildCodes(jgsyCode, jgsyCode + (jgsyType == Constant.JGLX_SYDW ? "-60000" : "-10000"));
         }
 
         /// <summary>

@@ -23,7 +23,7 @@ namespace Mimeza.OrgCertificate.BLL
         /// </summary>
         public string GetMaxCode(string jgsyCode, string jgsyType)
         {
-            DataTable dt = dal.GetChildCodes(jgsyCode, jgsyCode + (jgsyType == "12" ? "-60000" : "-10000")).Tables[0];
+            DataTable dt = dal.GetChildCodes(jgsyCode, jgsyCode + (jgsyType == Constant.JGLX_SYDW ? "-60000" : "-10000")).Tables[0];
             return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : null;
         }
     }

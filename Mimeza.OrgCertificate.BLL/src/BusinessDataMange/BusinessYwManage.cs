@@ -25,16 +25,16 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
             string BNS_TYPE_Comar = "";
             if (czName == "tabZTQK")
             { 
-                if(jgsyType=="04"){
+                if(jgsyType==Constant.JGLX_ZGBM){
                 strParams.Append(SqlConfig.GetSql("DataManage.GetDshZTQKXZ"));
-                }else if (jgsyType=="06"){
+                }else if (jgsyType==Constant.JGLX_XSJG){
                 strParams.Append(SqlConfig.GetSql("DataManage.GetDshZTQKXS"));
                 }
-                else if (jgsyType == "12")
+                else if (jgsyType == Constant.JGLX_SYDW)
                 {
                     strParams.Append(SqlConfig.GetSql("DataManage.GetDSHZTQKSYDW"));
                 }
-                else if (jgsyType == "10")
+                else if (jgsyType == Constant.JGLX_JXZH)
                 {
                     strParams.Append(SqlConfig.GetSql("DataManage.GetDSHZTQKJDXZ"));
                 }
@@ -46,7 +46,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
                 BNS_TYPE_Comar = "1";
             }
             else if (czName == "tabNSJG")
-            {   if (jgsyType == "12")
+            {   if (jgsyType == Constant.JGLX_SYDW)
                 {
                     strParams.Append(SqlConfig.GetSql("DataManage.GetDSHZTQKSYDWNS"));
                     strParams.AppendFormat("and (t.jgsy_code LIKE  '{0}%' AND jgsy_type='13') ", (jgsy_code + "-6"));
@@ -62,7 +62,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
                         strParams.Append(" and d.BNS_ID in (select bns_id from business where bns_type='" + BNS_TYPE_Comar + "' and BNS_STATE='1' and jgsy_code='" + jgsy_code + "')");
                     }
                 }
-                else if (jgsyType == "10")
+                else if (jgsyType == Constant.JGLX_JXZH)
                 {
                     strParams.Append(SqlConfig.GetSql("DataManage.GetDSHZTQKJDXZNSJG"));
 
@@ -82,7 +82,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
                 }
                 else { 
                 strParams.Append(SqlConfig.GetSql("DataManage.GetDshZTQKNXS"));
-                if (jgsyType == "06")
+                if (jgsyType == Constant.JGLX_XSJG)
                     strParams.AppendFormat("and (t.jgsy_code LIKE   '{0}%'  AND jgsy_type='07') ", (jgsy_code +"-1"));
                 else
                     strParams.AppendFormat("and (t.jgsy_code LIKE   '{0}%'  AND jgsy_type='05')", (jgsy_code + "-1"));
@@ -100,7 +100,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
             }
             else if (czName == "tabTZ")
             {
-                if (jgsyType == "04" || jgsyType == "06")
+                if (jgsyType == Constant.JGLX_ZGBM || jgsyType == Constant.JGLX_XSJG)
                 {
                     strParams.Append("(select '' as DSH_ID,'' as BNS_ID,'' as BD_ID, '' as MC,'' as PZWH,'当前总数' as L_TOPICWORDS,null as SHIJIAN,sum(L_A_OG2) as L_A_OG2 ,sum(QTGZJGS) as QTGZJGS ,sum(L_A_ZJ) as L_A_ZJ,sum(L_A_XZ_ST) as L_A_XZ_ST, sum(L_A_GQ) as L_A_GQ,sum(L_A_JGQT) as L_A_JGQT,sum(L_A_L1_NU) as L_A_L1_NU ,sum(L_A_L2_NU) as L_A_L2_NU,'' as 变更类型,'' as 变更内容  from [LOCAL_BD_DSH]  ");
 
@@ -110,7 +110,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
                     strParams.Append(" SHIJIAN,L_A_OG2,QTGZJGS,L_A_ZJ,L_A_XZ_ST,L_A_GQ,L_A_JGQT,L_A_L1_NU,L_A_L2_NU,(select CODE_CHIN_NAME  from DICT_CODE_LIB  where  CODE_VALUE= CHANGE_TYPE and CODE_TYPE_NO='hb01' and CODE_VALUE<>'')as 变更类型,CHANGE_CONTENT  as 变更内容  FROM [LOCAL_BD_DSH] ");
 
                 }
-                else if (jgsyType == "12")
+                else if (jgsyType == Constant.JGLX_SYDW)
                 {
                     strParams.Append(" (select '' as DSH_ID,'' as BNS_ID,'' as BD_ID, ''as MC,'' as PZWH,'当前总数' as TOPICWORDS,null as SHIJIAN,sum(NSJGS) as NSJGS,sum(QTGZJGS) as QTGZJGS,sum(BZRS) as BZRS,sum(CZBKBZRS) as CZBKBZRS ,sum(JFZLBZRS) as JFZLBZRS,sum(QYHGLBZRS) as QYHGLBZRS,sum(BMLDZS) as BMLDZS, sum(NSJGLDZS) as NSJGLDZS,'' as 变更类型,'' as 变更内容 from [sy_bd_dsh]  ");
                     strParams.Append(" where jgsy_code='" + jgsy_code + "' and BNS_ID in (select bns_id from business where bns_type='1'and jgsy_code='" + jgsy_code + "')");
@@ -118,7 +118,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
                     strParams.Append("select DSH_ID,BNS_ID,BD_ID,MC,JGBZWH as PZWH,(select D.CODE_CHIN_NAME  from DICT_CODE_LIB  D where D.CODE_VALUE =sy_bd_dsh.TOPICWORDS and D.CODE_TYPE_NO='60' and CODE_VALUE<>'') as TOPICWORDS,");
                     strParams.Append("SHIJIAN,NSJGS,QTGZJGS,BZRS,CZBKBZRS,JFZLBZRS,QYHGLBZRS,BMLDZS,NSJGLDZS,(select CODE_CHIN_NAME  from DICT_CODE_LIB  where  CODE_VALUE= CHANGE_TYPE and CODE_TYPE_NO='hb01' and CODE_VALUE<>'')as 变更类型,CHANGE_CONTENT as 变更内容  FROM [sy_bd_dsh] ");
                 }
-                else if (jgsyType == "10")
+                else if (jgsyType == Constant.JGLX_JXZH)
                 {
                     strParams.Append("(select '' as DSH_ID,'' as BNS_ID,'' as BD_ID, '' as MC,'' as PZWH,'当前总数' as L_TOPICWORDS,null as SHIJIAN,sum(L_A_OG2) as L_A_OG2,sum(QTGZJGS) as QTGZJGS,sum(XZ_BZ) as XZ_BZ,sum(ZG_BZ) as ZG_BZ,sum(RD_BZ) as RD_BZ,sum(ZF_BZ) as ZF_BZ,sum(ZX_BZ) as ZX_BZ,sum(RT_BZ) as RT_BZ,sum(DP_BZ) as DP_BZ,sum(GQ_BZ) as GQ_BZ,sum(ZD_BZ) as ZD_BZ,sum(JD_A_L1_NU) as JD_A_L1_NU,'' as 变更类型,'' as 变更内容 FROM jdxz_bd_dsh ");
                     strParams.Append(" where jgsy_code='" + jgsy_code + "' and BNS_ID in (select bns_id from business where bns_type='1'and jgsy_code='" + jgsy_code + "')");
@@ -139,7 +139,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
             }
             else if (czName == "tabTZCX")
             {
-                if (jgsyType == "04" || jgsyType == "06")
+                if (jgsyType == Constant.JGLX_ZGBM || jgsyType == Constant.JGLX_XSJG)
                 {
                     strParams.Append("(select '' as DSH_ID,'' as BNS_ID,'' as BD_ID, '' as MC,'' as PZWH,'当前总数' as L_TOPICWORDS,null as SHIJIAN,sum(L_A_OG2) as L_A_OG2 ,sum(QTGZJGS) as QTGZJGS ,sum(L_A_ZJ) as L_A_ZJ,sum(L_A_XZ_ST) as L_A_XZ_ST, sum(L_A_GQ) as L_A_GQ,sum(L_A_JGQT) as L_A_JGQT,sum(L_A_L1_NU) as L_A_L1_NU ,sum(L_A_L2_NU) as L_A_L2_NU,'' as 变更类型,'' as 变更内容  from [LOCAL_BD_DSH]  ");
 
@@ -149,7 +149,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
                     strParams.Append(" SHIJIAN,L_A_OG2,QTGZJGS,L_A_ZJ,L_A_XZ_ST,L_A_GQ,L_A_JGQT,L_A_L1_NU,L_A_L2_NU,(select CODE_CHIN_NAME  from DICT_CODE_LIB  where  CODE_VALUE= CHANGE_TYPE and CODE_TYPE_NO='70' and CODE_VALUE<>'')as 变更类型,CHANGE_CONTENT as 变更内容  FROM [LOCAL_BD_DSH]  ");
 
                 }
-                else if (jgsyType == "12")
+                else if (jgsyType == Constant.JGLX_SYDW)
                 {
                     strParams.Append(" (select '' as DSH_ID,'' as BNS_ID,'' as BD_ID, ''as MC,'' as PZWH,'当前总数' as TOPICWORDS,null as SHIJIAN,sum(NSJGS) as NSJGS,sum(QTGZJGS) as QTGZJGS,sum(BZRS) as BZRS,sum(CZBKBZRS) as CZBKBZRS ,sum(JFZLBZRS) as JFZLBZRS,sum(QYHGLBZRS) as QYHGLBZRS,sum(BMLDZS) as BMLDZS, sum(NSJGLDZS) as NSJGLDZS,'' as 变更类型,'' as 变更内容 from [sy_bd_dsh]  ");
                     strParams.Append(" where jgsy_code='" + jgsy_code + "' and BNS_ID in (select bns_id from business where bns_type='-1' and jgsy_code='" + jgsy_code + "')");
@@ -157,7 +157,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
                     strParams.Append("select * from (select DSH_ID,BNS_ID,BD_ID,MC,JGBZWH as PZWH,(select D.CODE_CHIN_NAME  from DICT_CODE_LIB  D where D.CODE_VALUE =sy_bd_dsh.TOPICWORDS and D.CODE_TYPE_NO='60' and CODE_VALUE<>'') as TOPICWORDS,");
                     strParams.Append("SHIJIAN,NSJGS,QTGZJGS,BZRS,CZBKBZRS,JFZLBZRS,QYHGLBZRS,BMLDZS,NSJGLDZS,(select CODE_CHIN_NAME  from DICT_CODE_LIB  where  CODE_VALUE= CHANGE_TYPE and CODE_TYPE_NO='70' and CODE_VALUE<>'')as 变更类型,CHANGE_CONTENT as 变更内容  FROM [sy_bd_dsh] ");
                 }
-                else if (jgsyType == "10")
+                else if (jgsyType == Constant.JGLX_JXZH)
                 {
                     strParams.Append("(select '' as DSH_ID,'' as BNS_ID,'' as BD_ID, '' as MC,'' as PZWH,'当前总数' as L_TOPICWORDS,null as SHIJIAN,sum(L_A_OG2) as L_A_OG2,sum(QTGZJGS) as QTGZJGS,sum(XZ_BZ) as XZ_BZ,sum(ZG_BZ) as ZG_BZ,sum(RD_BZ) as RD_BZ,sum(ZF_BZ) as ZF_BZ,sum(ZX_BZ) as ZX_BZ,sum(RT_BZ) as RT_BZ,sum(DP_BZ) as DP_BZ,sum(GQ_BZ) as GQ_BZ,sum(ZD_BZ) as ZD_BZ,sum(JD_A_L1_NU) as JD_A_L1_NU,'' as 变更类型,'' as 变更内容 FROM jdxz_bd_dsh ");
                     strParams.Append(" where jgsy_code='" + jgsy_code + "' and BNS_ID in (select bns_id from business where bns_type='-1' and jgsy_code='" + jgsy_code + "')");
@@ -178,7 +178,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
             }
             else if (czName == "tabRYGL" || czName == "tabJSRY")
             {
-                if (jgsyType == "12")
+                if (jgsyType == Constant.JGLX_SYDW)
                 {
                     strParams.Append(SqlConfig.GetSql("DataManage.SYDWGetSYRY_GRIDDSHViewList1"));
                 }
@@ -259,19 +259,19 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
             StringBuilder strParams = new StringBuilder();
             if (czName == "tabZTQK")
             {
-                if (jgsyType == "04")
+                if (jgsyType == Constant.JGLX_ZGBM)
                 {
                     strParams.Append(SqlConfig.GetSql("DataManage.GetZTQKXZ"));
                 }
-                else if (jgsyType == "06")
+                else if (jgsyType == Constant.JGLX_XSJG)
                 {
                     strParams.Append(SqlConfig.GetSql("DataManage.GetZTQKXS"));
                 }
-                else if (jgsyType == "12")
+                else if (jgsyType == Constant.JGLX_SYDW)
                 {
                     strParams.Append(SqlConfig.GetSql("DataManage.GetZTQKSYDW"));
                 }
-                else if (jgsyType == "10")
+                else if (jgsyType == Constant.JGLX_JXZH)
                 {
                     strParams.Append(SqlConfig.GetSql("DataManage.GetZTQKJDXZ"));
                 }
@@ -282,12 +282,12 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
 
             else if (czName == "tabNSJG")
             {
-                if (jgsyType == "12")
+                if (jgsyType == Constant.JGLX_SYDW)
                 {
                     strParams.Append(SqlConfig.GetSql("DataManage.GetZTQKSYDWNS"));
                     strParams.AppendFormat("and (t.jgsy_code LIKE  '{0}%' AND jgsy_type='13') ", (jgsy_code + "-6"));
                 }
-                else if (jgsyType == "10")
+                else if (jgsyType == Constant.JGLX_JXZH)
                 {
                     strParams.Append(SqlConfig.GetSql("DataManage.GetZTQKJDXZNSJG"));
                     strParams.AppendFormat("and (t.jgsy_code LIKE  '{0}%' AND jgsy_type='11') ", (jgsy_code + "-1"));
@@ -295,7 +295,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
                 else
                 {
                     strParams.Append(SqlConfig.GetSql("DataManage.GetZTQKNXS"));
-                     if (jgsyType == "06")
+                     if (jgsyType == Constant.JGLX_XSJG)
                          strParams.AppendFormat("and (t.jgsy_code LIKE   '{0}%'  AND jgsy_type='07') ", (jgsy_code +"-1"));
                      else
                          strParams.AppendFormat("and (t.jgsy_code LIKE   '{0}%'  AND jgsy_type='05')", (jgsy_code + "-1"));
@@ -304,7 +304,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
             }
             else if (czName == "tabTZ" || czName == "tabTZCX")
             {
-                if (jgsyType == "04" || jgsyType == "06")
+                if (jgsyType == Constant.JGLX_ZGBM || jgsyType == Constant.JGLX_XSJG)
                 {
                     strParams.Append("(select '' as BD_ID, '' as MC,'' as PZWH,'当前总数' as L_TOPICWORDS,   null as SHIJIAN,sum(L_A_OG2) as L_A_OG2,sum(QTGZJGS) as QTGZJGS,sum(L_A_ZJ) as L_A_ZJ,sum(L_A_XZ_ST) as L_A_XZ_ST, sum(L_A_GQ) as L_A_GQ,sum(L_A_JGQT) as L_A_JGQT,sum(L_A_L1_NU) as L_A_L1_NU,sum(L_A_L2_NU) as L_A_L2_NU from [LOCAL_BD]  ");
                     strParams.Append(" where jgsy_code='" + jgsy_code + "'");
@@ -316,7 +316,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
                     strParams.Append(" )order by shijian");
 
                 }
-                else if (jgsyType == "12")
+                else if (jgsyType == Constant.JGLX_SYDW)
                 {
                     strParams.Append(" (select '' as BD_ID, ''as MC,'' as PZWH,'当前总数' as TOPICWORDS,null as SHIJIAN,sum(NSJGS) as NSJGS,sum(QTGZJGS) as QTGZJGS,sum(BZRS) as BZRS,sum(CZBKBZRS) as CZBKBZRS ,sum(JFZLBZRS) as JFZLBZRS,sum(QYHGLBZRS) as QYHGLBZRS,sum(BMLDZS) as BMLDZS, sum(NSJGLDZS) as NSJGLDZS from [sy_bd]  ");
                     strParams.Append(" where jgsy_code='" + jgsy_code + "'");
@@ -327,7 +327,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
                     strParams.Append(" where jgsy_code='" + jgsy_code + "'");
                     strParams.Append(" )order by shijian");
                 }
-                else if (jgsyType == "10")
+                else if (jgsyType == Constant.JGLX_JXZH)
                 {
                     strParams.Append("(select '' as BD_ID, '' as MC,'' as PZWH,'当前总数' as L_TOPICWORDS,null as SHIJIAN,sum(L_A_OG2) as L_A_OG2,sum(QTGZJGS) as QTGZJGS,sum(XZ_BZ) as XZ_BZ,sum(ZG_BZ) as ZG_BZ,sum(RD_BZ) as RD_BZ,sum(ZF_BZ) as ZF_BZ,sum(ZX_BZ) as ZX_BZ,sum(RT_BZ) as RT_BZ,sum(DP_BZ) as DP_BZ,sum(GQ_BZ) as GQ_BZ,sum(ZD_BZ) as ZD_BZ,sum(JD_A_L1_NU) as JD_A_L1_NU FROM jdxz_bd ");
                     strParams.Append(" where jgsy_code='" + jgsy_code + "'");
@@ -342,7 +342,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
             }
             else if (czName == "tabRYGL" || czName == "tabJSRY")
             {
-                if (jgsyType == "12")
+                if (jgsyType == Constant.JGLX_SYDW)
                 {
                     strParams.Append(SqlConfig.GetSql("DataManage.SYDWGetSYRY_GRIDViewList1"));
                 }
@@ -404,7 +404,7 @@ namespace Mimeza.OrgCertificate.BLL.BusinessDataMange
         {
             jgsy_code = EscapeSqlValue(jgsy_code);
             StringBuilder strParams = new StringBuilder();
-            if (jgsyType == "12")
+            if (jgsyType == Constant.JGLX_SYDW)
             {
                 strParams.Append(SqlConfig.GetSql("DataManage.SYDWGetSYRY_GRIDViewList"));
             }

@@ -152,7 +152,7 @@ namespace OrgCertificate.CommonCtrl
 
             // The type "12" is measured against the funding-form total. Every other type is
             // measured against the administrative quota plus other agency quota.
-            if (jgsytype == "12")
+            if (jgsytype == Constant.JGLX_SYDW)
             {
                 if (lingdao != FenleiXJ2)
                     reMsg += "按领导职务划分小计与按领导职务层次划分小计不相等，请核对！\r\n";
@@ -199,7 +199,7 @@ namespace OrgCertificate.CommonCtrl
             }
 
             // Non-"12" types are checked only for the two leader subtotals matching.
-            if (jgsyType == "12")
+            if (jgsyType == Constant.JGLX_SYDW)
             {
                 if (lingdao1 != FenleiXJ2)
                     reMsg += "按领导职务划分小计与按领导职务层次划分小计不相等，请核对！\r\n";

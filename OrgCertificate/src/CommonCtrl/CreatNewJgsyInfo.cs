@@ -64,7 +64,7 @@ namespace OrgCertificate.CommonCtrl
             string _stype = string.Empty;
             // Type "12" puts a leading 6 on the last segment, and every other type puts a 1. The
             // same rule is repeated in SetJgsyCodeOfNonNS, so the two must be changed together.
-            if (jgsyType == "12")
+            if (jgsyType == Constant.JGLX_SYDW)
                 _stype = "6";
             else
                 _stype = "1";
@@ -133,7 +133,7 @@ namespace OrgCertificate.CommonCtrl
         {
             string strCode = string.Empty; //旧机构代码
             string _stype = string.Empty;
-            if (jgsyType == "12")
+            if (jgsyType == Constant.JGLX_SYDW)
                 _stype = "6";
             else
                 _stype = "1";

@@ -47,14 +47,14 @@ namespace OrgCertificate.CommonCtrl
                 string[] filePaths = Directory.GetFiles(localSavePath);
                 ArrayList arrDelSQL = new ArrayList();
                 string jgsytype = string.Empty;
-                if (jgsyType == "06")
-                    jgsytype = "07";
-                else if (jgsyType == "10") //民办非企业单位
-                    jgsytype = "11";
-                else if (jgsyType == "12")
-                    jgsytype = "13";
+                if (jgsyType == Constant.JGLX_XSJG)
+                    jgsytype = Constant.JGLX_XSJGNSJG;
+                else if (jgsyType == Constant.JGLX_JXZH) //民办非企业单位
+                    jgsytype = Constant.JGLX_JXZHNSJG;
+                else if (jgsyType == Constant.JGLX_SYDW)
+                    jgsytype = Constant.JGLX_SYDWNSJG;
                 else
-                    jgsytype = "05";
+                    jgsytype = Constant.JGLX_ZGBMNSJG;
 
 
                 foreach (string fpath in filePaths)
@@ -844,17 +844,17 @@ namespace OrgCertificate.CommonCtrl
                 string sqlYgsy = string.Empty;
                 string sql2=string.Empty;
                 string jgsytype = new JGSY_COMMONService().GetThisOrganizationType(jgsyCode);
-                if (jgsytype == "10")
+                if (jgsytype == Constant.JGLX_JXZH)
                 {
                     sqlYgsy = string.Format("update jgsy_common set jgsy_states='0' where jgsy_code='{0}' or (jgsy_code like '{1}' and jgsy_type='11')", jgsyCode, jgsyCode + "-1%");
                     sql2 = string.Format("update t_ry_jbxx set states='3',ZBZT='11',JSSJ=#{0}# where jgsy_code in (select jgsy_code from jgsy_common where jgsy_code='{1}' or (jgsy_code like '{2}' and jgsy_type='11'))", DateTime.Now, jgsyCode, jgsyCode + "-1%");
                 }
-                else if (jgsytype == "06")
+                else if (jgsytype == Constant.JGLX_XSJG)
                 {
                     sqlYgsy = string.Format("update jgsy_common set jgsy_states='0' where jgsy_code='{0}' or (jgsy_code like '{1}' and jgsy_type='07')", jgsyCode, jgsyCode + "-1%");
                     sql2 = string.Format("update t_ry_jbxx set states='3',ZBZT='11',JSSJ=#{0}# where jgsy_code in (select jgsy_code from jgsy_common where jgsy_code='{1}' or (jgsy_code like '{2}' and jgsy_type='07'))", DateTime.Now, jgsyCode, jgsyCode + "-1%");
                 }
-                else if (jgsytype == "12")
+                else if (jgsytype == Constant.JGLX_SYDW)
                 {
                     sqlYgsy = string.Format("update jgsy_common set jgsy_states='0' where jgsy_code='{0}' or (jgsy_code like '{1}' and jgsy_type='13')", jgsyCode, jgsyCode + "-6%");
                     sql2 = string.Format("update t_ry_jbxx set states='3',ZBZT='11',JSSJ=#{0}# where jgsy_code in (select jgsy_code from jgsy_common where jgsy_code='{1}' or (jgsy_code like '{2}' and jgsy_type='13'))", DateTime.Now, jgsyCode, jgsyCode + "-6%");

@@ -80,7 +80,7 @@ namespace OrgCertificate.DataManage
             try
             {
                 StringBuilder sbCondition = new StringBuilder();
-                if (jgsyTree.JGSY_TYPE == "05" || jgsyTree.JGSY_TYPE == "07" || jgsyTree.JGSY_TYPE == "11" || jgsyTree.JGSY_TYPE == "13")
+                if (jgsyTree.JGSY_TYPE == Constant.JGLX_ZGBMNSJG || jgsyTree.JGSY_TYPE == Constant.JGLX_XSJGNSJG || jgsyTree.JGSY_TYPE == Constant.JGLX_JXZHNSJG || jgsyTree.JGSY_TYPE == Constant.JGLX_SYDWNSJG)
                 {
                     sbCondition.Append(" and szjg='" + jgsyTree.JGSY_CODE + "'");
                 }
