@@ -31,7 +31,7 @@ namespace OrgCertificate
 
 		private const string TABLE_IMPORT_MSG = "正在进行<{0}>表数据导入....";
 
-		private const string IMPROT_DATA_ERROR_AND_DATA_INIT_FAILED_MSG = "数据表<{0}>导入过程出现错误,数据初始化失败!";
+		private const string IMPORT_DATA_ERROR_AND_DATA_INIT_FAILED_MSG = "数据表<{0}>导入过程出现错误,数据初始化失败!";
 
 		private IContainer components = null;
 
@@ -156,17 +156,16 @@ namespace OrgCertificate
 				Mimeza.OrgCertificate.Tools.SharpZipLibHelper sharpZipLibHelper = new Mimeza.OrgCertificate.Tools.SharpZipLibHelper();
 				string fileName = Path.GetFileName(sourceFileName);
 				string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(sourceFileName);
-				string baseDirectory = AppDomain.CurrentDomain.BaseDirectory.ToString();
+				string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
 				try
 				{
 					sharpZipLibHelper.UnZipDirectory(sourceFileName, baseDirectory + "//" + fileNameWithoutExtension, "");
 					// The package counts as valid only if it holds DATA\zyjgbzsmz.mdb and
 					// IsNewDataAccess accepts it; any exception also marks it invalid.
-					string text = baseDirectory + "//" + fileNameWithoutExtension + "//DATA//zyjgbzsmz.mdb";
-					if (File.Exists(text))
+					string packageDbFile = baseDirectory + "//" + fileNameWithoutExtension + "//DATA//zyjgbzsmz.mdb";
+					if (File.Exists(packageDbFile))
 					{
-						bool flag = ImportInitDataService.IsNewDataAccess(text);
-						if (!flag)
+						if (!ImportInitDataService.IsNewDataAccess(packageDbFile))
 						{
 							isValid = false;
 						}
@@ -205,10 +204,10 @@ namespace OrgCertificate
 			{
 				this.progressBar.Properties.Maximum = 100;
 				this.progressBar.Position = 0;
-				string newPath = this.UnzpiData();
+				string newPath = this.UnzipData();
 				string newDBPath = "";
 				string picPath = "";
-				// UnzpiData returns the literal "error" as its failure marker, so that string has
+				// UnzipData returns the literal "error" as its failure marker, so that string has
 				// to stay in step with it.
 				if (newPath == "error")
 				{
@@ -219,19 +218,18 @@ namespace OrgCertificate
 				{
 					//文件夹数组
 					string[] directories = Directory.GetDirectories(newPath);
-					string[] array = directories;
-					for (int i = 0; i < array.Length; i++)
+					for (int i = 0; i < directories.Length; i++)
 					{
-						string text = array[i];
-						if (Path.GetFileName(text).Equals("DATA"))
+						string directory = directories[i];
+						if (Path.GetFileName(directory).Equals("DATA"))
 						{
 							// The database is DATA\zyjgbzsmz.mdb, the file the package was checked for
 							// when it was chosen; other files in DATA are not used.
-							newDBPath = text + "//zyjgbzsmz.mdb";
+							newDBPath = directory + "//zyjgbzsmz.mdb";
 						}
-						else if (Path.GetFileName(text).Equals("PIC"))
+						else if (Path.GetFileName(directory).Equals("PIC"))
 						{
-							picPath = text;
+							picPath = directory;
 						}
 					}
 					IList<Control> listCtrl = new List<Control>();
@@ -266,7 +264,7 @@ namespace OrgCertificate
 			}
 		}
 
-		private string UnzpiData()
+		private string UnzipData()
 		{
 			LogAccess.Log("开始解压初始化数据...");
 			string result = string.Empty;
@@ -275,25 +273,25 @@ namespace OrgCertificate
 			// under this name.
 			string filePath = Path.GetFileName(fileName) + ".zip";
 			string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(fileName);
-			string text = AppDomain.CurrentDomain.BaseDirectory.ToString() + "dump";
-			if (!Directory.Exists(text))
+			string dumpPath = AppDomain.CurrentDomain.BaseDirectory + "dump";
+			if (!Directory.Exists(dumpPath))
 			{
-				Directory.CreateDirectory(text);
+				Directory.CreateDirectory(dumpPath);
 			}
-			if (File.Exists(text + "//" + filePath))
+			if (File.Exists(dumpPath + "//" + filePath))
 			{
-				File.Delete(text + "//" + filePath);
+				File.Delete(dumpPath + "//" + filePath);
 			}
 			// Clears any earlier extraction so leftover files cannot mix with the new package.
-			if (Directory.Exists(text + "//" + fileNameWithoutExtension))
+			if (Directory.Exists(dumpPath + "//" + fileNameWithoutExtension))
 			{
-				Directory.Delete(text + "//" + fileNameWithoutExtension, true);
+				Directory.Delete(dumpPath + "//" + fileNameWithoutExtension, true);
 			}
 			Mimeza.OrgCertificate.Tools.SharpZipLibHelper sharpZipLibHelper = new Mimeza.OrgCertificate.Tools.SharpZipLibHelper();
 			try
 			{
-				sharpZipLibHelper.UnZipDirectory(fileName, text + "//" + fileNameWithoutExtension, "");
-				result = text + "//" + fileNameWithoutExtension;
+				sharpZipLibHelper.UnZipDirectory(fileName, dumpPath + "//" + fileNameWithoutExtension, "");
+				result = dumpPath + "//" + fileNameWithoutExtension;
 			}
 			catch (Exception ex)
 			{
@@ -326,11 +324,11 @@ namespace OrgCertificate
 		{
 			this.InvokeUpdateImportProgress(Constant.CURRENT_OLD_DATA_BACKUP_MSG, 5);
 			LogAccess.Log("正在备份原有数据库...");
-			// text is the live database and text2 its backup, both at the root of the drive letter
+			// currentDbPath is the live database and backupDbPath its backup, both at the root of the drive letter
 			// Global.Ukeypf, with file names read from app settings.
-			string text = string.Format("{0}{1}", Global.Ukeypf + ":\\", ConfigurationManager.AppSettings[Constant.CURRENT_DB_NAME]);
-			string text2 = string.Format("{0}{1}", Global.Ukeypf + ":\\", ConfigurationManager.AppSettings[Constant.BACKUP_DB_NAME]);
-			FileInfo fileInfo = new FileInfo(text2);
+			string currentDbPath = string.Format(STRING_FORMAT, Global.Ukeypf + ":\\", ConfigurationManager.AppSettings[Constant.CURRENT_DB_NAME]);
+			string backupDbPath = string.Format(STRING_FORMAT, Global.Ukeypf + ":\\", ConfigurationManager.AppSettings[Constant.BACKUP_DB_NAME]);
+			FileInfo fileInfo = new FileInfo(backupDbPath);
 			// File.Delete throws on a read-only file, so the attribute is cleared first; this also
 			// drops any other attributes the backup had.
 			if (fileInfo.Attributes.ToString().IndexOf("ReadOnly") != -1)
@@ -339,20 +337,19 @@ namespace OrgCertificate
 			}
 			// File.Copy without overwrite throws if the target exists, so the old backup must be
 			// deleted before the new one is made.
-			File.Delete(text2);
+			File.Delete(backupDbPath);
 			this.InvokeUpdateImportProgress(Constant.CURRENT_READ_IMPORT_DATA_MSG, 15);
-			File.Copy(text, text2);
+			File.Copy(currentDbPath, backupDbPath);
 			this.InvokeUpdateImportProgress("正在执行数据库校检...", 30);
 			// CreateImportSql deletes the live database before copying the new one in, so on
 			// failure the backup made above is the only way back.
-			bool flag = this.CreateImportSql(initDBPath, text);
-			if (!flag)
+			if (!this.CreateImportSql(initDBPath, currentDbPath))
 			{
-				if (File.Exists(text))
+				if (File.Exists(currentDbPath))
 				{
-					File.Delete(text);
+					File.Delete(currentDbPath);
 				}
-				File.Copy(text2, text);
+				File.Copy(backupDbPath, currentDbPath);
 				return false;
 			}
 			// Failures while copying attachments are only logged; the import still counts as
@@ -360,23 +357,22 @@ namespace OrgCertificate
 			try
 			{
 				this.InvokeUpdateImportProgress("正在导入附件信息...", 80);
-				string text3 = Global.Ukeypf + ":\\OPDATA\\PIC";
+				string picFolder = Global.Ukeypf + ":\\OPDATA\\PIC";
 				// The folder is emptied by deleting and recreating it; an absent one is created.
-				if (Directory.Exists(text3))
+				if (Directory.Exists(picFolder))
 				{
-					Directory.Delete(text3, true);
+					Directory.Delete(picFolder, true);
 				}
-				Directory.CreateDirectory(text3);
+				Directory.CreateDirectory(picFolder);
 				if (picPath != "")
 				{
 					string[] files = Directory.GetFiles(picPath);
-					string text4 = "";
-					string[] array = files;
-					for (int i = 0; i < array.Length; i++)
+					string fileName = "";
+					for (int i = 0; i < files.Length; i++)
 					{
-						string text5 = array[i];
-						text4 = Path.GetFileName(text5);
-						File.Copy(text5, text3 + "\\" + text4, true);
+						string file = files[i];
+						fileName = Path.GetFileName(file);
+						File.Copy(file, picFolder + "\\" + fileName, true);
 					}
 				}
 			}
@@ -386,8 +382,8 @@ namespace OrgCertificate
 			}
 			this.InvokeUpdateImportProgress("正在获取用户登录名称...", 90);
 			LogAccess.Log("正在获取用户登录名称...");
-			string s = "SELECT t.JS_USER_NAME,t.JS_USER_PASSWORD FROM JG_SYDW_USER AS t ";
-			System.Data.DataTable dataTable = DBHelperOleDb.Query(s).Tables[0];
+			string sql = "SELECT t.JS_USER_NAME,t.JS_USER_PASSWORD FROM JG_SYDW_USER AS t ";
+			System.Data.DataTable dataTable = DBHelperOleDb.Query(sql).Tables[0];
 			// Only the first row's name is remembered; with no rows newUserName stays null and
 			// that is written to the config.
 			if (dataTable.Rows.Count > 0)
@@ -402,21 +398,21 @@ namespace OrgCertificate
 			return true;
 		}
 
-		private void SetNavigationAtrribute()
+		private void SetNavigationAttribute()
 		{
-			sys_configureService sys_configureService = new sys_configureService();
-			Mimeza.OrgCertificate.Model.sys_configure configByType = sys_configureService.GetConfigByType(Constant.SYSTYPE);
+			sys_configureService configureService = new sys_configureService();
+			Mimeza.OrgCertificate.Model.sys_configure configByType = configureService.GetConfigByType(Constant.SYSTYPE);
 			// Hides the third Navigation node (index 2) by rewriting Navigation.xml when the
 			// SYSTYPE config flag is "0".
 			if (configByType.SCONF_FLAG.Equals(Constant.ZERO_STRING))
 			{
 				XmlDocument xmlDocument = new XmlDocument();
-				string text = Global.AppPath + "\\Navigation.xml";
-				xmlDocument.Load(text);
-				XmlNodeList xmlNodeList = xmlDocument.SelectNodes("Navigations/SystemManageNavigations/Navigation");
+				string navigationFile = Global.AppPath + NAVIGATION_XML_FILE_NAME;
+				xmlDocument.Load(navigationFile);
+				XmlNodeList xmlNodeList = xmlDocument.SelectNodes(SELECT_NODE_PATH);
 				XmlNode xmlNode = xmlNodeList.Item(2);
 				xmlNode.Attributes[Constant.VISIBLE].Value = Constant.FALSE;
-				xmlDocument.Save(text);
+				xmlDocument.Save(navigationFile);
 			}
 		}
 
@@ -518,9 +514,9 @@ namespace OrgCertificate
 
 		public void SetControlEnable(IList<Control> listCtrl, bool enable)
 		{
-			foreach (Control current in listCtrl)
+			foreach (Control ctrl in listCtrl)
 			{
-				current.Enabled = enable;
+				ctrl.Enabled = enable;
 			}
 		}
 
