@@ -72,7 +72,7 @@ namespace OrgCertificate
             treeListJgsyCommon.Columns[0].OptionsColumn.AllowEdit = false;
             foreach (TreeListNode subNode in treeListJgsyCommon.Nodes)
             {
-                subNode.StateImageIndex = 8;
+                subNode.StateImageIndex = (int)TreeNodeCheckImage.Loading;
                 BindApplyStateChild(subNode, true);
             }
 
@@ -240,7 +240,7 @@ namespace OrgCertificate
 
                     // A unit whose earlier submission has not finished is refused before any
                     // folder or file is created for it, and the loop moves on to the next unit.
-                    if (CheckApplyIsEnd(jgsy_code) == true)
+                    if (HasUnfinishedApply(jgsy_code) == true)
                     {
                         InvokeUpdateOperateLog(string.Format(" 【{0}】 因上次申报业务未结束不能再进行业务申报，请先进行业务更新!", jgsyTree.JGSY_NAME));
                         // Setting DEP_CODE to "error" is how a unit is marked as failed;
@@ -294,20 +294,19 @@ namespace OrgCertificate
                             // XML builder. It is saved before the folder is zipped, so the
                             // package holds it.
                             InitXMLYWSB(configRoot);
-                            string tagPaht = "business_object";
-                            string TAG_PATH = "/" + configRoot + @"/" + tagPaht;
+                            string tagName = "business_object";
+                            string TAG_PATH = "/" + configRoot + @"/" + tagName;
                             if (dtBusiness != null)
                             {
                                 if (dtBusiness.Rows.Count > 0)
                                 {
-                                    InsertDataToXML(TAG_PATH, tagPaht, dtBusiness);
+                                    InsertDataToXML(TAG_PATH, tagName, dtBusiness);
                                     xmlDoc.Save(folderPath + @"\" + configPath);
                                 }
                             }
-                            string soureootpath = folderPath;
-                            string zipFileName = soureootpath + ".zip";
+                            string zipFileName = folderPath + ".zip";
                             SharpZipLibHelper zipClass = new SharpZipLibHelper();
-                            bool iszip = zipClass.Compress(soureootpath, zipFileName, true);
+                            zipClass.Compress(folderPath, zipFileName, true);
                             //上传业务上报数据包
 
                             InvokeUpdateOperateLog("正在上传业务申报数据包...");
@@ -348,7 +347,7 @@ namespace OrgCertificate
                             // The folder and the zip are both removed for every unit that got past
                             // packaging, whatever the upload and parse results, so nothing is left
                             // in the dump folder afterwards.
-                            Directory.Delete(soureootpath, true);
+                            Directory.Delete(folderPath, true);
                             File.Delete(folderPath + ".zip");
                         }
                     }
@@ -374,7 +373,7 @@ namespace OrgCertificate
             return value == null ? null : value.Replace("'", "''");
         }
 
-        private bool CheckApplyIsEnd(string jgsyCode)
+        private bool HasUnfinishedApply(string jgsyCode)
         {
             BUSINESSService businessService = new BUSINESSService();
             bool isExists = businessService.ExistsByJgsyCodeCheckUpdata(jgsyCode);
@@ -389,11 +388,11 @@ namespace OrgCertificate
         {
             try
             {
-                sys_configureService sys_configureService = new sys_configureService();
+                sys_configureService configureService = new sys_configureService();
                 // Only configuration entries whose SCONF_FLAG is "2" produce files. Each entry
                 // produces one XML file named after its lower-cased SCONF_TYPE.
-                List<sys_configure> configarelist = sys_configureService.GetApplyConfigure().FindAll(o => o.SCONF_FLAG == "2");
-                foreach (sys_configure item in configarelist)
+                List<sys_configure> configureList = configureService.GetApplyConfigure().FindAll(o => o.SCONF_FLAG == "2");
+                foreach (sys_configure item in configureList)
                 {
                     string sql = "";
                     if (item.SCONF_TYPE.Trim() == "jgsy_jbqk_dsh")
@@ -403,50 +402,50 @@ namespace OrgCertificate
                         InitXMLYWSB(gongwyconfigRoot);
                         string selectdata_XmlTAG_PATH = item.SCONF_TYPE.ToLower() + "_objects";
                         string gongwyTAG_PATH = @"/" + gongwyconfigRoot + @"/" + selectdata_XmlTAG_PATH;
-                        string selectcofigurename = "";
+                        string tableNames = "";
                         string type = jgsy_type;
                         // The unit type decides which tables are pulled into the file. For a type
                         // not listed here, the list stays empty and the file holds no table.
                         switch (type)
                         {
-                            case "04": //输压
+                            case Constant.JGLX_ZGBM:
                                 {
-                                    selectcofigurename = "jgsy_common_dsh,lxfs_dsh,local_dsh";
+                                    tableNames = "jgsy_common_dsh,lxfs_dsh,local_dsh";
                                     break;
                                 }
-                            case "05": //燃气
-                            case "07":
+                            case Constant.JGLX_ZGBMNSJG:
+                            case Constant.JGLX_XSJGNSJG:
                                 {
-                                    selectcofigurename = "jgsy_common_dsh,lxfs_dsh,lo_next_dsh";
+                                    tableNames = "jgsy_common_dsh,lxfs_dsh,lo_next_dsh";
                                     break;
                                 }
-                            case "10": //节电
+                            case Constant.JGLX_JXZH:
                                 {
-                                    selectcofigurename = "jgsy_common_dsh,lxfs_dsh,jdxz_dsh";
+                                    tableNames = "jgsy_common_dsh,lxfs_dsh,jdxz_dsh";
                                     break;
                                 }
-                            case "11"://供冷
+                            case Constant.JGLX_JXZHNSJG:
                                 {
-                                    selectcofigurename = "jgsy_common_dsh,lxfs_dsh,jdxz_next_dsh";
+                                    tableNames = "jgsy_common_dsh,lxfs_dsh,jdxz_next_dsh";
                                     break;
                                 }
-                            case "12": //水用
+                            case Constant.JGLX_SYDW:
                                 {
-                                    selectcofigurename = "jgsy_common_dsh,lxfs_dsh,sy_dsh";
+                                    tableNames = "jgsy_common_dsh,lxfs_dsh,sy_dsh";
                                     break;
                                 }
-                            case "13": //水排
+                            case Constant.JGLX_SYDWNSJG:
                                 {
-                                    selectcofigurename = "jgsy_common_dsh,lxfs_dsh,sy_nsjg_dsh";
+                                    tableNames = "jgsy_common_dsh,lxfs_dsh,sy_nsjg_dsh";
                                     break;
                                 }
-                            case "06": //新鲜
+                            case Constant.JGLX_XSJG:
                                 {
-                                    selectcofigurename = "jgsy_common_dsh,lxfs_dsh,xsjg_dsh";
+                                    tableNames = "jgsy_common_dsh,lxfs_dsh,xsjg_dsh";
                                     break;
                                 }
                         }
-                        InsertDataToXMLHasChild(gongwyTAG_PATH, selectdata_XmlTAG_PATH, selectcofigurename, jgsy_code);
+                        InsertDataToXMLHasChild(gongwyTAG_PATH, selectdata_XmlTAG_PATH, tableNames, jgsy_code);
 
                         xmlDoc.Save(folderPath + @"\" + creatxml);
                     }
@@ -457,30 +456,30 @@ namespace OrgCertificate
                         InitXMLYWSB(gongwyconfigRoot);
                         string selectdata_XmlTAG_PATH = item.SCONF_TYPE.ToLower() + "_objects";
                         string gongwyTAG_PATH = @"/" + gongwyconfigRoot + @"/" + selectdata_XmlTAG_PATH;
-                        string selectcofigurename = "";
+                        string tableNames = "";
 
                         string type = jgsy_type;
                         switch (type)
                         {
-                            case "04": //输压
-                            case "06":
+                            case Constant.JGLX_ZGBM:
+                            case Constant.JGLX_XSJG:
                                 {
-                                    selectcofigurename = "local_bd_dsh,bmldzs_bd_dsh";
+                                    tableNames = "local_bd_dsh,bmldzs_bd_dsh";
                                     break;
                                 }
-                            case "10": //节电
+                            case Constant.JGLX_JXZH:
                                 {
-                                    selectcofigurename = "jdxz_bd_dsh,bmldzs_bd_dsh";
+                                    tableNames = "jdxz_bd_dsh,bmldzs_bd_dsh";
                                     break;
                                 }
-                            case "12": //水用
+                            case Constant.JGLX_SYDW:
                                 {
-                                    selectcofigurename = "sy_bd_dsh,bmldzs_bd_dsh";
+                                    tableNames = "sy_bd_dsh,bmldzs_bd_dsh";
                                     break;
                                 }
                         }
 
-                        InsertDataToXMLHasChild(gongwyTAG_PATH, selectdata_XmlTAG_PATH, selectcofigurename, jgsy_code);
+                        InsertDataToXMLHasChild(gongwyTAG_PATH, selectdata_XmlTAG_PATH, tableNames, jgsy_code);
 
                         xmlDoc.Save(folderPath + @"\" + creatxml);
                     }
@@ -525,9 +524,9 @@ namespace OrgCertificate
         /// <returns></returns>
         private bool CreateGongwyImage(string jgsy_code, string folderPath)
         {
-            sys_configureService sys_configureService = new sys_configureService();
-            List<sys_configure> configarelist = sys_configureService.GetApplyConfigure().FindAll(o => o.SCONF_FLAG == "2");
-            foreach (sys_configure item in configarelist)
+            sys_configureService configureService = new sys_configureService();
+            List<sys_configure> configureList = configureService.GetApplyConfigure().FindAll(o => o.SCONF_FLAG == "2");
+            foreach (sys_configure item in configureList)
             {
                 if (item.SCONF_TYPE == "GONGWY_DSH")
                 {
