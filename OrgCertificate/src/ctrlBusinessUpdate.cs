@@ -238,7 +238,7 @@ namespace OrgCertificate
                     // the loop stops for all remaining units.
                     if (strServerData.Equals("error"))
                     {
-                        InvokeUpdateOperateLog(string.Format("Web服务访问错误,请检查配置和网络连接!", item.JGSY_NAME));
+                        InvokeUpdateOperateLog("Web服务访问错误,请检查配置和网络连接!");
                         item.DEP_CODE = "error";
                         break;
                     }
@@ -318,17 +318,16 @@ namespace OrgCertificate
                             // All statements collected from the package are applied in one
                             // transaction. Receipt is confirmed to the server only after that
                             // transaction succeeds.
-                            bool isSuccess1 = DBHelperOleDb.ExecuteSqlTran(listPair);
-                            string strResult1 = string.Empty;
-                            if (isSuccess1)
+                            bool isCommitted = DBHelperOleDb.ExecuteSqlTran(listPair);
+                            if (isCommitted)
                             {
                                 // SetFKState confirms receipt for the unit, so the server only
                                 // hears about packages that were written locally.
-                                strResult1 = DataTransfer.SetFKState(item.JGSY_CODE);
+                                DataTransfer.SetFKState(item.JGSY_CODE);
 
                             }
-                            InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", isSuccess1 ? "成功" : "失败"));
-                            if (!isSuccess1)
+                            InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", isCommitted ? "成功" : "失败"));
+                            if (!isCommitted)
                             {
                                 item.DEP_CODE = "error";
                             }
@@ -349,15 +348,14 @@ namespace OrgCertificate
                                 }
                                 IList<SqlParamPair> listPair = new List<SqlParamPair>();
                                 new UpdateBusiness().UpdateDHYW(applyID, ref listPair, zipFile.Substring(0, zipFile.LastIndexOf(".")));
-                                bool isSuccess1 = DBHelperOleDb.ExecuteSqlTran(listPair);
-                                string strResult = string.Empty;
-                                if (isSuccess1)
+                                bool isCommitted = DBHelperOleDb.ExecuteSqlTran(listPair);
+                                if (isCommitted)
                                 {
-                                    strResult = DataTransfer.SetFKState(item.JGSY_CODE);
+                                    DataTransfer.SetFKState(item.JGSY_CODE);
 
                                 }
-                                InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", isSuccess1 ? "成功" : "失败"));
-                                if (!isSuccess1)
+                                InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", isCommitted ? "成功" : "失败"));
+                                if (!isCommitted)
                                 {
                                     item.DEP_CODE = "error";
                                 }
@@ -383,15 +381,14 @@ namespace OrgCertificate
                                     continue;
                                 }
 
-                                bool isSuccess1 = DBHelperOleDb.ExecuteSqlTran(listPair);
-                                string strResult1 = string.Empty;
-                                if (isSuccess1)
+                                bool isCommitted = DBHelperOleDb.ExecuteSqlTran(listPair);
+                                if (isCommitted)
                                 {
-                                    strResult1 = DataTransfer.SetFKState(item.JGSY_CODE);
+                                    DataTransfer.SetFKState(item.JGSY_CODE);
                                 }
-                                InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", isSuccess1 ? "成功" : "失败"));
+                                InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", isCommitted ? "成功" : "失败"));
 
-                                if (!isSuccess1)
+                                if (!isCommitted)
                                 {
                                     item.DEP_CODE = "error";
                                 }
@@ -441,7 +438,7 @@ namespace OrgCertificate
                     string strServerData = DataTransfer.sendBzhzData(item.JGSY_CODE);
                     if (strServerData.Equals("error"))
                     {
-                        InvokeUpdateOperateLog(string.Format("Web服务访问错误,请检查配置和网络连接!", item.JGSY_NAME));
+                        InvokeUpdateOperateLog("Web服务访问错误,请检查配置和网络连接!");
                         item.DEP_CODE = "error";
                         break;
                     }
@@ -468,7 +465,7 @@ namespace OrgCertificate
 
                         Ftp ftp = FTPService.GetFtpInstance();
 
-                        string strUnZipDirectory = applyDataTmpPath + "\\" + applyID + ".zip";
+                        string zipFile = applyDataTmpPath + "\\" + applyID + ".zip";
                         if (!IsDumpPackageName(applyID))
                         {
                             InvokeUpdateOperateLog(string.Format("数据包编号 [{0}] 无效,已跳过!", applyID));
@@ -477,12 +474,12 @@ namespace OrgCertificate
                         }
 
 
-                        if (!Directory.Exists(strUnZipDirectory.Substring(0, strUnZipDirectory.LastIndexOf("\\"))))
+                        if (!Directory.Exists(zipFile.Substring(0, zipFile.LastIndexOf("\\"))))
                         {
-                            Directory.CreateDirectory(strUnZipDirectory.Substring(0, strUnZipDirectory.LastIndexOf("\\")));
+                            Directory.CreateDirectory(zipFile.Substring(0, zipFile.LastIndexOf("\\")));
                         }
 
-                        bool isSuccess = ftp.DownLoadFile(remoteDirectory, strUnZipDirectory);
+                        bool isSuccess = ftp.DownLoadFile(remoteDirectory, zipFile);
 
                         if (!isSuccess)
                         {
@@ -495,36 +492,35 @@ namespace OrgCertificate
                         try
                         {
                             InvokeUpdateOperateLog("正在解压业务数据包...");
-                            Directory.CreateDirectory(strUnZipDirectory.Substring(0, strUnZipDirectory.LastIndexOf(".")));
+                            Directory.CreateDirectory(zipFile.Substring(0, zipFile.LastIndexOf(".")));
                             SharpZipLibHelper zipTools = new SharpZipLibHelper();
-                            zipTools.UnZipDirectory(strUnZipDirectory, strUnZipDirectory.Substring(0, strUnZipDirectory.LastIndexOf(".")), "");
+                            zipTools.UnZipDirectory(zipFile, zipFile.Substring(0, zipFile.LastIndexOf(".")), "");
 
                             IList<SqlParamPair> listPair = new List<SqlParamPair>();
 
                             InvokeUpdateOperateLog("正在更新业务数据...");
-                            bool isSuccess1 = new UpdateBusiness().UpdateHBDData(strUnZipDirectory.Substring(0, strUnZipDirectory.LastIndexOf(".")), applyID, ref listPair);
+                            bool isParsed = new UpdateBusiness().UpdateHBDData(zipFile.Substring(0, zipFile.LastIndexOf(".")), applyID, ref listPair);
 
-                            if (!isSuccess1)
+                            if (!isParsed)
                             {
                                 InvokeUpdateOperateLog("解析接收数据包出错!");
                                 InvokeUpdateOperateLog(string.Format("更新 [{0}] 业务数据出错!", item.JGSY_NAME));
-                                File.Delete(strUnZipDirectory);//删除文件
-                                Directory.Delete(strUnZipDirectory.Substring(0, strUnZipDirectory.LastIndexOf("\\")), true);//删除目录
+                                File.Delete(zipFile);//删除文件
+                                Directory.Delete(zipFile.Substring(0, zipFile.LastIndexOf("\\")), true);//删除目录
 
                                 item.DEP_CODE = "error";
                                 continue;
                             }
 
 
-                            bool isSuccess2 = DBHelperOleDb.ExecuteSqlTran(listPair);
-                            string strResult = string.Empty;
-                            if (isSuccess2)
+                            bool isCommitted = DBHelperOleDb.ExecuteSqlTran(listPair);
+                            if (isCommitted)
                             {
-                                strResult = DataTransfer.SetFKState(item.JGSY_CODE);
+                                DataTransfer.SetFKState(item.JGSY_CODE);
                             }
 
-                            InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", isSuccess2 ? "成功" : "失败"));
-                            if (!isSuccess2)
+                            InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", isCommitted ? "成功" : "失败"));
+                            if (!isCommitted)
                             {
                                 item.DEP_CODE = "error";
                             }
@@ -538,8 +534,8 @@ namespace OrgCertificate
                             item.DEP_CODE = "error";
                         }
 
-                        File.Delete(strUnZipDirectory);
-                        Directory.Delete(strUnZipDirectory.Substring(0, strUnZipDirectory.LastIndexOf("\\")), true);
+                        File.Delete(zipFile);
+                        Directory.Delete(zipFile.Substring(0, zipFile.LastIndexOf("\\")), true);
 
                         #endregion
                     }

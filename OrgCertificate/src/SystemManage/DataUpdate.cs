@@ -18,15 +18,13 @@ namespace OrgCertificate.SystemManage
     public class DataUpdate : XtraForm
     {
         private System.ComponentModel.IContainer components = null;
-        double nowVison = 0;
-        string newVison = "";
+        double nowVersion = 0;
+        string newVersion = "";
         string UpName = "";
         //是否更新表格数据
         private bool IsUpdateData = false;
         //是否检测升级程序
         private bool IsAutoUpDate = false;
-        //是否检测成功
-        private bool IsSuess = true;
         private string updateUrl = string.Empty;
 
 
@@ -56,10 +54,10 @@ namespace OrgCertificate.SystemManage
             InitializeComponent();
 
         }
-        public DataUpdate(bool isUpdateData, bool isAutoUpdate, double nowVisn, string url)
+        public DataUpdate(bool isUpdateData, bool isAutoUpdate, double nowVersion, string url)
         {
             InitializeComponent();
-            nowVison = nowVisn;
+            this.nowVersion = nowVersion;
             IsUpdateData = isUpdateData;
             IsAutoUpDate = isAutoUpdate;
             updateUrl = url;
@@ -177,7 +175,7 @@ namespace OrgCertificate.SystemManage
                         myWeb.Url = this.updateUrl;
                         try
                         {
-                            myWeb.GetDownLoadUrl(nowVison.ToString(), ref down_url, ref newVison);
+                            myWeb.GetDownLoadUrl(nowVersion.ToString(), ref down_url, ref newVersion);
                         }
                         catch (Exception)
                         {
@@ -186,7 +184,7 @@ namespace OrgCertificate.SystemManage
                             return;
                         }
                         UpName = down_url;
-                        string url = myWeb.Url.ToString();
+                        string url = myWeb.Url;
                         if (UpName != "")
                         {
                             down_url = url.Substring(0, url.LastIndexOf("/")) + "//AzUpgrade//" + UpName;
@@ -229,7 +227,7 @@ namespace OrgCertificate.SystemManage
                 switch (this.applyState)
                 {
                     case 1:
-                        err_list = listJgsyCommon.FindAll(new Predicate<JGSYTree>(o => o.DEP_CODE == "error"));
+                        err_list = listJgsyCommon.FindAll(o => o.DEP_CODE == "error");
                         if (err_list.Count > 0)
                         {
                             if (dataString == null || dataString.Count == 0)
@@ -260,12 +258,11 @@ namespace OrgCertificate.SystemManage
             this.Close();
         }
 
-        public delegate void DelegateUpdateLog(string logTxt, int position);
         private void UpdateInitProgress(string txt, int position)
         {
             if (this.InvokeRequired)
             {
-                DelegateUpdateLog lw = new DelegateUpdateLog(UpdateProgressText);
+                DelegateUpdateProgress lw = new DelegateUpdateProgress(UpdateProgressText);
                 this.Invoke(lw, txt, position);
             }
             else
@@ -287,39 +284,39 @@ namespace OrgCertificate.SystemManage
             float percent = 0;
             try //使用try--catch避免网络错误等导致的操作失败而影响用户正常使用本系统
             {
-                this.Invoke(new MethodInvoker(delegate { lblUpgradeTip.Text = "当前软件版本,检测到可更新的升级包:从 " + nowVison.ToString() + " 升级到 " + newVison.ToString(); }));
-                InvokeUpdateOperateLog("检测到可更新的升级包:从 " + nowVison.ToString() + " 升级到 " + newVison.ToString());
+                this.Invoke(new MethodInvoker(delegate { lblUpgradeTip.Text = "当前软件版本,检测到可更新的升级包:从 " + nowVersion.ToString() + " 升级到 " + newVersion.ToString(); }));
+                InvokeUpdateOperateLog("检测到可更新的升级包:从 " + nowVersion.ToString() + " 升级到 " + newVersion.ToString());
                 InvokeUpdateOperateLog("正在下载升级包......");
 
                 HttpWebRequest myHttp = (HttpWebRequest)HttpWebRequest.Create(downurl);
                 myHttp.Method = "GET";
                 HttpWebResponse myHttpWebResponse = (HttpWebResponse)myHttp.GetResponse();
-                Stream BackupStream = myHttpWebResponse.GetResponseStream();
-                using (BackupStream)
+                Stream responseStream = myHttpWebResponse.GetResponseStream();
+                using (responseStream)
                 {
                     if (prog != null)
                     {
                         this.Invoke(new MethodInvoker(delegate { prog.Maximum = (int)myHttpWebResponse.ContentLength; }));
                     }
-                    Stream FileStream = new FileStream(localPath, FileMode.Create);
+                    Stream fileStream = new FileStream(localPath, FileMode.Create);
 
-                    using (FileStream)
+                    using (fileStream)
                     {
                         long allLength = 0;
                         byte[] bytes = new byte[myHttpWebResponse.ContentLength];
-                        int Length = BackupStream.Read(bytes, 0, bytes.Length);
+                        int readLength = responseStream.Read(bytes, 0, bytes.Length);
 
-                        while (Length > 0)
+                        while (readLength > 0)
                         {
-                            allLength = allLength + Length;
+                            allLength = allLength + readLength;
                             if (prog != null)
                             {
                                 percent = ((float)allLength / prog.Maximum) * 100;
 
                                 this.UpdateInitProgress(percent.ToString("f2") + "%", (int)allLength);
                             }
-                            FileStream.Write(bytes, 0, Length);
-                            Length = BackupStream.Read(bytes, 0, bytes.Length);
+                            fileStream.Write(bytes, 0, readLength);
+                            readLength = responseStream.Read(bytes, 0, bytes.Length);
                         }
                     }
                     // 启动外部程序
@@ -327,13 +324,13 @@ namespace OrgCertificate.SystemManage
                     {
                         InvokeUpdateOperateLog("升级包下载完成......");
                         SharpZipLibHelper helper = new SharpZipLibHelper();
-                        string str = localPath.Substring(0, localPath.LastIndexOf("/"));
+                        string upgradeFolder = localPath.Substring(0, localPath.LastIndexOf("/"));
 
                         if (File.Exists(localPath))
                         {
-                            helper.UnZipDirectory(localPath, str, "");
-                            AppConfig.SetValue("softVision", newVison.ToString());
-                            System.Diagnostics.Process.Start(string.Format(@"{0}\DzbzzUpgrade.exe", str), "3");
+                            helper.UnZipDirectory(localPath, upgradeFolder, "");
+                            AppConfig.SetValue("softVision", newVersion.ToString());
+                            System.Diagnostics.Process.Start(string.Format(@"{0}\DzbzzUpgrade.exe", upgradeFolder), "3");
                             this.Invoke(new MethodInvoker(this.Close));
                         }
                     }
@@ -353,7 +350,6 @@ namespace OrgCertificate.SystemManage
 
         }
 
-        private delegate void DelegateUpdateLognew(string logTxt);
         private void InvokeUpdateOperateLog(string logTxt)
         {
             if (this.InvokeRequired)
@@ -401,7 +397,7 @@ namespace OrgCertificate.SystemManage
 
 				    if (webServiceResult.Equals("error"))
 				    {
-					    this.InvokeUpdateOperateLog(string.Format("Web服务访问错误,请检查配置和网络连接!", jgsy.JGSY_NAME));
+					    this.InvokeUpdateOperateLog("Web服务访问错误,请检查配置和网络连接!");
 					    jgsy.DEP_CODE = "error";
 					    break;
 				    }
@@ -419,7 +415,7 @@ namespace OrgCertificate.SystemManage
 					    string[] tmpApplyDataList = webServiceResult.Split(';');
 					    for (int i = 0; i < tmpApplyDataList.Length; i++)
 					    {
-						    string fileName = tmpApplyDataList[i].Split(',')[0];
+						    string BLRCode = tmpApplyDataList[i].Split(',')[0];
 						    string BNSid = tmpApplyDataList[i].Split(',')[1];
 							string type = tmpApplyDataList[i].Split(',')[2];
 
@@ -447,11 +443,10 @@ namespace OrgCertificate.SystemManage
 						    {
 							    IList<SqlParamPair> listCommand1 = new List<SqlParamPair>();
 								new OrgCertificate.CommonCtrl.UpdateBusiness().UpdateCXYW(BNSid, ref listCommand1, tmpPath.Substring(0, tmpPath.LastIndexOf(".")), BNSid);
-								bool flg1 = DBHelperOleDb.ExecuteSqlTran(listCommand1);
-							    string ss = string.Empty;
-								if (flg1) ss = DataTransfer.SetFKState(jgsy.JGSY_CODE);
-							    this.InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", flg1 ? "成功" : "失败"));
-							    if (!flg1)
+								bool isCommitted = DBHelperOleDb.ExecuteSqlTran(listCommand1);
+								if (isCommitted) DataTransfer.SetFKState(jgsy.JGSY_CODE);
+							    this.InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", isCommitted ? "成功" : "失败"));
+							    if (!isCommitted)
 							    {
 								    jgsy.DEP_CODE = "error";
 							    }
@@ -473,7 +468,7 @@ namespace OrgCertificate.SystemManage
 							    {
 								    IList<SqlParamPair> listCommand = new List<SqlParamPair>();
 								    this.InvokeUpdateOperateLog("正在更新业务数据...");
-								    bool success = new OrgCertificate.CommonCtrl.UpdateBusiness().UpdateDataHandle(jgsy.JGSY_CODE, jgsy.JGSY_TYPE, tmpPath.Substring(0, tmpPath.LastIndexOf(".")), BNSid, ref listCommand, fileName);
+								    bool success = new OrgCertificate.CommonCtrl.UpdateBusiness().UpdateDataHandle(jgsy.JGSY_CODE, jgsy.JGSY_TYPE, tmpPath.Substring(0, tmpPath.LastIndexOf(".")), BNSid, ref listCommand, BLRCode);
 								    if (!success)
 								    {
 									    this.InvokeUpdateOperateLog("解析接收数据包出错!");
@@ -486,12 +481,11 @@ namespace OrgCertificate.SystemManage
 									    continue;
 								    }
 
-								    bool flg = DBHelperOleDb.ExecuteSqlTran(listCommand);
-								    string ss = string.Empty;
-								    if (flg) ss = DataTransfer.SetFKState(jgsy.JGSY_CODE);
+								    bool isCommitted = DBHelperOleDb.ExecuteSqlTran(listCommand);
+								    if (isCommitted) DataTransfer.SetFKState(jgsy.JGSY_CODE);
 
-								    this.InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", flg ? "成功" : "失败"));
-								    if (!flg)
+								    this.InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", isCommitted ? "成功" : "失败"));
+								    if (!isCommitted)
 								    {
 									    jgsy.DEP_CODE = "error"; 
 								    }
@@ -538,7 +532,7 @@ namespace OrgCertificate.SystemManage
 
 					if (webServiceResult.Equals("error"))
 					{
-						this.InvokeUpdateOperateLog(string.Format("Web服务访问错误,请检查配置和网络连接!", jgsy.JGSY_NAME));
+						this.InvokeUpdateOperateLog("Web服务访问错误,请检查配置和网络连接!");
 						jgsy.DEP_CODE = "error";
 						break;
 					}
@@ -558,7 +552,7 @@ namespace OrgCertificate.SystemManage
 						for (int i = 0; i < tmpApplyDataList.Length; i++)
 						{
 							string fileName = tmpApplyDataList[i].Split(',')[0];
-							string BNSid = tmpApplyDataList[i].Split(',')[1];
+							string tybh = tmpApplyDataList[i].Split(',')[1];
 
 							string url = string.Format("{0}/{1}/{2}/{3}/{4}/{5}.zip", "bs_data", "bzhz", jgsy.JGSY_CODE.Substring(0, 6), jgsy.JGSY_CODE, fileName, fileName);
 
@@ -601,15 +595,13 @@ namespace OrgCertificate.SystemManage
 										continue;
 									}
 
-									bool flg = false;
-									flg = DBHelperOleDb.ExecuteSqlTran(listCommand);
-									string ss = string.Empty;
-									if (flg)
+									bool isCommitted = DBHelperOleDb.ExecuteSqlTran(listCommand);
+									if (isCommitted)
 									{
-										ss = DataTransfer.SetFKState(jgsy.JGSY_CODE);
+										DataTransfer.SetFKState(jgsy.JGSY_CODE);
 									}
-									this.InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", flg ? "成功" : "失败"));
-									if (!flg)
+									this.InvokeUpdateOperateLog(string.Format("更新办理数据包{0}!", isCommitted ? "成功" : "失败"));
+									if (!isCommitted)
 									{
 										jgsy.DEP_CODE = "error";
 									}
