@@ -139,9 +139,9 @@ namespace OrgCertificate
         /// <returns>判断是不是提示升级</returns>
         public static Int32 CheckIsEnableUpgrade()
         {
-            List<String> UpdateVersionList = new List<string>();
+            List<String> updateVersionList;
             // Only the status code is wanted, so the version list is discarded.
-            return CheckUpgradeInfo(out UpdateVersionList);
+            return CheckUpgradeInfo(out updateVersionList);
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace OrgCertificate
 
                 sys_configureService configureService = new sys_configureService();
                 Mimeza.OrgCertificate.Model.sys_configure configureInfo = configureService.GetConfigByType("ExeVersion");
-                string currntVersion = configureInfo.SCONF_VALUE;
+                string currentVersion = configureInfo.SCONF_VALUE;
 
                 //获取升级配置文件
                 string FileName = LocalSavePath + @"\upgrade_info.ini";
@@ -187,7 +187,7 @@ namespace OrgCertificate
                     for (Int32 i = versionList.Count - 1; i >= 0; i--)
                     {
                         //把所有比自己小的删除
-                        if (Double.Parse(versionList[i].Id) < Double.Parse(currntVersion)) versionList.RemoveAt(i);
+                        if (Double.Parse(versionList[i].Id) < Double.Parse(currentVersion)) versionList.RemoveAt(i);
                     }
 
                     // Nothing left at or above the current version, so there is nothing to offer.

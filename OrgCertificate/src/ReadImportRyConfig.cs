@@ -157,16 +157,14 @@ namespace OrgCertificate
         /// <param name="xml"></param>
         /// <param name="nodePath"></param>
         /// <param name="keyWhere"></param>
-        /// <param name="keyArrry"></param>
+        /// <param name="keyArray"></param>
         /// <param name="valueArray"></param>
-        public static void GetExcelHeadValue(XmlDocument xml, string nodePath, string keyWhere, out string[] keyArrry, out string[] valueArray)
+        public static void GetExcelHeadValue(XmlDocument xml, string nodePath, string keyWhere, out string[] keyArray, out string[] valueArray)
         {
             // Every node whose key attribute matches contributes its children, so keys and values
             // from duplicate matches are appended in order. A node without a key attribute throws
             // NullReferenceException before the match is tested.
-            StringBuilder sb = new StringBuilder();
-            ArrayList arrList = new ArrayList();
-            List<string> listkeyArrry = new List<string>();
+            List<string> listKeyArray = new List<string>();
             List<string> listValueArray = new List<string>();
 
             XmlNodeList xmlNodeList = xml.SelectNodes(nodePath);
@@ -176,14 +174,14 @@ namespace OrgCertificate
                 {
                     foreach (XmlNode xmlDetailNode in xmlNode.ChildNodes)
                     {
-                        listkeyArrry.Add(xmlDetailNode.Attributes["key"].Value.ToString());
-                        listValueArray.Add(xmlDetailNode.Attributes["value"].Value.ToString());
+                        listKeyArray.Add(xmlDetailNode.Attributes["key"].Value);
+                        listValueArray.Add(xmlDetailNode.Attributes["value"].Value);
                     }
                 }
             }
             // Both arrays always have the same length, one entry per child node, and are empty
             // when nothing matches.
-            keyArrry = listkeyArrry.ToArray();
+            keyArray = listKeyArray.ToArray();
             valueArray = listValueArray.ToArray();
         }
         /// <summary>
@@ -192,9 +190,6 @@ namespace OrgCertificate
         /// </summary>
         public static void GetExcelHeadValue(XmlDocument xml, string nodePath, string keyWhere, out string[] valueArray)
         {
-            StringBuilder sb = new StringBuilder();
-            ArrayList arrList = new ArrayList();
-            List<string> listkeyArrry = new List<string>();
             List<string> listValueArray = new List<string>();
 
             XmlNodeList xmlNodeList = xml.SelectNodes(nodePath);
@@ -204,7 +199,7 @@ namespace OrgCertificate
                 {
                     foreach (XmlNode xmlDetailNode in xmlNode.ChildNodes)
                     {
-                        listValueArray.Add(xmlDetailNode.Attributes["value"].Value.ToString());
+                        listValueArray.Add(xmlDetailNode.Attributes["value"].Value);
                     }
                 }
             }
@@ -221,7 +216,7 @@ namespace OrgCertificate
             {
                 if (xmlNode.Attributes["key"].Value.Equals(keyWhere))
                 {
-                    return xmlNode.Attributes["value"].Value.ToString();
+                    return xmlNode.Attributes["value"].Value;
                 }
                 
             }
@@ -251,7 +246,7 @@ namespace OrgCertificate
         public static XmlDataDocument OpenConfig()
         {
             XmlDataDocument xmldoc = new XmlDataDocument();
-            xmldoc.LoadXml(Properties.Resources.ImportRY.ToString());
+            xmldoc.LoadXml(Properties.Resources.ImportRY);
             return xmldoc;
 
             
@@ -267,7 +262,7 @@ namespace OrgCertificate
              // Any failure, including an unknown organization type, is only logged; the object
              // still comes back with its arrays left null and its counts at zero.
              try {
-             XML.LoadXml(Properties.Resources.ImportRY.ToString());
+             XML.LoadXml(Properties.Resources.ImportRY);
             // Must be set before GetXmlInfo, which builds its XPath from it.
             JGLX = jglx;
             this.GetXmlInfo();
@@ -287,15 +282,13 @@ namespace OrgCertificate
         {
             try
             {
-                
-                object b=XML.SelectSingleNode(string.Format("ImportRy//{0}//ColumnCount", JGLX)).Attributes["value"].Value;
 
                 // With an unknown type SelectSingleNode returns null and this line throws, so no
                 // property is set.
                 ColumnCount = int.Parse(XML.SelectSingleNode(string.Format("ImportRy//{0}//ColumnCount", JGLX)).Attributes["value"].Value);
                 HeadRowCount = int.Parse(XML.SelectSingleNode(string.Format("ImportRy//{0}//HeadRowCount", JGLX)).Attributes["value"].Value);
 
-                List<string> exclNum = new List<string>();
+                List<string> excelNum = new List<string>();
                 List<string> excelKey = new List<string>();
                 List<string> excelValue = new List<string>();
                 List<string> excelCaption = new List<string>();
@@ -308,7 +301,7 @@ namespace OrgCertificate
 
                 foreach (XmlNode xnode in columnNodeList)
                 {
-                    exclNum.Add(xnode.Attributes["num"].Value);
+                    excelNum.Add(xnode.Attributes["num"].Value);
                     excelKey.Add(xnode.Attributes["key"].Value);
                     excelValue.Add(xnode.Attributes["value"].Value);
                     excelCaption.Add(xnode.Attributes["caption"].Value);
@@ -330,7 +323,7 @@ namespace OrgCertificate
 
                 // All arrays are assigned together only after the loop finishes, so a partial read
                 // never leaves them mismatched; it leaves them all at their earlier values.
-                ExcelNum = exclNum.ToArray();
+                ExcelNum = excelNum.ToArray();
                 ExcelKey = excelKey.ToArray();
                 ExcelCaption = excelCaption.ToArray();
                 ExcelValue = excelValue.ToArray();
