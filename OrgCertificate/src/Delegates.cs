@@ -6,11 +6,11 @@ using DevExpress.XtraEditors;
 namespace OrgCertificate
 {
     /// <summary>
-    /// UI-update callbacks, presumably for Control.Invoke from worker threads.
+    /// UI-update callbacks for Control.Invoke from worker threads.
     /// </summary>
     public delegate void DelegateSetBarEnable(List<BarLargeButtonItem> ctrl, bool isEnable);
     public delegate void DelegateSetCtrlEnable(List<Control> ctrl, bool isEnable);
-    public delegate void DelegateSetProgerssMaimun(int position);
+    public delegate void DelegateSetProgressMaximum(int position);
     public delegate void DelegateSetTreeEnable(bool isEnable);
     public delegate void DelegateUpdateListBox(string[] listItem, bool isEnable);
     public delegate void DelegateUpdateLog(string logTxt);

@@ -140,7 +140,7 @@ namespace OrgCertificate
                     if (listBianWRY[i].bianwry_rybh != null && listBianWRY[i].bianwry_rybh != string.Empty)
                     {
                         // The stored value is copied as text unchanged.
-                        excelGongwy.GONGWY_RYBH = listBianWRY[i].bianwry_rybh.ToString();
+                        excelGongwy.GONGWY_RYBH = listBianWRY[i].bianwry_rybh;
                     }
                     if (listBianWRY[i].bianwry_rbwh != null && listBianWRY[i].bianwry_rbwh != string.Empty)
                     {
@@ -502,7 +502,7 @@ namespace OrgCertificate
                     }
                     if (listBianWRY[i].bianwry_rybh != null && listBianWRY[i].bianwry_rybh != string.Empty)
                     {
-                        excelGongwy.GONGWY_RYBH = listBianWRY[i].bianwry_rybh.ToString();
+                        excelGongwy.GONGWY_RYBH = listBianWRY[i].bianwry_rybh;
                     }
                     if (listBianWRY[i].bianwry_rbwh != null && listBianWRY[i].bianwry_rbwh != string.Empty)
                     {
@@ -869,7 +869,7 @@ namespace OrgCertificate
                     }
                     if (listBianWRY[i].bianwaiuse_rybh != null && listBianWRY[i].bianwaiuse_rybh != string.Empty)
                     {
-                        excelGongwy.GONGWY_RYBH = listBianWRY[i].bianwaiuse_rybh.ToString();
+                        excelGongwy.GONGWY_RYBH = listBianWRY[i].bianwaiuse_rybh;
                     }
                     if (listBianWRY[i].bianwaiuse_rbwh != null && listBianWRY[i].bianwaiuse_rbwh != string.Empty)
                     {
@@ -1234,7 +1234,7 @@ namespace OrgCertificate
                     }
                     if (listBianWRY[i].bianwaiuse_rybh != null && listBianWRY[i].bianwaiuse_rybh != string.Empty)
                     {
-                        excelGongwy.GONGWY_RYBH = listBianWRY[i].bianwaiuse_rybh.ToString();
+                        excelGongwy.GONGWY_RYBH = listBianWRY[i].bianwaiuse_rybh;
                     }
                     if (listBianWRY[i].bianwaiuse_rbwh != null && listBianWRY[i].bianwaiuse_rbwh != string.Empty)
                     {
@@ -1681,18 +1681,8 @@ namespace OrgCertificate
                         excelEdit.SetCellValue(1, i + 3, 44, listExcelZGBMGongwy[i].GONGWY_BZ);
                     }
 
-                    // The progress target is chosen by type: anything that is not a ctrlBIANWAIRY
-                    // is cast to ctrlBIANWAIUSE. So the caller must pass one of these two
-                    // controls. Any other type throws InvalidCastException, and a null obj fails
-                    // when BackSetPorgress is called.
-                    if (obj is OrgCertificate.DataManage.ctrlBIANWAIRY)
-                    {
-                        ((OrgCertificate.DataManage.ctrlBIANWAIRY)obj).BackSetPorgress("第" + (i + 1) + "个人员导出成功", i + 1);
-                    }
-                    else
-                    {
-                        ((OrgCertificate.DataManage.ctrlBIANWAIUSE)obj).BackSetPorgress("第" + (i + 1) + "个人员导出成功", i + 1);
-                    }
+                    // obj is the ctrlBIANWAIBase that runs the export; it shows the progress.
+                    ((OrgCertificate.DataManage.ctrlBIANWAIBase)obj).BackSetProgress("第" + (i + 1) + "个人员导出成功", i + 1);
                 }
             }
         }
@@ -1897,17 +1887,9 @@ namespace OrgCertificate
                         excelEdit.SetCellValue(1, i + 3, 46, listExcelZGBMGongwy[i].GONGWY_BZ);
                     }
 
-                    // The progress target works as in the department export: a ctrlBIANWAIRY is
-                    // used as is, anything else is cast to ctrlBIANWAIUSE. Reported counts are
+                    // The progress goes to obj as in the department export. Reported counts are
                     // 1-based, so the third person reports 3.
-                    if (obj is OrgCertificate.DataManage.ctrlBIANWAIRY)
-                    {
-                        ((OrgCertificate.DataManage.ctrlBIANWAIRY)obj).BackSetPorgress("第" + (i + 1) + "个人员导出成功", i + 1);
-                    }
-                    else
-                    {
-                        ((OrgCertificate.DataManage.ctrlBIANWAIUSE)obj).BackSetPorgress("第" + (i + 1) + "个人员导出成功", i + 1);
-                    }
+                    ((OrgCertificate.DataManage.ctrlBIANWAIBase)obj).BackSetProgress("第" + (i + 1) + "个人员导出成功", i + 1);
                 }
             }
         }

@@ -50,7 +50,7 @@ namespace OrgCertificate
                     object value = dt.Rows[i][columns[j]];
                     excelEdit.SetCellValue(1, i + 3, j + 1, value is DateTime ? ((DateTime)value).ToShortDateString() : value.ToString());
                 }
-                owner.BackSetPorgress("第" + (i + 1) + "个人员导出成功", (i + 1) * 100 / dt.Rows.Count);
+                owner.BackSetProgress("第" + (i + 1) + "个人员导出成功", (i + 1) * 100 / dt.Rows.Count);
             }
         }
     }

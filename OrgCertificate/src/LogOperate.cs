@@ -40,7 +40,7 @@ namespace OrgCertificate
         /// <summary>
         /// 根据类型进行提示
         /// </summary>
-        public static string PropmptMessage(bool IsSuccess, Mimeza.OrgCertificate.BLL.Constant.HandleType handleType, Mimeza.OrgCertificate.BLL.Constant.Sender sender)
+        public static string PromptMessage(bool IsSuccess, Mimeza.OrgCertificate.BLL.Constant.HandleType handleType, Mimeza.OrgCertificate.BLL.Constant.Sender sender)
         {
             if (IsSuccess == true)
             {

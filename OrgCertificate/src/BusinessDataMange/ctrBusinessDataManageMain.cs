@@ -236,7 +236,7 @@ namespace OrgCertificate.BusinessDataMange
             }
             catch
             {
-                MessageBoxShow.Error("初始化信息过程中出现异常".ToString());
+                MessageBoxShow.Error("初始化信息过程中出现异常");
             }
             finally
             {

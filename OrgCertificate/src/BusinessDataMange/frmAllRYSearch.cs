@@ -13,7 +13,7 @@ namespace OrgCertificate.BusinessDataMange
         /// <summary>
         /// 查询条件（" and ..."），未填写或取消时为空字符串
         /// </summary>
-        public string Contion = string.Empty;
+        public string Condition = string.Empty;
 
         public frmAllRYSearch()
         {
@@ -31,7 +31,7 @@ namespace OrgCertificate.BusinessDataMange
             {
                 sb.Append(" and SFZH like '%" + txtSFZH.Text.Trim().Replace("'", "''") + "%'");
             }
-            Contion = sb.ToString();
+            Condition = sb.ToString();
             DialogResult = DialogResult.OK;
         }
 

@@ -20,9 +20,7 @@ namespace OrgCertificate.CommonCtrl
         /// </summary>
         public string SetCodeValue( string JgsyCode, string jgsyType)
         {
-            string Temcode = string.Empty;        
-            Temcode = Set_SYDW_Value(JgsyCode, jgsyType);            
-            return Temcode;
+            return Set_SYDW_Value(JgsyCode, jgsyType);
         }
 
         /// 内设机构获取机构代码规则
@@ -35,9 +33,8 @@ namespace OrgCertificate.CommonCtrl
         private string Set_SYDW_Value(string JgsyCode, string jgsyType)
         {
             string value = string.Empty;
-            DataTable _Source = new DataTable();
             //如果为内设机构，获取startNumber-max（sid）的记录集
-            _Source = jgsy_common_service.Get_NSJG_Code(JgsyCode, jgsyType).Tables[0];
+            DataTable _Source = jgsy_common_service.Get_NSJG_Code(JgsyCode, jgsyType).Tables[0];
             // With no internal-unit rows, the code comes only from the pending maximum, or it
             // falls back to the first code under the parent.
             if (_Source.Rows.Count == 0)
@@ -71,22 +68,22 @@ namespace OrgCertificate.CommonCtrl
 
             int i = 0; //记录代码下一个机构代码的数量
             string JGSY = dtSource.Rows[0][0].ToString();
-            string[] strfoo = JGSY.Split('-');
+            string[] segments = JGSY.Split('-');
             // The candidate is the numeric last segment of the first row plus one. For "A-B-10005"
             // the candidate is 10006. A non-numeric last segment throws a FormatException.
-            int code = int.Parse(strfoo[strfoo.Length - 1].ToString()) + 1;
+            int code = int.Parse(segments[segments.Length - 1]) + 1;
             // Takes the larger of the saved maximum and the pending maximum, so a code already
             // waiting in the other store is not handed out twice.
-            string mincode = jgsy_common_dsh_Service.GetMaxCode(jgsyCode, jgsyType) == null ? "" : jgsy_common_dsh_Service.GetMaxCode(jgsyCode, jgsyType);
-            if (mincode != "")
+            string maxCode = jgsy_common_dsh_Service.GetMaxCode(jgsyCode, jgsyType) == null ? "" : jgsy_common_dsh_Service.GetMaxCode(jgsyCode, jgsyType);
+            if (maxCode != "")
             {
-                string[] strfoo1 = mincode.Split('-');
-                int code1 = int.Parse(strfoo1[strfoo1.Length - 1].ToString());
+                string[] maxSegments = maxCode.Split('-');
+                int maxNumber = int.Parse(maxSegments[maxSegments.Length - 1]);
                 // For a pending "A-B-10009" against a candidate of 10006, the result becomes
                 // 10010.
-                if (code1 >= code)
+                if (maxNumber >= code)
                 {
-                    code = code1 + 1;
+                    code = maxNumber + 1;
                 }
             }
 
@@ -116,12 +113,12 @@ namespace OrgCertificate.CommonCtrl
                     break;
             }
 
-            int codelenth = strfoo.Length;
+            int codelenth = segments.Length;
             // Every segment except the last is kept with its hyphen, so the prefix of the returned
             // code always matches the source row.
             for (int j = 0; j < codelenth - 1; j++)
             {
-                _old_value += strfoo[j] + "-";
+                _old_value += segments[j] + "-";
             }
             _old_value = _old_value + _temp_str;
             return _old_value;
@@ -139,13 +136,13 @@ namespace OrgCertificate.CommonCtrl
                 _stype = "1";
 
             //根据传入的机构代码查询最大的机构代码
-            string mincode = jgsy_common_dsh_Service.GetMaxCode(jgsyCode, jgsyType);
+            string maxCode = jgsy_common_dsh_Service.GetMaxCode(jgsyCode, jgsyType);
             
             // A null or empty pending maximum falls through to the first code for this parent.
-            if (!string.IsNullOrEmpty(mincode))
+            if (!string.IsNullOrEmpty(maxCode))
             {
-                string[] str = mincode.Split('-');
-                int i = int.Parse(str[str.Length - 1].ToString());
+                string[] str = maxCode.Split('-');
+                int i = int.Parse(str[str.Length - 1]);
                 i++;
                 string _new_value = i.ToString();
                 int c = _new_value.Length;

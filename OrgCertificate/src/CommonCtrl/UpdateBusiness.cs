@@ -57,10 +57,8 @@ namespace OrgCertificate.CommonCtrl
                     jgsytype = Constant.JGLX_ZGBMNSJG;
 
 
-                foreach (string fpath in filePaths)
+                foreach (string filePath in filePaths)
                 {
-                    string orgCode = jgsyCode;
-                    string filePath = fpath;
                     //xsjg文件为 lo_next表名
                     if (!System.IO.File.Exists(filePath))
                         continue;
@@ -161,10 +159,6 @@ namespace OrgCertificate.CommonCtrl
                             string fieldName = node.Attributes["field_name"].Value;
                             string fieldType = node.Attributes["field_type"].Value;
                             string fieldValue = node.InnerText.Trim();
-                            if (fieldName.Trim() == "jgsy_code")
-                            {
-                                orgCode = fieldValue;
-                            }
                             fieldStrList.AppendFormat("{0},", fieldName);
                             if (fileName == "t_ry_jbxx_dsh" || fileName == "t_bwry_jbxx_dsh")
                             {
@@ -214,9 +208,9 @@ namespace OrgCertificate.CommonCtrl
                                     }
                                     else
                                     {
-                                        fieldValueList.AppendFormat("NULL," , fieldValue);
+                                        fieldValueList.Append("NULL,");
                                         if (sbFieldStrListBIND_ID.Length > 0 && (fieldName != "dsh_id" && fieldName != "bns_id" && fieldName != "change_type" && fieldName != "change_content" && fieldName != "edit_date"))
-                                            sbFieldValueListBIND_ID.AppendFormat("NULL,", fieldValue);
+                                            sbFieldValueListBIND_ID.Append("NULL,");
                                     }
 
                                     break;
@@ -313,7 +307,7 @@ namespace OrgCertificate.CommonCtrl
 
         }
         /// <summary>
-        /// 删除还比定业务数据文件
+        /// 删除核编单业务数据文件
         /// </summary>
         /// <param name="localSavePath"></param>
         /// <param name="ywdID"></param>
@@ -330,9 +324,8 @@ namespace OrgCertificate.CommonCtrl
                 xmldoc.XmlResolver = null;
                 string[] filePaths = Directory.GetFiles(localSavePath);
                 ArrayList arrDelSQL = new ArrayList();              
-                foreach (string fpath in filePaths)
+                foreach (string filePath in filePaths)
                 {
-                    string filePath = fpath;
                     //xsjg文件为 lo_next表名
                     if (!System.IO.File.Exists(filePath))
                         continue;
@@ -383,7 +376,7 @@ namespace OrgCertificate.CommonCtrl
                                     }
                                     else
                                     {
-                                        fieldValueList.AppendFormat("NULL,", fieldValue);
+                                        fieldValueList.Append("NULL,");
                                     }
                                     break;
                                 case "string":
@@ -519,7 +512,7 @@ namespace OrgCertificate.CommonCtrl
                                     }
                                     else
                                     {
-                                        fieldValueList.AppendFormat("NULL,", fieldValue);
+                                        fieldValueList.Append("NULL,");
                                     }
                                     break;
                                 case "string":
@@ -615,7 +608,7 @@ namespace OrgCertificate.CommonCtrl
                                     }
                                     else
                                     {
-                                        fieldValueList.AppendFormat("NULL,", fieldValue);
+                                        fieldValueList.Append("NULL,");
                                     }
                                     break;
                                 case "string":
@@ -715,7 +708,7 @@ namespace OrgCertificate.CommonCtrl
                                         }
                                         else
                                         {
-                                            fieldValueList.AppendFormat("NULL,", fieldValue);
+                                            fieldValueList.Append("NULL,");
                                         }
                                         break;
                                     case "string":
@@ -963,7 +956,6 @@ namespace OrgCertificate.CommonCtrl
 
         private string GetYWSBSql(XmlDocument xmlDoc, string ywsbNode, out string slState, out string blState,out string ywsbId,out string blman,out string bltime)
         {
-            SystemConfigChange systemconfigchange = new SystemConfigChange();
             string condition = string.Empty;
             slState = string.Empty;
             blState = string.Empty;

@@ -110,7 +110,7 @@ namespace OrgCertificate.DataManage
         }
 
         #region 设置进度条
-        public void BackSetPorgress(string text, int position)
+        public void BackSetProgress(string text, int position)
         {
             if (base.InvokeRequired)//调用线程是否来自于非创建线程
             {

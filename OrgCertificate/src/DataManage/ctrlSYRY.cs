@@ -17,7 +17,7 @@ namespace OrgCertificate.DataManage
     /// </summary>
     public partial class ctrlSYRY : ModuleControlBase
     {
-        Mimeza.OrgCertificate.BLL.T_RY_JBXXService t_ry_jgxxSev = new Mimeza.OrgCertificate.BLL.T_RY_JBXXService();
+        Mimeza.OrgCertificate.BLL.T_RY_JBXXService t_ry_jbxxSev = new Mimeza.OrgCertificate.BLL.T_RY_JBXXService();
         public string RYMKMC = string.Empty;
         private List<GONGWYTEMP> ListGwyTemp = new List<GONGWYTEMP>();
         private string GONGWY_ID = "";
@@ -50,7 +50,7 @@ namespace OrgCertificate.DataManage
                 RYMKMC = par.ToString();
                 jgsyTree = Mimeza.OrgCertificate.BLL.Global.JgsyTree;
                 IsSYDW = jgsyTree.IsSYDWOrSYDWNS;
-                RefreshGridViewByConditons("");           
+                RefreshGridViewByConditions("");           
             }
             catch
             {
@@ -72,7 +72,7 @@ namespace OrgCertificate.DataManage
         /// <summary>
         /// 刷新列表
         /// </summary>
-        public void RefreshGridViewByConditons(string where)
+        public void RefreshGridViewByConditions(string where)
         {
             
             this.Cursor = Cursors.WaitCursor;
@@ -122,10 +122,10 @@ namespace OrgCertificate.DataManage
                     sbCondition.Append(where);
                 }
                 sbCondition.Append(" order by xh");
-                dt = t_ry_jgxxSev.GetSYRYList(sbCondition.ToString(), jgsyTree.JGSY_TYPE).Tables[0];
+                dt = t_ry_jbxxSev.GetSYRYList(sbCondition.ToString(), jgsyTree.JGSY_TYPE).Tables[0];
                 if (dt != null)
                 {
-                    initiaGridView(dt);
+                    InitGridView(dt);
                 }
             }
             catch
@@ -143,9 +143,9 @@ namespace OrgCertificate.DataManage
         /// 绑定数据列表
         /// </summary>
         /// <param name="dt"></param>
-        private void initiaGridView(DataTable dt)
+        private void InitGridView(DataTable dt)
         {
-            dt = t_ry_jgxxSev.TransitionDictValToText(dt, jgsyTree.JGSY_TYPE, true);
+            dt = t_ry_jbxxSev.TransitionDictValToText(dt, jgsyTree.JGSY_TYPE, true);
             dtPrintSource = dt;
             gridView_SYRY.BeginDataUpdate();
             gridControl_SYRY.DataSource = dt;
@@ -406,14 +406,12 @@ namespace OrgCertificate.DataManage
                     return;
                 }
                 int selectCount = 0;
-                int selectRow = -1;
                 for (int i = 0; i < gridView_SYRY.DataRowCount; i++)
                 {
                     if (gridView_SYRY.GetRowCellValue(i, "IsChecked").ToString() == "True")
                     {
                         GONGWY_ID = gridView_SYRY.GetRowCellValue(i, "ID").ToString();
                         selectCount++;
-                        selectRow = i;
                     }
                 }
                 if (selectCount <= 0)
@@ -426,8 +424,6 @@ namespace OrgCertificate.DataManage
                     MessageBoxShow.Warning("每次只能操作一条记录");
                     return;
                 }
-
-                bool isTag = false;
             }
             catch
             {
@@ -448,14 +444,12 @@ namespace OrgCertificate.DataManage
                     return;
                 }
                 int selectCount = 0;
-                int selectRow = -1;
                 for (int i = 0; i < gridView_SYRY.DataRowCount; i++)
                 {
                     if (gridView_SYRY.GetRowCellValue(i, "IsChecked").ToString() == "True")
                     {
                         GONGWY_ID = gridView_SYRY.GetRowCellValue(i, "GONGWY_ID").ToString();
                         selectCount++;
-                        selectRow = i;
                     }
 
                 }
@@ -483,7 +477,7 @@ namespace OrgCertificate.DataManage
         /// 导出人员信息表
         /// </summary>
         #region 导出准备工作
-        private bool PrepareFroExport()
+        private bool PrepareForExport()
         {
             if (gridView_SYRY.RowCount < 1)
             {
@@ -521,7 +515,7 @@ namespace OrgCertificate.DataManage
         #endregion
         private void btnExport_Click(object sender, EventArgs e)
         {
-            if (PrepareFroExport())
+            if (PrepareForExport())
             {
                 BackgroundWorker backworker = new BackgroundWorker();
                 try
@@ -534,7 +528,7 @@ namespace OrgCertificate.DataManage
                 {
                     backworker.CancelAsync();
                     MessageBoxShow.Error("导出人员过程中出现异常！");
-                    string tempValue = LogOperate.PropmptMessage(false, Constant.HandleType.EXPORTBUTTON, Constant.Sender.SYRYMK);
+                    string tempValue = LogOperate.PromptMessage(false, Constant.HandleType.EXPORTBUTTON, Constant.Sender.SYRYMK);
                     LogOperate.AddOperateLog(tempValue);
                 }
                 finally
@@ -549,9 +543,9 @@ namespace OrgCertificate.DataManage
         /// <summary>
         /// 调用计算线程
         /// </summary>
-        /// <param name="send1"></param>
-        /// <param name="e1"></param>
-        private void DoEvent(object send1, EventArgs e1)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void DoEvent(object sender, EventArgs e)
         {
             ExportExcel(savePath, tempPath);
         }
@@ -567,15 +561,15 @@ namespace OrgCertificate.DataManage
             {
                 LogAccess.Log("开始导出人员表:");
                 excelEdit.Open(tempPath);
-                ExportRY beFish = new ExportRY(this, Constant.ExportRyType.PATENRYEXCEL);
+                ExportRY exportRy = new ExportRY(this, Constant.ExportRyType.PATENRYEXCEL);
                 LogAccess.Log("将人员数据放置到模板中:");
                 if (IsSYDW)
                 {
-                    beFish.ExportSYDWGongwyExcel(dtPrintSource, excelEdit);
+                    exportRy.ExportSYDWGongwyExcel(dtPrintSource, excelEdit);
                 }
                 else
                 {
-                    beFish.ExportZGBMGongwyExcel(dtPrintSource, excelEdit);
+                    exportRy.ExportZGBMGongwyExcel(dtPrintSource, excelEdit);
                 }
                 if (jgsyTree.JGSY_TYPE.Equals(Mimeza.OrgCertificate.BLL.Constant.JGLX_ZGBM) || jgsyTree.JGSY_TYPE.Equals(Mimeza.OrgCertificate.BLL.Constant.JGLX_JXZH))
                 {
@@ -613,12 +607,12 @@ namespace OrgCertificate.DataManage
             if (((RunWorkerCompletedEventArgs)e).Error != null)
             {
                 MessageBoxShow.Error("导出人员过程中出现异常！");
-                LogOperate.AddOperateLog(LogOperate.PropmptMessage(false, Constant.HandleType.EXPORTBUTTON, Constant.Sender.SYRYMK));
+                LogOperate.AddOperateLog(LogOperate.PromptMessage(false, Constant.HandleType.EXPORTBUTTON, Constant.Sender.SYRYMK));
             }
             else
             {
                 MessageBoxShow.Info("导出完成");
-                LogOperate.AddOperateLog(LogOperate.PropmptMessage(true, Constant.HandleType.EXPORTBUTTON, Constant.Sender.SYRYMK));
+                LogOperate.AddOperateLog(LogOperate.PromptMessage(true, Constant.HandleType.EXPORTBUTTON, Constant.Sender.SYRYMK));
             }
         }
         #region 设置进度条
@@ -627,7 +621,7 @@ namespace OrgCertificate.DataManage
         /// </summary>
         DelegateUpdateProgress delText;
 
-        public void BackSetPorgress(string text, int position)
+        public void BackSetProgress(string text, int position)
         {
             if (base.InvokeRequired)//调用线程是否来自于非创建线程
             {
@@ -694,7 +688,6 @@ namespace OrgCertificate.DataManage
                     return;
                 }
                 int selectCount = 0;
-                int selectRow = -1;
                 for (int i = 0; i < gridView_SYRY.DataRowCount; i++)
                 {
                     if (gridView_SYRY.GetRowCellValue(i, "IsChecked").ToString() == "True")
@@ -702,7 +695,6 @@ namespace OrgCertificate.DataManage
                         GONGWY_ID = gridView_SYRY.GetRowCellValue(i, "GONGWY_ID").ToString();
 
                         selectCount++;
-                        selectRow = i;
                     }
                 }
 
@@ -716,9 +708,8 @@ namespace OrgCertificate.DataManage
                     MessageBoxShow.Warning("每次只能操作一条记录");
                     return;
                 }
-                bool isTag = false;
                 GONGWY_DSHService dshService = new GONGWY_DSHService();
-                isTag = dshService.ValidatedBlState(GONGWY_ID);
+                bool isTag = dshService.ValidatedBlState(GONGWY_ID);
                 if (!isTag)
                 {
                     MessageBoxShow.Warning("该人员存在申报记录未办结完成不能修改！");
@@ -780,16 +771,13 @@ namespace OrgCertificate.DataManage
                 return;
             }
             GONGWY_DSHService dshService = new GONGWY_DSHService();
-            bool isTag = false;
-            isTag = arr.Cast<string>().All(dshService.ValidatedBlState);
+            bool isTag = arr.Cast<string>().All(dshService.ValidatedBlState);
             if (!isTag)
             {
                 MessageBoxShow.Warning("该人员存在申报记录未办结完成不能修改！");
                 return;
             }
-            string TempValue = string.Empty;
-            TempValue = "减少人员信息成功";          
-            MessageBoxShow.Info(TempValue + "，请在待审核信息中查看");
+            MessageBoxShow.Info("减少人员信息成功，请在待审核信息中查看");
 
 
         }
@@ -806,7 +794,7 @@ namespace OrgCertificate.DataManage
         {
             OrgCertificate.BusinessDataMange.frmAllRYSearch sear = new OrgCertificate.BusinessDataMange.frmAllRYSearch();
             sear.ShowDialog();
-            RefreshGridViewByConditons(sear.Contion);
+            RefreshGridViewByConditions(sear.Condition);
         }
     }
 }

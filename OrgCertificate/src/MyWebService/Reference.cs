@@ -48,7 +48,6 @@ namespace OrgCertificate.MyWebService
         public string newVersion { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
 
-    // webTest 没有调用方，其结果类型未知：只保留事件参数类
     /// <remarks/>
     public partial class webTestCompletedEventArgs : AsyncCompletedEventArgs
     {

@@ -120,7 +120,6 @@ namespace OrgCertificate.WebReference
         public string Result { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
 
-    // 以下方法没有调用方，其结果类型未知：只保留事件参数类
     /// <remarks/>
     public partial class acceptBzhzDataCompletedEventArgs : AsyncCompletedEventArgs
     {
